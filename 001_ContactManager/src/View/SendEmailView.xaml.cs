@@ -1,0 +1,34 @@
+using ContactManager.ViewModel;
+using MahApps.Metro.Controls;
+using System;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace ContactManager.View
+{
+    /// <summary>
+    /// Interaction logic for SendEmailView.xaml
+    /// </summary>
+    public partial class SendEmailView : MetroWindow
+    {
+        /// <summary>
+        /// Kept so the Activated handler can reach the view model without casting DataContext.
+        /// </summary>
+        SendEmailViewModel sendEmailViewModel;
+        public SendEmailView(SendEmailViewModel sendEmailViewModel)
+        {
+            InitializeComponent();
+            this.DataContext = sendEmailViewModel;
+            this.sendEmailViewModel = sendEmailViewModel;
+        }
+
+        /// <summary>
+        /// Publish runs every time the window is activated, including each time the user switches
+        /// back to it.
+        /// </summary>
+        private void MetroWindow_Activated(object sender, EventArgs e)
+        {
+            sendEmailViewModel.Publish();   
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+
+namespace Infrastructure.Model.Repositories
+{
+    /// <summary>
+    /// Repository for City rows; the short id is widened to int before comparing.
+    /// </summary>
+    public class CityRepository : Repository<City>
+    {
+        public CityRepository(DataContext context)
+            : base(context)
+        {
+
+        }
+
+        public override City CreateNew()
+        {
+            return new City();
+        }
+
+        public City GetByID(short id)
+        {
+            // Returns null when absent; a duplicate CityID makes SingleOrDefault throw.
+            return _objectSet.SingleOrDefault(s => s.CityID.Equals((int)id));
+        }
+
+        public override void Add(City entity)
+        {
+            base.Add(entity);
+        }
+    }
+}

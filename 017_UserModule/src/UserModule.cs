@@ -1,0 +1,11 @@
+using Microsoft.Practices.Prism.Modularity;
+
+namespace UserModule
+{
+    public class UserModule : IModule
+    {
+        public void Initialize()
+        {
+        }
+    }
+}
