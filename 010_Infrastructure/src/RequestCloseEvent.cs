@@ -3,9 +3,9 @@ using Microsoft.Practices.Prism.Events;
 namespace Infrastructure
 {
     /// <summary>
-    /// Prism event whose payload is a Configure instance.
+    /// Prism event asking a window to close; every publisher sends true.
     /// </summary>
-    public class RequestCloseEvent : CompositePresentationEvent<Configure>
+    public class RequestCloseEvent : CompositePresentationEvent<bool>
     {
     }
 }

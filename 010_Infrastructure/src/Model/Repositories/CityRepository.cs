@@ -17,7 +17,7 @@ namespace Infrastructure.Model.Repositories
 
         }
 
-        public override City CreateNew()
+        public City CreateNew()
         {
             return new City();
         }
@@ -28,9 +28,9 @@ namespace Infrastructure.Model.Repositories
             return _objectSet.SingleOrDefault(s => s.CityID.Equals((int)id));
         }
 
-        public override void Add(City entity)
+        public override bool Add(City entity)
         {
-            base.Add(entity);
+            return base.Add(entity);
         }
     }
 }

@@ -19,7 +19,7 @@ namespace Infrastructure.Model.Repositories
 
         }
 
-        public override Contact CreateNew()
+        public Contact CreateNew()
         {
             return new Contact();
         }
@@ -28,9 +28,9 @@ namespace Infrastructure.Model.Repositories
             // Null when no contact has this id; duplicates throw.
             return _objectSet.SingleOrDefault(s => s.ContactID.Equals(id));
         }
-        public override void Add(Contact entity)
+        public override bool Add(Contact entity)
         {
-            base.Add(entity);
+            return base.Add(entity);
         }
         public void RemoveAll(List<Contact> Contacts)
         {

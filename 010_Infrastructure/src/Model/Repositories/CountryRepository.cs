@@ -17,7 +17,7 @@ namespace Infrastructure.Model.Repositories
 
         }
 
-        public override Country CreateNew()
+        public Country CreateNew()
         {
             return new Country();
         }
@@ -28,9 +28,9 @@ namespace Infrastructure.Model.Repositories
             return _objectSet.SingleOrDefault(s => s.CountryID.Equals((int)id));
         }
 
-        public override void Add(Country entity)
+        public override bool Add(Country entity)
         {
-            base.Add(entity);
+            return base.Add(entity);
         }
     }
 }

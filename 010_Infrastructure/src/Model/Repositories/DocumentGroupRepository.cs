@@ -17,7 +17,7 @@ namespace Infrastructure.Model.Repositories
 
         }
 
-        public override DocumentGroup CreateNew()
+        public DocumentGroup CreateNew()
         {
             return new DocumentGroup();
         }
@@ -28,9 +28,9 @@ namespace Infrastructure.Model.Repositories
             return _objectSet.SingleOrDefault(s => s.DocumentGroupID.Equals((int)id));
         }
 
-        public override void Add(DocumentGroup entity)
+        public override bool Add(DocumentGroup entity)
         {
-            base.Add(entity);
+            return base.Add(entity);
         }
     }
 }

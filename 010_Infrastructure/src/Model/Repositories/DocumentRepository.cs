@@ -18,7 +18,7 @@ namespace Infrastructure.Model.Repositories
 
         }
 
-        public override Document CreateNew()
+        public Document CreateNew()
         {
             return new Document();
         }
@@ -29,9 +29,9 @@ namespace Infrastructure.Model.Repositories
             return _objectSet.SingleOrDefault(s => s.DocumentID.Equals((long)id));
         }
 
-        public override void Add(Document entity)
+        public override bool Add(Document entity)
         {
-            base.Add(entity);
+            return base.Add(entity);
         }
 
     }

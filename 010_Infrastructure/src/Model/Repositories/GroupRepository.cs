@@ -17,7 +17,7 @@ namespace Infrastructure.Model.Repositories
 
         }
 
-        public override Group CreateNew()
+        public Group CreateNew()
         {
             return new Group();
         }
@@ -29,9 +29,9 @@ namespace Infrastructure.Model.Repositories
             return _objectSet.SingleOrDefault(s => s.GroupID.Equals((int)id));
         }
 
-        public override void Add(Group entity)
+        public override bool Add(Group entity)
         {
-            base.Add(entity);
+            return base.Add(entity);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace Infrastructure.Model.Repositories
 
         }
 
-        public override JobTitle CreateNew()
+        public JobTitle CreateNew()
         {
             return new JobTitle();
         }
@@ -28,9 +28,9 @@ namespace Infrastructure.Model.Repositories
             return _objectSet.SingleOrDefault(s => s.JobTitleID.Equals((int)id));
         }
 
-        public override void Add(JobTitle entity)
+        public override bool Add(JobTitle entity)
         {
-            base.Add(entity);
+            return base.Add(entity);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace Infrastructure.Model.Repositories
 
         }
 
-        public override Relationship CreateNew()
+        public Relationship CreateNew()
         {
             return new Relationship();
         }
@@ -30,9 +30,9 @@ namespace Infrastructure.Model.Repositories
             return _objectSet.SingleOrDefault(s => s.RelationID.Equals((long)id));
         }
 
-        public override void Add(Relationship entity)
+        public override bool Add(Relationship entity)
         {
-            base.Add(entity);
+            return base.Add(entity);
         }
         public void RemoveAll(List<Relationship> relationship)
         {

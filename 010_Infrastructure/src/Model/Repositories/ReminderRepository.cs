@@ -17,7 +17,7 @@ namespace Infrastructure.Model.Repositories
 
         }
 
-        public override Reminder CreateNew()
+        public Reminder CreateNew()
         {
             return new Reminder();
         }
@@ -28,9 +28,9 @@ namespace Infrastructure.Model.Repositories
             return _objectSet.SingleOrDefault(s => s.ReminderID.Equals((long)id));
         }
 
-        public override void Add(Reminder entity)
+        public override bool Add(Reminder entity)
         {
-            base.Add(entity);
+            return base.Add(entity);
         }
     }
 }

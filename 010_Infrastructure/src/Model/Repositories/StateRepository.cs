@@ -17,7 +17,7 @@ namespace Infrastructure.Model.Repositories
 
         }
 
-        public override State CreateNew()
+        public State CreateNew()
         {
             return new State();
         }
@@ -28,9 +28,9 @@ namespace Infrastructure.Model.Repositories
             return _objectSet.SingleOrDefault(s => s.StateID.Equals((int)id));
         }
 
-        public override void Add(State entity)
+        public override bool Add(State entity)
         {
-            base.Add(entity);
+            return base.Add(entity);
         }
     }
 }

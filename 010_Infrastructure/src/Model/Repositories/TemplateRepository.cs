@@ -17,7 +17,7 @@ namespace Infrastructure.Model.Repositories
 
         }
 
-        public override Template CreateNew()
+        public Template CreateNew()
         {
             return new Template();
         }
@@ -28,9 +28,9 @@ namespace Infrastructure.Model.Repositories
             return _objectSet.SingleOrDefault(s => s.TemplateID.Equals((int)id));
         }
 
-        public override void Add(Template entity)
+        public override bool Add(Template entity)
         {
-            base.Add(entity);
+            return base.Add(entity);
         }
     }
 }

@@ -7,14 +7,14 @@ using System.Data.Linq.Mapping;
 using System.Data.Common;
 using System.Linq.Expressions;
 
-namespace Contact_Manager_Windows_Service
+namespace Infrastructure.Model
 {
 	/// <summary>
 	/// With no Name given, the class maps to a table named after it. Each property maps to one
 	/// column through its ColumnAttribute, and the setters write only the backing fields.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute()]
-	public class Contact : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class Contact : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 
 		/// <summary>

@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows;
 
-namespace DatabaseConnection.ViewModel
+namespace Infrastructure
 {
     /// <summary>
     /// Shared base for view models, providing change notification, a close request and a dispose
