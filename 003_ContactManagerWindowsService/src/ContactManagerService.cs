@@ -13,6 +13,7 @@ using System.Timers;
 using System.Security.Principal;
 using System.Security.AccessControl;
 using System.Windows.Forms;
+using Infrastructure.Model;
 namespace Contact_Manager_Windows_Service
 {
     public class ContactManagerService : ServiceBase

@@ -1,8 +1,11 @@
 using EmailModule.View;
+using EmailModule.ViewModel;
+using Infrastructure.EventClass;
+using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Logging;
 using Microsoft.Practices.Prism.Modularity;
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace EmailModule
 {
@@ -33,6 +36,10 @@ namespace EmailModule
             // appears, so the shell's region names must match these strings.
             regionViewRegistry.RegisterViewWithRegion("EmailView", typeof(EmailView));
             regionViewRegistry.RegisterViewWithRegion("ConfigureEmailServiceView", typeof(ConfigureEmailServiceView));
+            // The Settings window, and with it ConfigureEmailServiceViewModel, is built after the
+            // login, so the module keeps the logged-in user for it.
+            container.Resolve<IEventAggregator>().GetEvent<LoggedInUserEvent>()
+                .Subscribe(user => ConfigureEmailServiceViewModel.LoggedInUser = user, true);
 
             _loggerService.Log(ToString() + " :- Module Email: Status Initialized .. ", Category.Info, Priority.Medium);
         }

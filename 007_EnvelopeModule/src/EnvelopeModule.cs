@@ -2,7 +2,7 @@ using EnvelopeModule.View;
 using Microsoft.Practices.Prism.Logging;
 using Microsoft.Practices.Prism.Modularity;
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 
 
 namespace EnvelopeModule

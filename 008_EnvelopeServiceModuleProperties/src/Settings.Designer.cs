@@ -1,4 +1,4 @@
-namespace EnvelopeServiceModule.Properties {
+namespace EnvelopeModule.Properties {
     
     
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]

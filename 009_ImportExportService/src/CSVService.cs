@@ -71,7 +71,7 @@ namespace ImportExportService
                 for (int j = 0; j < DataTable.Columns.Count; j++)
                 {
                     // DBNull values print as empty text, the same as null.
-                    lineForWrite += string.Format("\"{0}\",", (DataTable.Rows[i].ItemArray[j] != null) ? DataTable.Rows[i].ItemArray[j].ToString() : string.Empty);
+                    lineForWrite += string.Format("\"{0}\",", (DataTable.Rows[i].ItemArray[j] != null) ? DataTable.Rows[i].ItemArray[j].ToString().Replace("\"", "\"\"") : string.Empty);
                 }
                 // Every value ends with a quote, so trimming removes only the final separator:
                 // values 5 and abc give "5","abc".
@@ -80,6 +80,14 @@ namespace ImportExportService
                 sw.WriteLine(lineForWrite);
             }
             sw.Close();
+        }
+
+        /// <summary>
+        /// There is no CSV reader: CSV files are written, not read.
+        /// </summary>
+        public void Import()
+        {
+            throw new NotSupportedException("CSV files are written, not read.");
         }
 
     }

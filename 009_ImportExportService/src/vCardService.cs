@@ -452,66 +452,66 @@ namespace ImportExportService
                     }
                 }
                 // Column pairs alternate home and work in the same layout Import fills. Each
-                // number is written after tel:+ exactly as stored.
+                // number is written after tel: exactly as stored.
                 if (!(row[32] == null || string.IsNullOrEmpty(row[32].ToString())))
-                    sw.WriteLine("TEL;TYPE=home,voice;VALUE=uri:tel:+" + row[32].ToString());
+                    sw.WriteLine("TEL;TYPE=home,voice;VALUE=uri:tel:" + row[32].ToString());
 
                 if (!(row[33] == null || string.IsNullOrEmpty(row[33].ToString())))
-                    sw.WriteLine("TEL;TYPE=work,voice;VALUE=uri:tel:+" + row[33].ToString());
+                    sw.WriteLine("TEL;TYPE=work,voice;VALUE=uri:tel:" + row[33].ToString());
 
                 if (!(row[34] == null || string.IsNullOrEmpty(row[34].ToString())))
-                    sw.WriteLine("TEL;TYPE=home,voice;VALUE=uri:tel:+" + row[34].ToString());
+                    sw.WriteLine("TEL;TYPE=home,voice;VALUE=uri:tel:" + row[34].ToString());
 
                 if (!(row[35] == null || string.IsNullOrEmpty(row[35].ToString())))
-                    sw.WriteLine("TEL;TYPE=work,voice;VALUE=uri:tel:+" + row[35].ToString());
+                    sw.WriteLine("TEL;TYPE=work,voice;VALUE=uri:tel:" + row[35].ToString());
 
                 if (!(row[36] == null || string.IsNullOrEmpty(row[36].ToString())))
-                    sw.WriteLine("TEL;TYPE=home,FAX;VALUE=uri:tel:+" + row[36].ToString());
+                    sw.WriteLine("TEL;TYPE=home,FAX;VALUE=uri:tel:" + row[36].ToString());
 
                 if (!(row[37] == null || string.IsNullOrEmpty(row[37].ToString())))
-                    sw.WriteLine("TEL;TYPE=work,FAX;VALUE=uri:tel:+" + row[37].ToString());
+                    sw.WriteLine("TEL;TYPE=work,FAX;VALUE=uri:tel:" + row[37].ToString());
 
                 if (!(row[38] == null || string.IsNullOrEmpty(row[38].ToString())))
-                    sw.WriteLine("TEL;TYPE=home,FAX;VALUE=uri:tel:+" + row[38].ToString());
+                    sw.WriteLine("TEL;TYPE=home,FAX;VALUE=uri:tel:" + row[38].ToString());
 
                 if (!(row[39] == null || string.IsNullOrEmpty(row[39].ToString())))
-                    sw.WriteLine("TEL;TYPE=work,FAX;VALUE=uri:tel:+" + row[39].ToString());
+                    sw.WriteLine("TEL;TYPE=work,FAX;VALUE=uri:tel:" + row[39].ToString());
 
                 if (!(row[40] == null || string.IsNullOrEmpty(row[40].ToString())))
-                    sw.WriteLine("TEL;TYPE=home,MSG;VALUE=uri:tel:+" + row[40].ToString());
+                    sw.WriteLine("TEL;TYPE=home,MSG;VALUE=uri:tel:" + row[40].ToString());
 
                 if (!(row[41] == null || string.IsNullOrEmpty(row[41].ToString())))
-                    sw.WriteLine("TEL;TYPE=work,MSG;VALUE=uri:tel:+" + row[41].ToString());
+                    sw.WriteLine("TEL;TYPE=work,MSG;VALUE=uri:tel:" + row[41].ToString());
 
                 if (!(row[42] == null || string.IsNullOrEmpty(row[42].ToString())))
-                    sw.WriteLine("TEL;TYPE=home,MSG;VALUE=uri:tel:+" + row[42].ToString());
+                    sw.WriteLine("TEL;TYPE=home,MSG;VALUE=uri:tel:" + row[42].ToString());
 
                 if (!(row[43] == null || string.IsNullOrEmpty(row[43].ToString())))
-                    sw.WriteLine("TEL;TYPE=work,MSG;VALUE=uri:tel:+" + row[43].ToString());
+                    sw.WriteLine("TEL;TYPE=work,MSG;VALUE=uri:tel:" + row[43].ToString());
 
                 if (!(row[44] == null || string.IsNullOrEmpty(row[44].ToString())))
-                    sw.WriteLine("TEL;TYPE=home,CELL;VALUE=uri:tel:+" + row[44].ToString());
+                    sw.WriteLine("TEL;TYPE=home,CELL;VALUE=uri:tel:" + row[44].ToString());
 
                 if (!(row[45] == null || string.IsNullOrEmpty(row[45].ToString())))
-                    sw.WriteLine("TEL;TYPE=work,CELL;VALUE=uri:tel:+" + row[45].ToString());
+                    sw.WriteLine("TEL;TYPE=work,CELL;VALUE=uri:tel:" + row[45].ToString());
 
                 if (!(row[46] == null || string.IsNullOrEmpty(row[46].ToString())))
-                    sw.WriteLine("TEL;TYPE=home,CELL;VALUE=uri:tel:+" + row[46].ToString());
+                    sw.WriteLine("TEL;TYPE=home,CELL;VALUE=uri:tel:" + row[46].ToString());
 
                 if (!(row[47] == null || string.IsNullOrEmpty(row[47].ToString())))
-                    sw.WriteLine("TEL;TYPE=work,CELL;VALUE=uri:tel:+" + row[47].ToString());
+                    sw.WriteLine("TEL;TYPE=work,CELL;VALUE=uri:tel:" + row[47].ToString());
 
                 if (!(row[48] == null || string.IsNullOrEmpty(row[48].ToString())))
-                    sw.WriteLine("TEL;TYPE=home,PAGER;VALUE=uri:tel:+" + row[48].ToString());
+                    sw.WriteLine("TEL;TYPE=home,PAGER;VALUE=uri:tel:" + row[48].ToString());
 
                 if (!(row[49] == null || string.IsNullOrEmpty(row[49].ToString())))
-                    sw.WriteLine("TEL;TYPE=work,PAGER;VALUE=uri:tel:+" + row[49].ToString());
+                    sw.WriteLine("TEL;TYPE=work,PAGER;VALUE=uri:tel:" + row[49].ToString());
 
                 if (!(row[50] == null || string.IsNullOrEmpty(row[50].ToString())))
-                    sw.WriteLine("TEL;TYPE=home,PAGER;VALUE=uri:tel:+" + row[50].ToString());
+                    sw.WriteLine("TEL;TYPE=home,PAGER;VALUE=uri:tel:" + row[50].ToString());
 
                 if (!(row[51] == null || string.IsNullOrEmpty(row[51].ToString())))
-                    sw.WriteLine("TEL;TYPE=work,PAGER;VALUE=uri:tel:+" + row[51].ToString());
+                    sw.WriteLine("TEL;TYPE=work,PAGER;VALUE=uri:tel:" + row[51].ToString());
 
                 // REV comes last, written as the stored value's default text.
                 if (!(row[17] == null || string.IsNullOrEmpty(row[17].ToString())))
@@ -808,7 +808,7 @@ namespace ImportExportService
             m = r.Match(s);
             if (m.Success)
             {
-                Note = m.Groups["strValue"].Value;
+                Note = m.Groups["strValue"].Value.TrimEnd('\r', '\n');
                 // Soft line breaks are removed first so that escapes on either side of a break
                 // join up before decoding. Example: "first=0D=", break, "=0Asecond" becomes
                 // "first=0D=0Asecond" and then "first", new line, "second".
@@ -863,9 +863,10 @@ namespace ImportExportService
                 Rev = null;
 
             // Export's EMAIL;PREF;HOME: form is read back as preferred and home. PREF counts only
-            // when it comes before HOME or WORK. When both HOME and WORK are listed, the last one
-            // is kept. The address is the rest of the line after the colon.
-            r = new Regex(@"((?<strElement>(EMAIL)) (;(?<strPref>(PREF)))*  (;*(?<strAttr>(HOME|WORK)))* (;[^:]*)*(:(?<strValue>[^\n\r]*)))", opt);
+            // when it comes first. HOME or WORK may stand anywhere before the colon, as in 3.0's
+            // EMAIL;TYPE=INTERNET;TYPE=WORK:, and the first one is kept. The address is the rest
+            // of the line after the colon.
+            r = new Regex(@"((?<strElement>(EMAIL)) (;(?<strPref>(PREF)))*  ([^:]*?(?<strAttr>(HOME|WORK)))? [^:]*(:(?<strValue>[^\n\r]*)))", opt);
             mc = r.Matches(s);
             if (mc.Count > 0)
             {
@@ -875,7 +876,7 @@ namespace ImportExportService
                     m = mc[i];
 
                     Emails[i].address = m.Groups["strValue"].Value;
-                    string attr = m.Groups["strAttr"].Value;
+                    string attr = m.Groups["strAttr"].Value.ToUpper();
                     if (attr == "HOME")
                         Emails[i].homeWorkType = HomeWorkType.home;
                     else if (attr == "WORK")
@@ -887,7 +888,7 @@ namespace ImportExportService
             else
                 Emails = null;
 
-            r = new Regex(@"((?<strElement>(URL)) (;*(?<strAttr>(HOME|WORK)))* (;[^:]*)*(:(?<strValue>[^\n\r]*)))", opt);
+            r = new Regex(@"((?<strElement>(URL)) ([^:]*?(?<strAttr>(HOME|WORK)))? [^:]*(:(?<strValue>[^\n\r]*)))", opt);
             mc = r.Matches(s);
             if (mc.Count > 0)
             {
@@ -897,7 +898,7 @@ namespace ImportExportService
                     m = mc[i];
 
                     Websites[i].address = m.Groups["strValue"].Value;
-                    string attr = m.Groups["strAttr"].Value;
+                    string attr = m.Groups["strAttr"].Value.ToUpper();
                     if (attr == "HOME")
                         Websites[i].homeWorkType = HomeWorkType.home;
                     else if (attr == "WORK")

@@ -3,6 +3,7 @@ namespace LabelSettingServiceModule
     using System;
     using System.Drawing;
     using System.Windows.Forms;
+    using Infrastructure;
     using InterfaceProject;
     
     /// <summary>
@@ -45,7 +46,7 @@ namespace LabelSettingServiceModule
                     // not the stored instance itself. This constructor always uses point units, so
                     // other stored attributes such as the unit and character set are not carried
                     // over. For example, a stored 12-pixel font is offered as 12 point.
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST1Settings.Default.Line1Font.FontFamily, LabelManagerProject.Properties.A4ST1Settings.Default.Line1Font.Size, LabelManagerProject.Properties.A4ST1Settings.Default.Line1Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST1Settings.Default.Line1Font.FontFamily, A4ST1Settings.Default.Line1Font.Size, A4ST1Settings.Default.Line1Font.Style));
                 }
                 catch (Exception)
                 {
@@ -57,254 +58,254 @@ namespace LabelSettingServiceModule
                 // A null from GetFonts means no new font, and the stored value is written back
                 // unchanged. Any non-null result replaces it, with no check on family, size or
                 // style.
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line1Font = font != null ? font : LabelManagerProject.Properties.A4ST1Settings.Default.Line1Font;
+                A4ST1Settings.Default.Line1Font = font != null ? font : A4ST1Settings.Default.Line1Font;
             }
 
             else if (LabelSheetName.Equals("A4ST4"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST4Settings.Default.Line1Font.FontFamily, LabelManagerProject.Properties.A4ST4Settings.Default.Line1Font.Size, LabelManagerProject.Properties.A4ST4Settings.Default.Line1Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST4Settings.Default.Line1Font.FontFamily, A4ST4Settings.Default.Line1Font.Size, A4ST4Settings.Default.Line1Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line1Font = font != null ? font : LabelManagerProject.Properties.A4ST4Settings.Default.Line1Font;
+                A4ST4Settings.Default.Line1Font = font != null ? font : A4ST4Settings.Default.Line1Font;
             }
 
             else if (LabelSheetName.Equals("A4ST6"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST6Settings.Default.Line1Font.FontFamily, LabelManagerProject.Properties.A4ST6Settings.Default.Line1Font.Size, LabelManagerProject.Properties.A4ST6Settings.Default.Line1Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST6Settings.Default.Line1Font.FontFamily, A4ST6Settings.Default.Line1Font.Size, A4ST6Settings.Default.Line1Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line1Font = font != null ? font : LabelManagerProject.Properties.A4ST6Settings.Default.Line1Font;
+                A4ST6Settings.Default.Line1Font = font != null ? font : A4ST6Settings.Default.Line1Font;
             }
 
             else if (LabelSheetName.Equals("A4ST8"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST8Settings.Default.Line1Font.FontFamily, LabelManagerProject.Properties.A4ST8Settings.Default.Line1Font.Size, LabelManagerProject.Properties.A4ST8Settings.Default.Line1Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST8Settings.Default.Line1Font.FontFamily, A4ST8Settings.Default.Line1Font.Size, A4ST8Settings.Default.Line1Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line1Font = font != null ? font : LabelManagerProject.Properties.A4ST8Settings.Default.Line1Font;
+                A4ST8Settings.Default.Line1Font = font != null ? font : A4ST8Settings.Default.Line1Font;
             }
 
             else if (LabelSheetName.Equals("A4ST10"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST10Settings.Default.Line1Font.FontFamily, LabelManagerProject.Properties.A4ST10Settings.Default.Line1Font.Size, LabelManagerProject.Properties.A4ST10Settings.Default.Line1Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST10Settings.Default.Line1Font.FontFamily, A4ST10Settings.Default.Line1Font.Size, A4ST10Settings.Default.Line1Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line1Font = font != null ? font : LabelManagerProject.Properties.A4ST10Settings.Default.Line1Font;
+                A4ST10Settings.Default.Line1Font = font != null ? font : A4ST10Settings.Default.Line1Font;
             }
 
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST10FDSettings.Default.Line1Font.FontFamily, LabelManagerProject.Properties.A4ST10FDSettings.Default.Line1Font.Size, LabelManagerProject.Properties.A4ST10FDSettings.Default.Line1Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST10FDSettings.Default.Line1Font.FontFamily, A4ST10FDSettings.Default.Line1Font.Size, A4ST10FDSettings.Default.Line1Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line1Font = font != null ? font : LabelManagerProject.Properties.A4ST10FDSettings.Default.Line1Font;
+                A4ST10FDSettings.Default.Line1Font = font != null ? font : A4ST10FDSettings.Default.Line1Font;
             }
 
             else if (LabelSheetName.Equals("A4ST12"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST12Settings.Default.Line1Font.FontFamily, LabelManagerProject.Properties.A4ST12Settings.Default.Line1Font.Size, LabelManagerProject.Properties.A4ST12Settings.Default.Line1Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST12Settings.Default.Line1Font.FontFamily, A4ST12Settings.Default.Line1Font.Size, A4ST12Settings.Default.Line1Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line1Font = font != null ? font : LabelManagerProject.Properties.A4ST12Settings.Default.Line1Font;
+                A4ST12Settings.Default.Line1Font = font != null ? font : A4ST12Settings.Default.Line1Font;
             }
 
             else if (LabelSheetName.Equals("A4ST12A"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST12ASettings.Default.Line1Font.FontFamily, LabelManagerProject.Properties.A4ST12ASettings.Default.Line1Font.Size, LabelManagerProject.Properties.A4ST12ASettings.Default.Line1Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST12ASettings.Default.Line1Font.FontFamily, A4ST12ASettings.Default.Line1Font.Size, A4ST12ASettings.Default.Line1Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line1Font = font != null ? font : LabelManagerProject.Properties.A4ST12ASettings.Default.Line1Font;
+                A4ST12ASettings.Default.Line1Font = font != null ? font : A4ST12ASettings.Default.Line1Font;
             }
 
             else if (LabelSheetName.Equals("A4ST14"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST14Settings.Default.Line1Font.FontFamily, LabelManagerProject.Properties.A4ST14Settings.Default.Line1Font.Size, LabelManagerProject.Properties.A4ST14Settings.Default.Line1Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST14Settings.Default.Line1Font.FontFamily, A4ST14Settings.Default.Line1Font.Size, A4ST14Settings.Default.Line1Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line1Font = font != null ? font : LabelManagerProject.Properties.A4ST14Settings.Default.Line1Font;
+                A4ST14Settings.Default.Line1Font = font != null ? font : A4ST14Settings.Default.Line1Font;
             }
 
             else if (LabelSheetName.Equals("A4ST16"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST16Settings.Default.Line1Font.FontFamily, LabelManagerProject.Properties.A4ST16Settings.Default.Line1Font.Size, LabelManagerProject.Properties.A4ST16Settings.Default.Line1Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST16Settings.Default.Line1Font.FontFamily, A4ST16Settings.Default.Line1Font.Size, A4ST16Settings.Default.Line1Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line1Font = font != null ? font : LabelManagerProject.Properties.A4ST16Settings.Default.Line1Font;
+                A4ST16Settings.Default.Line1Font = font != null ? font : A4ST16Settings.Default.Line1Font;
             }
 
             else if (LabelSheetName.Equals("A4ST18"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST18Settings.Default.Line1Font.FontFamily, LabelManagerProject.Properties.A4ST18Settings.Default.Line1Font.Size, LabelManagerProject.Properties.A4ST18Settings.Default.Line1Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST18Settings.Default.Line1Font.FontFamily, A4ST18Settings.Default.Line1Font.Size, A4ST18Settings.Default.Line1Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line1Font = font != null ? font : LabelManagerProject.Properties.A4ST18Settings.Default.Line1Font;
+                A4ST18Settings.Default.Line1Font = font != null ? font : A4ST18Settings.Default.Line1Font;
             }
 
             else if (LabelSheetName.Equals("A4ST18A"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST18ASettings.Default.Line1Font.FontFamily, LabelManagerProject.Properties.A4ST18ASettings.Default.Line1Font.Size, LabelManagerProject.Properties.A4ST18ASettings.Default.Line1Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST18ASettings.Default.Line1Font.FontFamily, A4ST18ASettings.Default.Line1Font.Size, A4ST18ASettings.Default.Line1Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line1Font = font != null ? font : LabelManagerProject.Properties.A4ST18ASettings.Default.Line1Font;
+                A4ST18ASettings.Default.Line1Font = font != null ? font : A4ST18ASettings.Default.Line1Font;
             }
 
             else if (LabelSheetName.Equals("A4ST21"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST21Settings.Default.Line1Font.FontFamily, LabelManagerProject.Properties.A4ST21Settings.Default.Line1Font.Size, LabelManagerProject.Properties.A4ST21Settings.Default.Line1Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST21Settings.Default.Line1Font.FontFamily, A4ST21Settings.Default.Line1Font.Size, A4ST21Settings.Default.Line1Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line1Font = font != null ? font : LabelManagerProject.Properties.A4ST21Settings.Default.Line1Font;
+                A4ST21Settings.Default.Line1Font = font != null ? font : A4ST21Settings.Default.Line1Font;
             }
 
             else if (LabelSheetName.Equals("A4ST24"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST24Settings.Default.Line1Font.FontFamily, LabelManagerProject.Properties.A4ST24Settings.Default.Line1Font.Size, LabelManagerProject.Properties.A4ST24Settings.Default.Line1Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST24Settings.Default.Line1Font.FontFamily, A4ST24Settings.Default.Line1Font.Size, A4ST24Settings.Default.Line1Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line1Font = font != null ? font : LabelManagerProject.Properties.A4ST24Settings.Default.Line1Font;
+                A4ST24Settings.Default.Line1Font = font != null ? font : A4ST24Settings.Default.Line1Font;
             }
 
             else if (LabelSheetName.Equals("A4ST36"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST36Settings.Default.Line1Font.FontFamily, LabelManagerProject.Properties.A4ST36Settings.Default.Line1Font.Size, LabelManagerProject.Properties.A4ST36Settings.Default.Line1Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST36Settings.Default.Line1Font.FontFamily, A4ST36Settings.Default.Line1Font.Size, A4ST36Settings.Default.Line1Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line1Font = font != null ? font : LabelManagerProject.Properties.A4ST36Settings.Default.Line1Font;
+                A4ST36Settings.Default.Line1Font = font != null ? font : A4ST36Settings.Default.Line1Font;
             }
 
             else if (LabelSheetName.Equals("A4ST40"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST40Settings.Default.Line1Font.FontFamily, LabelManagerProject.Properties.A4ST40Settings.Default.Line1Font.Size, LabelManagerProject.Properties.A4ST40Settings.Default.Line1Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST40Settings.Default.Line1Font.FontFamily, A4ST40Settings.Default.Line1Font.Size, A4ST40Settings.Default.Line1Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line1Font = font != null ? font : LabelManagerProject.Properties.A4ST40Settings.Default.Line1Font;
+                A4ST40Settings.Default.Line1Font = font != null ? font : A4ST40Settings.Default.Line1Font;
             }
 
             else if (LabelSheetName.Equals("A4ST56"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST56Settings.Default.Line1Font.FontFamily, LabelManagerProject.Properties.A4ST56Settings.Default.Line1Font.Size, LabelManagerProject.Properties.A4ST56Settings.Default.Line1Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST56Settings.Default.Line1Font.FontFamily, A4ST56Settings.Default.Line1Font.Size, A4ST56Settings.Default.Line1Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line1Font = font != null ? font : LabelManagerProject.Properties.A4ST56Settings.Default.Line1Font;
+                A4ST56Settings.Default.Line1Font = font != null ? font : A4ST56Settings.Default.Line1Font;
             }
 
             else if (LabelSheetName.Equals("A4ST65"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST65Settings.Default.Line1Font.FontFamily, LabelManagerProject.Properties.A4ST65Settings.Default.Line1Font.Size, LabelManagerProject.Properties.A4ST65Settings.Default.Line1Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST65Settings.Default.Line1Font.FontFamily, A4ST65Settings.Default.Line1Font.Size, A4ST65Settings.Default.Line1Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line1Font = font != null ? font : LabelManagerProject.Properties.A4ST65Settings.Default.Line1Font;
+                A4ST65Settings.Default.Line1Font = font != null ? font : A4ST65Settings.Default.Line1Font;
             }
 
             else if (LabelSheetName.Equals("A4ST84"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST84Settings.Default.Line1Font.FontFamily, LabelManagerProject.Properties.A4ST84Settings.Default.Line1Font.Size, LabelManagerProject.Properties.A4ST84Settings.Default.Line1Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST84Settings.Default.Line1Font.FontFamily, A4ST84Settings.Default.Line1Font.Size, A4ST84Settings.Default.Line1Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line1Font = font != null ? font : LabelManagerProject.Properties.A4ST84Settings.Default.Line1Font;
+                A4ST84Settings.Default.Line1Font = font != null ? font : A4ST84Settings.Default.Line1Font;
             }
 
             else if (LabelSheetName.Equals("Avery"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.AverySettings.Default.Line1Font.FontFamily, LabelManagerProject.Properties.AverySettings.Default.Line1Font.Size, LabelManagerProject.Properties.AverySettings.Default.Line1Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(AverySettings.Default.Line1Font.FontFamily, AverySettings.Default.Line1Font.Size, AverySettings.Default.Line1Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.AverySettings.Default.Line1Font = font != null ? font : LabelManagerProject.Properties.AverySettings.Default.Line1Font;
+                AverySettings.Default.Line1Font = font != null ? font : AverySettings.Default.Line1Font;
             }
         }
 
@@ -320,127 +321,127 @@ namespace LabelSettingServiceModule
             {
                 // Unlike the font methods, there is no try/catch here. An exception from GetColor
                 // reaches the caller and leaves the stored colour unchanged.
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST1Settings.Default.Line1Color);
+                color = FontColor.GetColor(A4ST1Settings.Default.Line1Color);
                 // Color.Name is "White" only for the named colour. A colour built from ARGB values
                 // reports a hex name such as "ffffffff", so only the named White is treated as
                 // "keep the current colour". The comparison is ordinal and case-sensitive. A named
                 // White therefore can never be stored through this method; any other result,
                 // including near-white, replaces the stored colour.
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line1Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST1Settings.Default.Line1Color;
+                A4ST1Settings.Default.Line1Color = !color.Name.Equals("White") ? color : A4ST1Settings.Default.Line1Color;
             }
 
             else if (LabelSheetName.Equals("A4ST4"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST4Settings.Default.Line1Color);
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line1Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST4Settings.Default.Line1Color;
+                color = FontColor.GetColor(A4ST4Settings.Default.Line1Color);
+                A4ST4Settings.Default.Line1Color = !color.Name.Equals("White") ? color : A4ST4Settings.Default.Line1Color;
             }
 
             else if (LabelSheetName.Equals("A4ST6"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST6Settings.Default.Line1Color);
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line1Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST6Settings.Default.Line1Color;
+                color = FontColor.GetColor(A4ST6Settings.Default.Line1Color);
+                A4ST6Settings.Default.Line1Color = !color.Name.Equals("White") ? color : A4ST6Settings.Default.Line1Color;
             }
 
             else if (LabelSheetName.Equals("A4ST8"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST8Settings.Default.Line1Color);
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line1Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST8Settings.Default.Line1Color;
+                color = FontColor.GetColor(A4ST8Settings.Default.Line1Color);
+                A4ST8Settings.Default.Line1Color = !color.Name.Equals("White") ? color : A4ST8Settings.Default.Line1Color;
             }
 
             else if (LabelSheetName.Equals("A4ST10"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST10Settings.Default.Line1Color);
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line1Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST10Settings.Default.Line1Color;
+                color = FontColor.GetColor(A4ST10Settings.Default.Line1Color);
+                A4ST10Settings.Default.Line1Color = !color.Name.Equals("White") ? color : A4ST10Settings.Default.Line1Color;
             }
 
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST10FDSettings.Default.Line1Color);
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line1Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST10FDSettings.Default.Line1Color;
+                color = FontColor.GetColor(A4ST10FDSettings.Default.Line1Color);
+                A4ST10FDSettings.Default.Line1Color = !color.Name.Equals("White") ? color : A4ST10FDSettings.Default.Line1Color;
             }
 
             else if (LabelSheetName.Equals("A4ST12"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST12Settings.Default.Line1Color);
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line1Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST12Settings.Default.Line1Color;
+                color = FontColor.GetColor(A4ST12Settings.Default.Line1Color);
+                A4ST12Settings.Default.Line1Color = !color.Name.Equals("White") ? color : A4ST12Settings.Default.Line1Color;
             }
 
             else if (LabelSheetName.Equals("A4ST12A"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST12ASettings.Default.Line1Color);
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line1Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST12ASettings.Default.Line1Color;
+                color = FontColor.GetColor(A4ST12ASettings.Default.Line1Color);
+                A4ST12ASettings.Default.Line1Color = !color.Name.Equals("White") ? color : A4ST12ASettings.Default.Line1Color;
             }
 
             else if (LabelSheetName.Equals("A4ST14"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST14Settings.Default.Line1Color);
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line1Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST14Settings.Default.Line1Color;
+                color = FontColor.GetColor(A4ST14Settings.Default.Line1Color);
+                A4ST14Settings.Default.Line1Color = !color.Name.Equals("White") ? color : A4ST14Settings.Default.Line1Color;
             }
 
             else if (LabelSheetName.Equals("A4ST16"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST16Settings.Default.Line1Color);
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line1Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST16Settings.Default.Line1Color;
+                color = FontColor.GetColor(A4ST16Settings.Default.Line1Color);
+                A4ST16Settings.Default.Line1Color = !color.Name.Equals("White") ? color : A4ST16Settings.Default.Line1Color;
             }
 
             else if (LabelSheetName.Equals("A4ST18"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST18Settings.Default.Line1Color);
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line1Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST18Settings.Default.Line1Color;
+                color = FontColor.GetColor(A4ST18Settings.Default.Line1Color);
+                A4ST18Settings.Default.Line1Color = !color.Name.Equals("White") ? color : A4ST18Settings.Default.Line1Color;
             }
 
             else if (LabelSheetName.Equals("A4ST18A"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST18ASettings.Default.Line1Color);
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line1Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST18ASettings.Default.Line1Color;
+                color = FontColor.GetColor(A4ST18ASettings.Default.Line1Color);
+                A4ST18ASettings.Default.Line1Color = !color.Name.Equals("White") ? color : A4ST18ASettings.Default.Line1Color;
             }
 
             else if (LabelSheetName.Equals("A4ST21"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST21Settings.Default.Line1Color);
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line1Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST21Settings.Default.Line1Color;
+                color = FontColor.GetColor(A4ST21Settings.Default.Line1Color);
+                A4ST21Settings.Default.Line1Color = !color.Name.Equals("White") ? color : A4ST21Settings.Default.Line1Color;
             }
 
             else if (LabelSheetName.Equals("A4ST24"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST24Settings.Default.Line1Color);
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line1Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST24Settings.Default.Line1Color;
+                color = FontColor.GetColor(A4ST24Settings.Default.Line1Color);
+                A4ST24Settings.Default.Line1Color = !color.Name.Equals("White") ? color : A4ST24Settings.Default.Line1Color;
             }
 
             else if (LabelSheetName.Equals("A4ST36"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST36Settings.Default.Line1Color);
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line1Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST36Settings.Default.Line1Color;
+                color = FontColor.GetColor(A4ST36Settings.Default.Line1Color);
+                A4ST36Settings.Default.Line1Color = !color.Name.Equals("White") ? color : A4ST36Settings.Default.Line1Color;
             }
 
             else if (LabelSheetName.Equals("A4ST40"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST40Settings.Default.Line1Color);
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line1Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST40Settings.Default.Line1Color;
+                color = FontColor.GetColor(A4ST40Settings.Default.Line1Color);
+                A4ST40Settings.Default.Line1Color = !color.Name.Equals("White") ? color : A4ST40Settings.Default.Line1Color;
             }
 
             else if (LabelSheetName.Equals("A4ST56"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST56Settings.Default.Line1Color);
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line1Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST56Settings.Default.Line1Color;
+                color = FontColor.GetColor(A4ST56Settings.Default.Line1Color);
+                A4ST56Settings.Default.Line1Color = !color.Name.Equals("White") ? color : A4ST56Settings.Default.Line1Color;
             }
 
             else if (LabelSheetName.Equals("A4ST65"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST65Settings.Default.Line1Color);
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line1Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST65Settings.Default.Line1Color;
+                color = FontColor.GetColor(A4ST65Settings.Default.Line1Color);
+                A4ST65Settings.Default.Line1Color = !color.Name.Equals("White") ? color : A4ST65Settings.Default.Line1Color;
             }
 
             else if (LabelSheetName.Equals("A4ST84"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST84Settings.Default.Line1Color);
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line1Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST84Settings.Default.Line1Color;
+                color = FontColor.GetColor(A4ST84Settings.Default.Line1Color);
+                A4ST84Settings.Default.Line1Color = !color.Name.Equals("White") ? color : A4ST84Settings.Default.Line1Color;
             }
 
             else if (LabelSheetName.Equals("Avery"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.AverySettings.Default.Line1Color);
-                LabelManagerProject.Properties.AverySettings.Default.Line1Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.AverySettings.Default.Line1Color;
+                color = FontColor.GetColor(AverySettings.Default.Line1Color);
+                AverySettings.Default.Line1Color = !color.Name.Equals("White") ? color : AverySettings.Default.Line1Color;
             }
         }
 
@@ -458,261 +459,261 @@ namespace LabelSettingServiceModule
                 try
                 {
                     // The rebuilt font uses point units whatever unit the stored Line2Font had.
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST1Settings.Default.Line2Font.FontFamily, LabelManagerProject.Properties.A4ST1Settings.Default.Line2Font.Size, LabelManagerProject.Properties.A4ST1Settings.Default.Line2Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST1Settings.Default.Line2Font.FontFamily, A4ST1Settings.Default.Line2Font.Size, A4ST1Settings.Default.Line2Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
                 // A null result keeps the stored Line2Font.
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line2Font = font != null ? font : LabelManagerProject.Properties.A4ST1Settings.Default.Line2Font;
+                A4ST1Settings.Default.Line2Font = font != null ? font : A4ST1Settings.Default.Line2Font;
             }
 
             else if (LabelSheetName.Equals("A4ST4"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST4Settings.Default.Line2Font.FontFamily, LabelManagerProject.Properties.A4ST4Settings.Default.Line2Font.Size, LabelManagerProject.Properties.A4ST4Settings.Default.Line2Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST4Settings.Default.Line2Font.FontFamily, A4ST4Settings.Default.Line2Font.Size, A4ST4Settings.Default.Line2Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line2Font = font != null ? font : LabelManagerProject.Properties.A4ST4Settings.Default.Line2Font;
+                A4ST4Settings.Default.Line2Font = font != null ? font : A4ST4Settings.Default.Line2Font;
             }
 
             else if (LabelSheetName.Equals("A4ST6"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST6Settings.Default.Line2Font.FontFamily, LabelManagerProject.Properties.A4ST6Settings.Default.Line2Font.Size, LabelManagerProject.Properties.A4ST6Settings.Default.Line2Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST6Settings.Default.Line2Font.FontFamily, A4ST6Settings.Default.Line2Font.Size, A4ST6Settings.Default.Line2Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line2Font = font != null ? font : LabelManagerProject.Properties.A4ST6Settings.Default.Line2Font;
+                A4ST6Settings.Default.Line2Font = font != null ? font : A4ST6Settings.Default.Line2Font;
             }
 
             else if (LabelSheetName.Equals("A4ST8"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST8Settings.Default.Line2Font.FontFamily, LabelManagerProject.Properties.A4ST8Settings.Default.Line2Font.Size, LabelManagerProject.Properties.A4ST8Settings.Default.Line2Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST8Settings.Default.Line2Font.FontFamily, A4ST8Settings.Default.Line2Font.Size, A4ST8Settings.Default.Line2Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line2Font = font != null ? font : LabelManagerProject.Properties.A4ST8Settings.Default.Line2Font;
+                A4ST8Settings.Default.Line2Font = font != null ? font : A4ST8Settings.Default.Line2Font;
             }
 
             else if (LabelSheetName.Equals("A4ST10"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST10Settings.Default.Line2Font.FontFamily, LabelManagerProject.Properties.A4ST10Settings.Default.Line2Font.Size, LabelManagerProject.Properties.A4ST10Settings.Default.Line2Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST10Settings.Default.Line2Font.FontFamily, A4ST10Settings.Default.Line2Font.Size, A4ST10Settings.Default.Line2Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line2Font = font != null ? font : LabelManagerProject.Properties.A4ST10Settings.Default.Line2Font;
+                A4ST10Settings.Default.Line2Font = font != null ? font : A4ST10Settings.Default.Line2Font;
             }
 
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST10FDSettings.Default.Line2Font.FontFamily, LabelManagerProject.Properties.A4ST10FDSettings.Default.Line2Font.Size, LabelManagerProject.Properties.A4ST10FDSettings.Default.Line2Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST10FDSettings.Default.Line2Font.FontFamily, A4ST10FDSettings.Default.Line2Font.Size, A4ST10FDSettings.Default.Line2Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line2Font = font != null ? font : LabelManagerProject.Properties.A4ST10FDSettings.Default.Line2Font;
+                A4ST10FDSettings.Default.Line2Font = font != null ? font : A4ST10FDSettings.Default.Line2Font;
             }
 
             else if (LabelSheetName.Equals("A4ST12"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST12Settings.Default.Line2Font.FontFamily, LabelManagerProject.Properties.A4ST12Settings.Default.Line2Font.Size, LabelManagerProject.Properties.A4ST12Settings.Default.Line2Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST12Settings.Default.Line2Font.FontFamily, A4ST12Settings.Default.Line2Font.Size, A4ST12Settings.Default.Line2Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line2Font = font != null ? font : LabelManagerProject.Properties.A4ST12Settings.Default.Line2Font;
+                A4ST12Settings.Default.Line2Font = font != null ? font : A4ST12Settings.Default.Line2Font;
             }
 
             else if (LabelSheetName.Equals("A4ST12A"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST12ASettings.Default.Line2Font.FontFamily, LabelManagerProject.Properties.A4ST12ASettings.Default.Line2Font.Size, LabelManagerProject.Properties.A4ST12ASettings.Default.Line2Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST12ASettings.Default.Line2Font.FontFamily, A4ST12ASettings.Default.Line2Font.Size, A4ST12ASettings.Default.Line2Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line2Font = font != null ? font : LabelManagerProject.Properties.A4ST12ASettings.Default.Line2Font;
+                A4ST12ASettings.Default.Line2Font = font != null ? font : A4ST12ASettings.Default.Line2Font;
             }
 
             else if (LabelSheetName.Equals("A4ST14"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST14Settings.Default.Line2Font.FontFamily, LabelManagerProject.Properties.A4ST14Settings.Default.Line2Font.Size, LabelManagerProject.Properties.A4ST14Settings.Default.Line2Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST14Settings.Default.Line2Font.FontFamily, A4ST14Settings.Default.Line2Font.Size, A4ST14Settings.Default.Line2Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line2Font = font != null ? font : LabelManagerProject.Properties.A4ST14Settings.Default.Line2Font;
+                A4ST14Settings.Default.Line2Font = font != null ? font : A4ST14Settings.Default.Line2Font;
             }
 
             else if (LabelSheetName.Equals("A4ST16"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST16Settings.Default.Line2Font.FontFamily, LabelManagerProject.Properties.A4ST16Settings.Default.Line2Font.Size, LabelManagerProject.Properties.A4ST16Settings.Default.Line2Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST16Settings.Default.Line2Font.FontFamily, A4ST16Settings.Default.Line2Font.Size, A4ST16Settings.Default.Line2Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line2Font = font != null ? font : LabelManagerProject.Properties.A4ST16Settings.Default.Line2Font;
+                A4ST16Settings.Default.Line2Font = font != null ? font : A4ST16Settings.Default.Line2Font;
             }
 
             else if (LabelSheetName.Equals("A4ST18"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST18Settings.Default.Line2Font.FontFamily, LabelManagerProject.Properties.A4ST18Settings.Default.Line2Font.Size, LabelManagerProject.Properties.A4ST18Settings.Default.Line2Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST18Settings.Default.Line2Font.FontFamily, A4ST18Settings.Default.Line2Font.Size, A4ST18Settings.Default.Line2Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line2Font = font != null ? font : LabelManagerProject.Properties.A4ST18Settings.Default.Line2Font;
+                A4ST18Settings.Default.Line2Font = font != null ? font : A4ST18Settings.Default.Line2Font;
             }
 
             else if (LabelSheetName.Equals("A4ST18A"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST18ASettings.Default.Line2Font.FontFamily, LabelManagerProject.Properties.A4ST18ASettings.Default.Line2Font.Size, LabelManagerProject.Properties.A4ST18ASettings.Default.Line2Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST18ASettings.Default.Line2Font.FontFamily, A4ST18ASettings.Default.Line2Font.Size, A4ST18ASettings.Default.Line2Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line2Font = font != null ? font : LabelManagerProject.Properties.A4ST18ASettings.Default.Line2Font;
+                A4ST18ASettings.Default.Line2Font = font != null ? font : A4ST18ASettings.Default.Line2Font;
             }
 
             else if (LabelSheetName.Equals("A4ST21"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST21Settings.Default.Line2Font.FontFamily, LabelManagerProject.Properties.A4ST21Settings.Default.Line2Font.Size, LabelManagerProject.Properties.A4ST21Settings.Default.Line2Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST21Settings.Default.Line2Font.FontFamily, A4ST21Settings.Default.Line2Font.Size, A4ST21Settings.Default.Line2Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line2Font = font != null ? font : LabelManagerProject.Properties.A4ST21Settings.Default.Line2Font;
+                A4ST21Settings.Default.Line2Font = font != null ? font : A4ST21Settings.Default.Line2Font;
             }
 
             else if (LabelSheetName.Equals("A4ST24"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST24Settings.Default.Line2Font.FontFamily, LabelManagerProject.Properties.A4ST24Settings.Default.Line2Font.Size, LabelManagerProject.Properties.A4ST24Settings.Default.Line2Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST24Settings.Default.Line2Font.FontFamily, A4ST24Settings.Default.Line2Font.Size, A4ST24Settings.Default.Line2Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line2Font = font != null ? font : LabelManagerProject.Properties.A4ST24Settings.Default.Line2Font;
+                A4ST24Settings.Default.Line2Font = font != null ? font : A4ST24Settings.Default.Line2Font;
             }
 
             else if (LabelSheetName.Equals("A4ST36"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST36Settings.Default.Line2Font.FontFamily, LabelManagerProject.Properties.A4ST36Settings.Default.Line2Font.Size, LabelManagerProject.Properties.A4ST36Settings.Default.Line2Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST36Settings.Default.Line2Font.FontFamily, A4ST36Settings.Default.Line2Font.Size, A4ST36Settings.Default.Line2Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line2Font = font != null ? font : LabelManagerProject.Properties.A4ST36Settings.Default.Line2Font;
+                A4ST36Settings.Default.Line2Font = font != null ? font : A4ST36Settings.Default.Line2Font;
             }
 
             else if (LabelSheetName.Equals("A4ST40"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST40Settings.Default.Line2Font.FontFamily, LabelManagerProject.Properties.A4ST40Settings.Default.Line2Font.Size, LabelManagerProject.Properties.A4ST40Settings.Default.Line2Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST40Settings.Default.Line2Font.FontFamily, A4ST40Settings.Default.Line2Font.Size, A4ST40Settings.Default.Line2Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line2Font = font != null ? font : LabelManagerProject.Properties.A4ST40Settings.Default.Line2Font;
+                A4ST40Settings.Default.Line2Font = font != null ? font : A4ST40Settings.Default.Line2Font;
             }
 
             else if (LabelSheetName.Equals("A4ST56"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST56Settings.Default.Line2Font.FontFamily, LabelManagerProject.Properties.A4ST56Settings.Default.Line2Font.Size, LabelManagerProject.Properties.A4ST56Settings.Default.Line2Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST56Settings.Default.Line2Font.FontFamily, A4ST56Settings.Default.Line2Font.Size, A4ST56Settings.Default.Line2Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line2Font = font != null ? font : LabelManagerProject.Properties.A4ST56Settings.Default.Line2Font;
+                A4ST56Settings.Default.Line2Font = font != null ? font : A4ST56Settings.Default.Line2Font;
             }
 
             else if (LabelSheetName.Equals("A4ST65"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST65Settings.Default.Line2Font.FontFamily, LabelManagerProject.Properties.A4ST65Settings.Default.Line2Font.Size, LabelManagerProject.Properties.A4ST65Settings.Default.Line2Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST65Settings.Default.Line2Font.FontFamily, A4ST65Settings.Default.Line2Font.Size, A4ST65Settings.Default.Line2Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line2Font = font != null ? font : LabelManagerProject.Properties.A4ST65Settings.Default.Line2Font;
+                A4ST65Settings.Default.Line2Font = font != null ? font : A4ST65Settings.Default.Line2Font;
             }
 
             else if (LabelSheetName.Equals("A4ST84"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST84Settings.Default.Line2Font.FontFamily, LabelManagerProject.Properties.A4ST84Settings.Default.Line2Font.Size, LabelManagerProject.Properties.A4ST84Settings.Default.Line2Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST84Settings.Default.Line2Font.FontFamily, A4ST84Settings.Default.Line2Font.Size, A4ST84Settings.Default.Line2Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line2Font = font != null ? font : LabelManagerProject.Properties.A4ST84Settings.Default.Line2Font;
+                A4ST84Settings.Default.Line2Font = font != null ? font : A4ST84Settings.Default.Line2Font;
             }
 
             else if (LabelSheetName.Equals("Avery"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.AverySettings.Default.Line2Font.FontFamily, LabelManagerProject.Properties.AverySettings.Default.Line2Font.Size, LabelManagerProject.Properties.AverySettings.Default.Line2Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(AverySettings.Default.Line2Font.FontFamily, AverySettings.Default.Line2Font.Size, AverySettings.Default.Line2Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.AverySettings.Default.Line2Font = font != null ? font : LabelManagerProject.Properties.AverySettings.Default.Line2Font;
+                AverySettings.Default.Line2Font = font != null ? font : AverySettings.Default.Line2Font;
             }
         }
 
@@ -727,124 +728,124 @@ namespace LabelSettingServiceModule
 
             if (LabelSheetName.Equals("A4ST1"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST1Settings.Default.Line2Color);
+                color = FontColor.GetColor(A4ST1Settings.Default.Line2Color);
                 // Only a colour whose Name is exactly "White" is rejected; an ARGB white has a hex
                 // name and is stored.
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line2Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST1Settings.Default.Line2Color;
+                A4ST1Settings.Default.Line2Color = !color.Name.Equals("White") ? color : A4ST1Settings.Default.Line2Color;
             }
 
             else if (LabelSheetName.Equals("A4ST4"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST4Settings.Default.Line2Color);
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line2Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST4Settings.Default.Line2Color;
+                color = FontColor.GetColor(A4ST4Settings.Default.Line2Color);
+                A4ST4Settings.Default.Line2Color = !color.Name.Equals("White") ? color : A4ST4Settings.Default.Line2Color;
             }
 
             else if (LabelSheetName.Equals("A4ST6"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST6Settings.Default.Line2Color);
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line2Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST6Settings.Default.Line2Color;
+                color = FontColor.GetColor(A4ST6Settings.Default.Line2Color);
+                A4ST6Settings.Default.Line2Color = !color.Name.Equals("White") ? color : A4ST6Settings.Default.Line2Color;
             }
 
             else if (LabelSheetName.Equals("A4ST8"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST8Settings.Default.Line2Color);
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line2Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST8Settings.Default.Line2Color;
+                color = FontColor.GetColor(A4ST8Settings.Default.Line2Color);
+                A4ST8Settings.Default.Line2Color = !color.Name.Equals("White") ? color : A4ST8Settings.Default.Line2Color;
             }
 
             else if (LabelSheetName.Equals("A4ST10"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST10Settings.Default.Line2Color);
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line2Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST10Settings.Default.Line2Color;
+                color = FontColor.GetColor(A4ST10Settings.Default.Line2Color);
+                A4ST10Settings.Default.Line2Color = !color.Name.Equals("White") ? color : A4ST10Settings.Default.Line2Color;
             }
 
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST10FDSettings.Default.Line2Color);
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line2Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST10FDSettings.Default.Line2Color;
+                color = FontColor.GetColor(A4ST10FDSettings.Default.Line2Color);
+                A4ST10FDSettings.Default.Line2Color = !color.Name.Equals("White") ? color : A4ST10FDSettings.Default.Line2Color;
             }
 
             else if (LabelSheetName.Equals("A4ST12"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST12Settings.Default.Line2Color);
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line2Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST12Settings.Default.Line2Color;
+                color = FontColor.GetColor(A4ST12Settings.Default.Line2Color);
+                A4ST12Settings.Default.Line2Color = !color.Name.Equals("White") ? color : A4ST12Settings.Default.Line2Color;
             }
 
             else if (LabelSheetName.Equals("A4ST12A"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST12ASettings.Default.Line2Color);
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line2Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST12ASettings.Default.Line2Color;
+                color = FontColor.GetColor(A4ST12ASettings.Default.Line2Color);
+                A4ST12ASettings.Default.Line2Color = !color.Name.Equals("White") ? color : A4ST12ASettings.Default.Line2Color;
             }
 
             else if (LabelSheetName.Equals("A4ST14"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST14Settings.Default.Line2Color);
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line2Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST14Settings.Default.Line2Color;
+                color = FontColor.GetColor(A4ST14Settings.Default.Line2Color);
+                A4ST14Settings.Default.Line2Color = !color.Name.Equals("White") ? color : A4ST14Settings.Default.Line2Color;
             }
 
             else if (LabelSheetName.Equals("A4ST16"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST16Settings.Default.Line2Color);
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line2Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST16Settings.Default.Line2Color;
+                color = FontColor.GetColor(A4ST16Settings.Default.Line2Color);
+                A4ST16Settings.Default.Line2Color = !color.Name.Equals("White") ? color : A4ST16Settings.Default.Line2Color;
             }
 
             else if (LabelSheetName.Equals("A4ST18"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST18Settings.Default.Line2Color);
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line2Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST18Settings.Default.Line2Color;
+                color = FontColor.GetColor(A4ST18Settings.Default.Line2Color);
+                A4ST18Settings.Default.Line2Color = !color.Name.Equals("White") ? color : A4ST18Settings.Default.Line2Color;
             }
 
             else if (LabelSheetName.Equals("A4ST18A"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST18ASettings.Default.Line2Color);
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line2Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST18ASettings.Default.Line2Color;
+                color = FontColor.GetColor(A4ST18ASettings.Default.Line2Color);
+                A4ST18ASettings.Default.Line2Color = !color.Name.Equals("White") ? color : A4ST18ASettings.Default.Line2Color;
             }
 
             else if (LabelSheetName.Equals("A4ST21"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST21Settings.Default.Line2Color);
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line2Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST21Settings.Default.Line2Color;
+                color = FontColor.GetColor(A4ST21Settings.Default.Line2Color);
+                A4ST21Settings.Default.Line2Color = !color.Name.Equals("White") ? color : A4ST21Settings.Default.Line2Color;
             }
 
             else if (LabelSheetName.Equals("A4ST24"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST24Settings.Default.Line2Color);
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line2Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST24Settings.Default.Line2Color;
+                color = FontColor.GetColor(A4ST24Settings.Default.Line2Color);
+                A4ST24Settings.Default.Line2Color = !color.Name.Equals("White") ? color : A4ST24Settings.Default.Line2Color;
             }
 
             else if (LabelSheetName.Equals("A4ST36"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST36Settings.Default.Line2Color);
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line2Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST36Settings.Default.Line2Color;
+                color = FontColor.GetColor(A4ST36Settings.Default.Line2Color);
+                A4ST36Settings.Default.Line2Color = !color.Name.Equals("White") ? color : A4ST36Settings.Default.Line2Color;
             }
 
             else if (LabelSheetName.Equals("A4ST40"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST40Settings.Default.Line2Color);
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line2Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST40Settings.Default.Line2Color;
+                color = FontColor.GetColor(A4ST40Settings.Default.Line2Color);
+                A4ST40Settings.Default.Line2Color = !color.Name.Equals("White") ? color : A4ST40Settings.Default.Line2Color;
             }
 
             else if (LabelSheetName.Equals("A4ST56"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST56Settings.Default.Line2Color);
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line2Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST56Settings.Default.Line2Color;
+                color = FontColor.GetColor(A4ST56Settings.Default.Line2Color);
+                A4ST56Settings.Default.Line2Color = !color.Name.Equals("White") ? color : A4ST56Settings.Default.Line2Color;
             }
 
             else if (LabelSheetName.Equals("A4ST65"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST65Settings.Default.Line2Color);
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line2Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST65Settings.Default.Line2Color;
+                color = FontColor.GetColor(A4ST65Settings.Default.Line2Color);
+                A4ST65Settings.Default.Line2Color = !color.Name.Equals("White") ? color : A4ST65Settings.Default.Line2Color;
             }
 
             else if (LabelSheetName.Equals("A4ST84"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST84Settings.Default.Line2Color);
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line2Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST84Settings.Default.Line2Color;
+                color = FontColor.GetColor(A4ST84Settings.Default.Line2Color);
+                A4ST84Settings.Default.Line2Color = !color.Name.Equals("White") ? color : A4ST84Settings.Default.Line2Color;
             }
 
             else if (LabelSheetName.Equals("Avery"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.AverySettings.Default.Line2Color);
-                LabelManagerProject.Properties.AverySettings.Default.Line2Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.AverySettings.Default.Line2Color;
+                color = FontColor.GetColor(AverySettings.Default.Line2Color);
+                AverySettings.Default.Line2Color = !color.Name.Equals("White") ? color : AverySettings.Default.Line2Color;
             }
         }
 
@@ -860,261 +861,261 @@ namespace LabelSettingServiceModule
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST1Settings.Default.Line3Font.FontFamily, LabelManagerProject.Properties.A4ST1Settings.Default.Line3Font.Size, LabelManagerProject.Properties.A4ST1Settings.Default.Line3Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST1Settings.Default.Line3Font.FontFamily, A4ST1Settings.Default.Line3Font.Size, A4ST1Settings.Default.Line3Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
                 // A null result keeps the stored Line3Font.
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line3Font = font != null ? font : LabelManagerProject.Properties.A4ST1Settings.Default.Line3Font;
+                A4ST1Settings.Default.Line3Font = font != null ? font : A4ST1Settings.Default.Line3Font;
             }
 
             else if (LabelSheetName.Equals("A4ST4"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST4Settings.Default.Line3Font.FontFamily, LabelManagerProject.Properties.A4ST4Settings.Default.Line3Font.Size, LabelManagerProject.Properties.A4ST4Settings.Default.Line3Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST4Settings.Default.Line3Font.FontFamily, A4ST4Settings.Default.Line3Font.Size, A4ST4Settings.Default.Line3Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line3Font = font != null ? font : LabelManagerProject.Properties.A4ST4Settings.Default.Line3Font;
+                A4ST4Settings.Default.Line3Font = font != null ? font : A4ST4Settings.Default.Line3Font;
             }
 
             else if (LabelSheetName.Equals("A4ST6"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST6Settings.Default.Line3Font.FontFamily, LabelManagerProject.Properties.A4ST6Settings.Default.Line3Font.Size, LabelManagerProject.Properties.A4ST6Settings.Default.Line3Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST6Settings.Default.Line3Font.FontFamily, A4ST6Settings.Default.Line3Font.Size, A4ST6Settings.Default.Line3Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line3Font = font != null ? font : LabelManagerProject.Properties.A4ST6Settings.Default.Line3Font;
+                A4ST6Settings.Default.Line3Font = font != null ? font : A4ST6Settings.Default.Line3Font;
             }
 
             else if (LabelSheetName.Equals("A4ST8"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST8Settings.Default.Line3Font.FontFamily, LabelManagerProject.Properties.A4ST8Settings.Default.Line3Font.Size, LabelManagerProject.Properties.A4ST8Settings.Default.Line3Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST8Settings.Default.Line3Font.FontFamily, A4ST8Settings.Default.Line3Font.Size, A4ST8Settings.Default.Line3Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line3Font = font != null ? font : LabelManagerProject.Properties.A4ST8Settings.Default.Line3Font;
+                A4ST8Settings.Default.Line3Font = font != null ? font : A4ST8Settings.Default.Line3Font;
             }
 
             else if (LabelSheetName.Equals("A4ST10"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST10Settings.Default.Line3Font.FontFamily, LabelManagerProject.Properties.A4ST10Settings.Default.Line3Font.Size, LabelManagerProject.Properties.A4ST10Settings.Default.Line3Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST10Settings.Default.Line3Font.FontFamily, A4ST10Settings.Default.Line3Font.Size, A4ST10Settings.Default.Line3Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line3Font = font != null ? font : LabelManagerProject.Properties.A4ST10Settings.Default.Line3Font;
+                A4ST10Settings.Default.Line3Font = font != null ? font : A4ST10Settings.Default.Line3Font;
             }
 
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST10FDSettings.Default.Line3Font.FontFamily, LabelManagerProject.Properties.A4ST10FDSettings.Default.Line3Font.Size, LabelManagerProject.Properties.A4ST10FDSettings.Default.Line3Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST10FDSettings.Default.Line3Font.FontFamily, A4ST10FDSettings.Default.Line3Font.Size, A4ST10FDSettings.Default.Line3Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line3Font = font != null ? font : LabelManagerProject.Properties.A4ST10FDSettings.Default.Line3Font;
+                A4ST10FDSettings.Default.Line3Font = font != null ? font : A4ST10FDSettings.Default.Line3Font;
             }
 
             else if (LabelSheetName.Equals("A4ST12"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST12Settings.Default.Line3Font.FontFamily, LabelManagerProject.Properties.A4ST12Settings.Default.Line3Font.Size, LabelManagerProject.Properties.A4ST12Settings.Default.Line3Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST12Settings.Default.Line3Font.FontFamily, A4ST12Settings.Default.Line3Font.Size, A4ST12Settings.Default.Line3Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line3Font = font != null ? font : LabelManagerProject.Properties.A4ST12Settings.Default.Line3Font;
+                A4ST12Settings.Default.Line3Font = font != null ? font : A4ST12Settings.Default.Line3Font;
             }
 
             else if (LabelSheetName.Equals("A4ST12A"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST12ASettings.Default.Line3Font.FontFamily, LabelManagerProject.Properties.A4ST12ASettings.Default.Line3Font.Size, LabelManagerProject.Properties.A4ST12ASettings.Default.Line3Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST12ASettings.Default.Line3Font.FontFamily, A4ST12ASettings.Default.Line3Font.Size, A4ST12ASettings.Default.Line3Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line3Font = font != null ? font : LabelManagerProject.Properties.A4ST12ASettings.Default.Line3Font;
+                A4ST12ASettings.Default.Line3Font = font != null ? font : A4ST12ASettings.Default.Line3Font;
             }
 
             else if (LabelSheetName.Equals("A4ST14"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST14Settings.Default.Line3Font.FontFamily, LabelManagerProject.Properties.A4ST14Settings.Default.Line3Font.Size, LabelManagerProject.Properties.A4ST14Settings.Default.Line3Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST14Settings.Default.Line3Font.FontFamily, A4ST14Settings.Default.Line3Font.Size, A4ST14Settings.Default.Line3Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line3Font = font != null ? font : LabelManagerProject.Properties.A4ST14Settings.Default.Line3Font;
+                A4ST14Settings.Default.Line3Font = font != null ? font : A4ST14Settings.Default.Line3Font;
             }
 
             else if (LabelSheetName.Equals("A4ST16"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST16Settings.Default.Line3Font.FontFamily, LabelManagerProject.Properties.A4ST16Settings.Default.Line3Font.Size, LabelManagerProject.Properties.A4ST16Settings.Default.Line3Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST16Settings.Default.Line3Font.FontFamily, A4ST16Settings.Default.Line3Font.Size, A4ST16Settings.Default.Line3Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line3Font = font != null ? font : LabelManagerProject.Properties.A4ST16Settings.Default.Line3Font;
+                A4ST16Settings.Default.Line3Font = font != null ? font : A4ST16Settings.Default.Line3Font;
             }
 
             else if (LabelSheetName.Equals("A4ST18"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST18Settings.Default.Line3Font.FontFamily, LabelManagerProject.Properties.A4ST18Settings.Default.Line3Font.Size, LabelManagerProject.Properties.A4ST18Settings.Default.Line3Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST18Settings.Default.Line3Font.FontFamily, A4ST18Settings.Default.Line3Font.Size, A4ST18Settings.Default.Line3Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line3Font = font != null ? font : LabelManagerProject.Properties.A4ST18Settings.Default.Line3Font;
+                A4ST18Settings.Default.Line3Font = font != null ? font : A4ST18Settings.Default.Line3Font;
             }
 
             else if (LabelSheetName.Equals("A4ST18A"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST18ASettings.Default.Line3Font.FontFamily, LabelManagerProject.Properties.A4ST18ASettings.Default.Line3Font.Size, LabelManagerProject.Properties.A4ST18ASettings.Default.Line3Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST18ASettings.Default.Line3Font.FontFamily, A4ST18ASettings.Default.Line3Font.Size, A4ST18ASettings.Default.Line3Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line3Font = font != null ? font : LabelManagerProject.Properties.A4ST18ASettings.Default.Line3Font;
+                A4ST18ASettings.Default.Line3Font = font != null ? font : A4ST18ASettings.Default.Line3Font;
             }
 
             else if (LabelSheetName.Equals("A4ST21"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST21Settings.Default.Line3Font.FontFamily, LabelManagerProject.Properties.A4ST21Settings.Default.Line3Font.Size, LabelManagerProject.Properties.A4ST21Settings.Default.Line3Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST21Settings.Default.Line3Font.FontFamily, A4ST21Settings.Default.Line3Font.Size, A4ST21Settings.Default.Line3Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line3Font = font != null ? font : LabelManagerProject.Properties.A4ST21Settings.Default.Line3Font;
+                A4ST21Settings.Default.Line3Font = font != null ? font : A4ST21Settings.Default.Line3Font;
             }
 
             else if (LabelSheetName.Equals("A4ST24"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST24Settings.Default.Line3Font.FontFamily, LabelManagerProject.Properties.A4ST24Settings.Default.Line3Font.Size, LabelManagerProject.Properties.A4ST24Settings.Default.Line3Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST24Settings.Default.Line3Font.FontFamily, A4ST24Settings.Default.Line3Font.Size, A4ST24Settings.Default.Line3Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line3Font = font != null ? font : LabelManagerProject.Properties.A4ST24Settings.Default.Line3Font;
+                A4ST24Settings.Default.Line3Font = font != null ? font : A4ST24Settings.Default.Line3Font;
             }
 
             else if (LabelSheetName.Equals("A4ST36"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST36Settings.Default.Line3Font.FontFamily, LabelManagerProject.Properties.A4ST36Settings.Default.Line3Font.Size, LabelManagerProject.Properties.A4ST36Settings.Default.Line3Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST36Settings.Default.Line3Font.FontFamily, A4ST36Settings.Default.Line3Font.Size, A4ST36Settings.Default.Line3Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line3Font = font != null ? font : LabelManagerProject.Properties.A4ST36Settings.Default.Line3Font;
+                A4ST36Settings.Default.Line3Font = font != null ? font : A4ST36Settings.Default.Line3Font;
             }
 
             else if (LabelSheetName.Equals("A4ST40"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST40Settings.Default.Line3Font.FontFamily, LabelManagerProject.Properties.A4ST40Settings.Default.Line3Font.Size, LabelManagerProject.Properties.A4ST40Settings.Default.Line3Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST40Settings.Default.Line3Font.FontFamily, A4ST40Settings.Default.Line3Font.Size, A4ST40Settings.Default.Line3Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line3Font = font != null ? font : LabelManagerProject.Properties.A4ST40Settings.Default.Line3Font;
+                A4ST40Settings.Default.Line3Font = font != null ? font : A4ST40Settings.Default.Line3Font;
             }
 
             else if (LabelSheetName.Equals("A4ST56"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST56Settings.Default.Line3Font.FontFamily, LabelManagerProject.Properties.A4ST56Settings.Default.Line3Font.Size, LabelManagerProject.Properties.A4ST56Settings.Default.Line3Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST56Settings.Default.Line3Font.FontFamily, A4ST56Settings.Default.Line3Font.Size, A4ST56Settings.Default.Line3Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line3Font = font != null ? font : LabelManagerProject.Properties.A4ST56Settings.Default.Line3Font;
+                A4ST56Settings.Default.Line3Font = font != null ? font : A4ST56Settings.Default.Line3Font;
             }
 
             else if (LabelSheetName.Equals("A4ST65"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST65Settings.Default.Line3Font.FontFamily, LabelManagerProject.Properties.A4ST65Settings.Default.Line3Font.Size, LabelManagerProject.Properties.A4ST65Settings.Default.Line3Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST65Settings.Default.Line3Font.FontFamily, A4ST65Settings.Default.Line3Font.Size, A4ST65Settings.Default.Line3Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line3Font = font != null ? font : LabelManagerProject.Properties.A4ST65Settings.Default.Line3Font;
+                A4ST65Settings.Default.Line3Font = font != null ? font : A4ST65Settings.Default.Line3Font;
             }
 
             else if (LabelSheetName.Equals("A4ST84"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST84Settings.Default.Line3Font.FontFamily, LabelManagerProject.Properties.A4ST84Settings.Default.Line3Font.Size, LabelManagerProject.Properties.A4ST84Settings.Default.Line3Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST84Settings.Default.Line3Font.FontFamily, A4ST84Settings.Default.Line3Font.Size, A4ST84Settings.Default.Line3Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line3Font = font != null ? font : LabelManagerProject.Properties.A4ST84Settings.Default.Line3Font;
+                A4ST84Settings.Default.Line3Font = font != null ? font : A4ST84Settings.Default.Line3Font;
             }
 
             else if (LabelSheetName.Equals("Avery"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.AverySettings.Default.Line3Font.FontFamily, LabelManagerProject.Properties.AverySettings.Default.Line3Font.Size, LabelManagerProject.Properties.AverySettings.Default.Line3Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(AverySettings.Default.Line3Font.FontFamily, AverySettings.Default.Line3Font.Size, AverySettings.Default.Line3Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.AverySettings.Default.Line3Font = font != null ? font : LabelManagerProject.Properties.AverySettings.Default.Line3Font;
+                AverySettings.Default.Line3Font = font != null ? font : AverySettings.Default.Line3Font;
             }
         }
 
@@ -1129,122 +1130,122 @@ namespace LabelSettingServiceModule
 
             if (LabelSheetName.Equals("A4ST1"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST1Settings.Default.Line3Color);
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line3Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST1Settings.Default.Line3Color;
+                color = FontColor.GetColor(A4ST1Settings.Default.Line3Color);
+                A4ST1Settings.Default.Line3Color = !color.Name.Equals("White") ? color : A4ST1Settings.Default.Line3Color;
             }
 
             else if (LabelSheetName.Equals("A4ST4"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST4Settings.Default.Line3Color);
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line3Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST4Settings.Default.Line3Color;
+                color = FontColor.GetColor(A4ST4Settings.Default.Line3Color);
+                A4ST4Settings.Default.Line3Color = !color.Name.Equals("White") ? color : A4ST4Settings.Default.Line3Color;
             }
 
             else if (LabelSheetName.Equals("A4ST6"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST6Settings.Default.Line3Color);
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line3Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST6Settings.Default.Line3Color;
+                color = FontColor.GetColor(A4ST6Settings.Default.Line3Color);
+                A4ST6Settings.Default.Line3Color = !color.Name.Equals("White") ? color : A4ST6Settings.Default.Line3Color;
             }
 
             else if (LabelSheetName.Equals("A4ST8"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST8Settings.Default.Line3Color);
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line3Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST8Settings.Default.Line3Color;
+                color = FontColor.GetColor(A4ST8Settings.Default.Line3Color);
+                A4ST8Settings.Default.Line3Color = !color.Name.Equals("White") ? color : A4ST8Settings.Default.Line3Color;
             }
 
             else if (LabelSheetName.Equals("A4ST10"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST10Settings.Default.Line3Color);
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line3Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST10Settings.Default.Line3Color;
+                color = FontColor.GetColor(A4ST10Settings.Default.Line3Color);
+                A4ST10Settings.Default.Line3Color = !color.Name.Equals("White") ? color : A4ST10Settings.Default.Line3Color;
             }
 
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST10FDSettings.Default.Line3Color);
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line3Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST10FDSettings.Default.Line3Color;
+                color = FontColor.GetColor(A4ST10FDSettings.Default.Line3Color);
+                A4ST10FDSettings.Default.Line3Color = !color.Name.Equals("White") ? color : A4ST10FDSettings.Default.Line3Color;
             }
 
             else if (LabelSheetName.Equals("A4ST12"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST12Settings.Default.Line3Color);
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line3Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST12Settings.Default.Line3Color;
+                color = FontColor.GetColor(A4ST12Settings.Default.Line3Color);
+                A4ST12Settings.Default.Line3Color = !color.Name.Equals("White") ? color : A4ST12Settings.Default.Line3Color;
             }
 
             else if (LabelSheetName.Equals("A4ST12A"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST12ASettings.Default.Line3Color);
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line3Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST12ASettings.Default.Line3Color;
+                color = FontColor.GetColor(A4ST12ASettings.Default.Line3Color);
+                A4ST12ASettings.Default.Line3Color = !color.Name.Equals("White") ? color : A4ST12ASettings.Default.Line3Color;
             }
 
             else if (LabelSheetName.Equals("A4ST14"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST14Settings.Default.Line3Color);
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line3Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST14Settings.Default.Line3Color;
+                color = FontColor.GetColor(A4ST14Settings.Default.Line3Color);
+                A4ST14Settings.Default.Line3Color = !color.Name.Equals("White") ? color : A4ST14Settings.Default.Line3Color;
             }
 
             else if (LabelSheetName.Equals("A4ST16"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST16Settings.Default.Line3Color);
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line3Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST16Settings.Default.Line3Color;
+                color = FontColor.GetColor(A4ST16Settings.Default.Line3Color);
+                A4ST16Settings.Default.Line3Color = !color.Name.Equals("White") ? color : A4ST16Settings.Default.Line3Color;
             }
 
             else if (LabelSheetName.Equals("A4ST18"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST18Settings.Default.Line3Color);
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line3Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST18Settings.Default.Line3Color;
+                color = FontColor.GetColor(A4ST18Settings.Default.Line3Color);
+                A4ST18Settings.Default.Line3Color = !color.Name.Equals("White") ? color : A4ST18Settings.Default.Line3Color;
             }
 
             else if (LabelSheetName.Equals("A4ST18A"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST18ASettings.Default.Line3Color);
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line3Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST18ASettings.Default.Line3Color;
+                color = FontColor.GetColor(A4ST18ASettings.Default.Line3Color);
+                A4ST18ASettings.Default.Line3Color = !color.Name.Equals("White") ? color : A4ST18ASettings.Default.Line3Color;
             }
 
             else if (LabelSheetName.Equals("A4ST21"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST21Settings.Default.Line3Color);
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line3Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST21Settings.Default.Line3Color;
+                color = FontColor.GetColor(A4ST21Settings.Default.Line3Color);
+                A4ST21Settings.Default.Line3Color = !color.Name.Equals("White") ? color : A4ST21Settings.Default.Line3Color;
             }
 
             else if (LabelSheetName.Equals("A4ST24"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST24Settings.Default.Line3Color);
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line3Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST24Settings.Default.Line3Color;
+                color = FontColor.GetColor(A4ST24Settings.Default.Line3Color);
+                A4ST24Settings.Default.Line3Color = !color.Name.Equals("White") ? color : A4ST24Settings.Default.Line3Color;
             }
 
             else if (LabelSheetName.Equals("A4ST36"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST36Settings.Default.Line3Color);
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line3Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST36Settings.Default.Line3Color;
+                color = FontColor.GetColor(A4ST36Settings.Default.Line3Color);
+                A4ST36Settings.Default.Line3Color = !color.Name.Equals("White") ? color : A4ST36Settings.Default.Line3Color;
             }
 
             else if (LabelSheetName.Equals("A4ST40"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST40Settings.Default.Line3Color);
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line3Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST40Settings.Default.Line3Color;
+                color = FontColor.GetColor(A4ST40Settings.Default.Line3Color);
+                A4ST40Settings.Default.Line3Color = !color.Name.Equals("White") ? color : A4ST40Settings.Default.Line3Color;
             }
 
             else if (LabelSheetName.Equals("A4ST56"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST56Settings.Default.Line3Color);
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line3Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST56Settings.Default.Line3Color;
+                color = FontColor.GetColor(A4ST56Settings.Default.Line3Color);
+                A4ST56Settings.Default.Line3Color = !color.Name.Equals("White") ? color : A4ST56Settings.Default.Line3Color;
             }
 
             else if (LabelSheetName.Equals("A4ST65"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST65Settings.Default.Line3Color);
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line3Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST65Settings.Default.Line3Color;
+                color = FontColor.GetColor(A4ST65Settings.Default.Line3Color);
+                A4ST65Settings.Default.Line3Color = !color.Name.Equals("White") ? color : A4ST65Settings.Default.Line3Color;
             }
 
             else if (LabelSheetName.Equals("A4ST84"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST84Settings.Default.Line3Color);
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line3Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST84Settings.Default.Line3Color;
+                color = FontColor.GetColor(A4ST84Settings.Default.Line3Color);
+                A4ST84Settings.Default.Line3Color = !color.Name.Equals("White") ? color : A4ST84Settings.Default.Line3Color;
             }
 
             else if (LabelSheetName.Equals("Avery"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.AverySettings.Default.Line3Color);
-                LabelManagerProject.Properties.AverySettings.Default.Line3Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.AverySettings.Default.Line3Color;
+                color = FontColor.GetColor(AverySettings.Default.Line3Color);
+                AverySettings.Default.Line3Color = !color.Name.Equals("White") ? color : AverySettings.Default.Line3Color;
             }
         }
 
@@ -1260,261 +1261,261 @@ namespace LabelSettingServiceModule
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST1Settings.Default.Line4Font.FontFamily, LabelManagerProject.Properties.A4ST1Settings.Default.Line4Font.Size, LabelManagerProject.Properties.A4ST1Settings.Default.Line4Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST1Settings.Default.Line4Font.FontFamily, A4ST1Settings.Default.Line4Font.Size, A4ST1Settings.Default.Line4Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
                 // A null result keeps the stored Line4Font.
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line4Font = font != null ? font : LabelManagerProject.Properties.A4ST1Settings.Default.Line4Font;
+                A4ST1Settings.Default.Line4Font = font != null ? font : A4ST1Settings.Default.Line4Font;
             }
 
             else if (LabelSheetName.Equals("A4ST4"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST4Settings.Default.Line4Font.FontFamily, LabelManagerProject.Properties.A4ST4Settings.Default.Line4Font.Size, LabelManagerProject.Properties.A4ST4Settings.Default.Line4Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST4Settings.Default.Line4Font.FontFamily, A4ST4Settings.Default.Line4Font.Size, A4ST4Settings.Default.Line4Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line4Font = font != null ? font : LabelManagerProject.Properties.A4ST4Settings.Default.Line4Font;
+                A4ST4Settings.Default.Line4Font = font != null ? font : A4ST4Settings.Default.Line4Font;
             }
 
             else if (LabelSheetName.Equals("A4ST6"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST6Settings.Default.Line4Font.FontFamily, LabelManagerProject.Properties.A4ST6Settings.Default.Line4Font.Size, LabelManagerProject.Properties.A4ST6Settings.Default.Line4Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST6Settings.Default.Line4Font.FontFamily, A4ST6Settings.Default.Line4Font.Size, A4ST6Settings.Default.Line4Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line4Font = font != null ? font : LabelManagerProject.Properties.A4ST6Settings.Default.Line4Font;
+                A4ST6Settings.Default.Line4Font = font != null ? font : A4ST6Settings.Default.Line4Font;
             }
 
             else if (LabelSheetName.Equals("A4ST8"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST8Settings.Default.Line4Font.FontFamily, LabelManagerProject.Properties.A4ST8Settings.Default.Line4Font.Size, LabelManagerProject.Properties.A4ST8Settings.Default.Line4Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST8Settings.Default.Line4Font.FontFamily, A4ST8Settings.Default.Line4Font.Size, A4ST8Settings.Default.Line4Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line4Font = font != null ? font : LabelManagerProject.Properties.A4ST8Settings.Default.Line4Font;
+                A4ST8Settings.Default.Line4Font = font != null ? font : A4ST8Settings.Default.Line4Font;
             }
 
             else if (LabelSheetName.Equals("A4ST10"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST10Settings.Default.Line4Font.FontFamily, LabelManagerProject.Properties.A4ST10Settings.Default.Line4Font.Size, LabelManagerProject.Properties.A4ST10Settings.Default.Line4Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST10Settings.Default.Line4Font.FontFamily, A4ST10Settings.Default.Line4Font.Size, A4ST10Settings.Default.Line4Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line4Font = font != null ? font : LabelManagerProject.Properties.A4ST10Settings.Default.Line4Font;
+                A4ST10Settings.Default.Line4Font = font != null ? font : A4ST10Settings.Default.Line4Font;
             }
 
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST10FDSettings.Default.Line4Font.FontFamily, LabelManagerProject.Properties.A4ST10FDSettings.Default.Line4Font.Size, LabelManagerProject.Properties.A4ST10FDSettings.Default.Line4Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST10FDSettings.Default.Line4Font.FontFamily, A4ST10FDSettings.Default.Line4Font.Size, A4ST10FDSettings.Default.Line4Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line4Font = font != null ? font : LabelManagerProject.Properties.A4ST10FDSettings.Default.Line4Font;
+                A4ST10FDSettings.Default.Line4Font = font != null ? font : A4ST10FDSettings.Default.Line4Font;
             }
 
             else if (LabelSheetName.Equals("A4ST12"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST12Settings.Default.Line4Font.FontFamily, LabelManagerProject.Properties.A4ST12Settings.Default.Line4Font.Size, LabelManagerProject.Properties.A4ST12Settings.Default.Line4Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST12Settings.Default.Line4Font.FontFamily, A4ST12Settings.Default.Line4Font.Size, A4ST12Settings.Default.Line4Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line4Font = font != null ? font : LabelManagerProject.Properties.A4ST12Settings.Default.Line4Font;
+                A4ST12Settings.Default.Line4Font = font != null ? font : A4ST12Settings.Default.Line4Font;
             }
 
             else if (LabelSheetName.Equals("A4ST12A"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST12ASettings.Default.Line4Font.FontFamily, LabelManagerProject.Properties.A4ST12ASettings.Default.Line4Font.Size, LabelManagerProject.Properties.A4ST12ASettings.Default.Line4Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST12ASettings.Default.Line4Font.FontFamily, A4ST12ASettings.Default.Line4Font.Size, A4ST12ASettings.Default.Line4Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line4Font = font != null ? font : LabelManagerProject.Properties.A4ST12ASettings.Default.Line4Font;
+                A4ST12ASettings.Default.Line4Font = font != null ? font : A4ST12ASettings.Default.Line4Font;
             }
 
             else if (LabelSheetName.Equals("A4ST14"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST14Settings.Default.Line4Font.FontFamily, LabelManagerProject.Properties.A4ST14Settings.Default.Line4Font.Size, LabelManagerProject.Properties.A4ST14Settings.Default.Line4Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST14Settings.Default.Line4Font.FontFamily, A4ST14Settings.Default.Line4Font.Size, A4ST14Settings.Default.Line4Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line4Font = font != null ? font : LabelManagerProject.Properties.A4ST14Settings.Default.Line4Font;
+                A4ST14Settings.Default.Line4Font = font != null ? font : A4ST14Settings.Default.Line4Font;
             }
 
             else if (LabelSheetName.Equals("A4ST16"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST16Settings.Default.Line4Font.FontFamily, LabelManagerProject.Properties.A4ST16Settings.Default.Line4Font.Size, LabelManagerProject.Properties.A4ST16Settings.Default.Line4Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST16Settings.Default.Line4Font.FontFamily, A4ST16Settings.Default.Line4Font.Size, A4ST16Settings.Default.Line4Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line4Font = font != null ? font : LabelManagerProject.Properties.A4ST16Settings.Default.Line4Font;
+                A4ST16Settings.Default.Line4Font = font != null ? font : A4ST16Settings.Default.Line4Font;
             }
 
             else if (LabelSheetName.Equals("A4ST18"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST18Settings.Default.Line4Font.FontFamily, LabelManagerProject.Properties.A4ST18Settings.Default.Line4Font.Size, LabelManagerProject.Properties.A4ST18Settings.Default.Line4Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST18Settings.Default.Line4Font.FontFamily, A4ST18Settings.Default.Line4Font.Size, A4ST18Settings.Default.Line4Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line4Font = font != null ? font : LabelManagerProject.Properties.A4ST18Settings.Default.Line4Font;
+                A4ST18Settings.Default.Line4Font = font != null ? font : A4ST18Settings.Default.Line4Font;
             }
 
             else if (LabelSheetName.Equals("A4ST18A"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST18ASettings.Default.Line4Font.FontFamily, LabelManagerProject.Properties.A4ST18ASettings.Default.Line4Font.Size, LabelManagerProject.Properties.A4ST18ASettings.Default.Line4Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST18ASettings.Default.Line4Font.FontFamily, A4ST18ASettings.Default.Line4Font.Size, A4ST18ASettings.Default.Line4Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line4Font = font != null ? font : LabelManagerProject.Properties.A4ST18ASettings.Default.Line4Font;
+                A4ST18ASettings.Default.Line4Font = font != null ? font : A4ST18ASettings.Default.Line4Font;
             }
 
             else if (LabelSheetName.Equals("A4ST21"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST21Settings.Default.Line4Font.FontFamily, LabelManagerProject.Properties.A4ST21Settings.Default.Line4Font.Size, LabelManagerProject.Properties.A4ST21Settings.Default.Line4Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST21Settings.Default.Line4Font.FontFamily, A4ST21Settings.Default.Line4Font.Size, A4ST21Settings.Default.Line4Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line4Font = font != null ? font : LabelManagerProject.Properties.A4ST21Settings.Default.Line4Font;
+                A4ST21Settings.Default.Line4Font = font != null ? font : A4ST21Settings.Default.Line4Font;
             }
 
             else if (LabelSheetName.Equals("A4ST24"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST24Settings.Default.Line4Font.FontFamily, LabelManagerProject.Properties.A4ST24Settings.Default.Line4Font.Size, LabelManagerProject.Properties.A4ST24Settings.Default.Line4Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST24Settings.Default.Line4Font.FontFamily, A4ST24Settings.Default.Line4Font.Size, A4ST24Settings.Default.Line4Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line4Font = font != null ? font : LabelManagerProject.Properties.A4ST24Settings.Default.Line4Font;
+                A4ST24Settings.Default.Line4Font = font != null ? font : A4ST24Settings.Default.Line4Font;
             }
 
             else if (LabelSheetName.Equals("A4ST36"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST36Settings.Default.Line4Font.FontFamily, LabelManagerProject.Properties.A4ST36Settings.Default.Line4Font.Size, LabelManagerProject.Properties.A4ST36Settings.Default.Line4Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST36Settings.Default.Line4Font.FontFamily, A4ST36Settings.Default.Line4Font.Size, A4ST36Settings.Default.Line4Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line4Font = font != null ? font : LabelManagerProject.Properties.A4ST36Settings.Default.Line4Font;
+                A4ST36Settings.Default.Line4Font = font != null ? font : A4ST36Settings.Default.Line4Font;
             }
 
             else if (LabelSheetName.Equals("A4ST40"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST40Settings.Default.Line4Font.FontFamily, LabelManagerProject.Properties.A4ST40Settings.Default.Line4Font.Size, LabelManagerProject.Properties.A4ST40Settings.Default.Line4Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST40Settings.Default.Line4Font.FontFamily, A4ST40Settings.Default.Line4Font.Size, A4ST40Settings.Default.Line4Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line4Font = font != null ? font : LabelManagerProject.Properties.A4ST40Settings.Default.Line4Font;
+                A4ST40Settings.Default.Line4Font = font != null ? font : A4ST40Settings.Default.Line4Font;
             }
 
             else if (LabelSheetName.Equals("A4ST56"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST56Settings.Default.Line4Font.FontFamily, LabelManagerProject.Properties.A4ST56Settings.Default.Line4Font.Size, LabelManagerProject.Properties.A4ST56Settings.Default.Line4Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST56Settings.Default.Line4Font.FontFamily, A4ST56Settings.Default.Line4Font.Size, A4ST56Settings.Default.Line4Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line4Font = font != null ? font : LabelManagerProject.Properties.A4ST56Settings.Default.Line4Font;
+                A4ST56Settings.Default.Line4Font = font != null ? font : A4ST56Settings.Default.Line4Font;
             }
 
             else if (LabelSheetName.Equals("A4ST65"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST65Settings.Default.Line4Font.FontFamily, LabelManagerProject.Properties.A4ST65Settings.Default.Line4Font.Size, LabelManagerProject.Properties.A4ST65Settings.Default.Line4Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST65Settings.Default.Line4Font.FontFamily, A4ST65Settings.Default.Line4Font.Size, A4ST65Settings.Default.Line4Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line4Font = font != null ? font : LabelManagerProject.Properties.A4ST65Settings.Default.Line4Font;
+                A4ST65Settings.Default.Line4Font = font != null ? font : A4ST65Settings.Default.Line4Font;
             }
 
             else if (LabelSheetName.Equals("A4ST84"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST84Settings.Default.Line4Font.FontFamily, LabelManagerProject.Properties.A4ST84Settings.Default.Line4Font.Size, LabelManagerProject.Properties.A4ST84Settings.Default.Line4Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST84Settings.Default.Line4Font.FontFamily, A4ST84Settings.Default.Line4Font.Size, A4ST84Settings.Default.Line4Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line4Font = font != null ? font : LabelManagerProject.Properties.A4ST84Settings.Default.Line4Font;
+                A4ST84Settings.Default.Line4Font = font != null ? font : A4ST84Settings.Default.Line4Font;
             }
 
             else if (LabelSheetName.Equals("Avery"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.AverySettings.Default.Line4Font.FontFamily, LabelManagerProject.Properties.AverySettings.Default.Line4Font.Size, LabelManagerProject.Properties.AverySettings.Default.Line4Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(AverySettings.Default.Line4Font.FontFamily, AverySettings.Default.Line4Font.Size, AverySettings.Default.Line4Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.AverySettings.Default.Line4Font = font != null ? font : LabelManagerProject.Properties.AverySettings.Default.Line4Font;
+                AverySettings.Default.Line4Font = font != null ? font : AverySettings.Default.Line4Font;
             }
         }
 
@@ -1529,122 +1530,122 @@ namespace LabelSettingServiceModule
 
             if (LabelSheetName.Equals("A4ST1"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST1Settings.Default.Line4Color);
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line4Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST1Settings.Default.Line4Color;
+                color = FontColor.GetColor(A4ST1Settings.Default.Line4Color);
+                A4ST1Settings.Default.Line4Color = !color.Name.Equals("White") ? color : A4ST1Settings.Default.Line4Color;
             }
 
             else if (LabelSheetName.Equals("A4ST4"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST4Settings.Default.Line4Color);
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line4Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST4Settings.Default.Line4Color;
+                color = FontColor.GetColor(A4ST4Settings.Default.Line4Color);
+                A4ST4Settings.Default.Line4Color = !color.Name.Equals("White") ? color : A4ST4Settings.Default.Line4Color;
             }
 
             else if (LabelSheetName.Equals("A4ST6"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST6Settings.Default.Line4Color);
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line4Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST6Settings.Default.Line4Color;
+                color = FontColor.GetColor(A4ST6Settings.Default.Line4Color);
+                A4ST6Settings.Default.Line4Color = !color.Name.Equals("White") ? color : A4ST6Settings.Default.Line4Color;
             }
 
             else if (LabelSheetName.Equals("A4ST8"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST8Settings.Default.Line4Color);
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line4Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST8Settings.Default.Line4Color;
+                color = FontColor.GetColor(A4ST8Settings.Default.Line4Color);
+                A4ST8Settings.Default.Line4Color = !color.Name.Equals("White") ? color : A4ST8Settings.Default.Line4Color;
             }
 
             else if (LabelSheetName.Equals("A4ST10"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST10Settings.Default.Line4Color);
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line4Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST10Settings.Default.Line4Color;
+                color = FontColor.GetColor(A4ST10Settings.Default.Line4Color);
+                A4ST10Settings.Default.Line4Color = !color.Name.Equals("White") ? color : A4ST10Settings.Default.Line4Color;
             }
 
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST10FDSettings.Default.Line4Color);
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line4Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST10FDSettings.Default.Line4Color;
+                color = FontColor.GetColor(A4ST10FDSettings.Default.Line4Color);
+                A4ST10FDSettings.Default.Line4Color = !color.Name.Equals("White") ? color : A4ST10FDSettings.Default.Line4Color;
             }
 
             else if (LabelSheetName.Equals("A4ST12"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST12Settings.Default.Line4Color);
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line4Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST12Settings.Default.Line4Color;
+                color = FontColor.GetColor(A4ST12Settings.Default.Line4Color);
+                A4ST12Settings.Default.Line4Color = !color.Name.Equals("White") ? color : A4ST12Settings.Default.Line4Color;
             }
 
             else if (LabelSheetName.Equals("A4ST12A"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST12ASettings.Default.Line4Color);
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line4Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST12ASettings.Default.Line4Color;
+                color = FontColor.GetColor(A4ST12ASettings.Default.Line4Color);
+                A4ST12ASettings.Default.Line4Color = !color.Name.Equals("White") ? color : A4ST12ASettings.Default.Line4Color;
             }
 
             else if (LabelSheetName.Equals("A4ST14"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST14Settings.Default.Line4Color);
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line4Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST14Settings.Default.Line4Color;
+                color = FontColor.GetColor(A4ST14Settings.Default.Line4Color);
+                A4ST14Settings.Default.Line4Color = !color.Name.Equals("White") ? color : A4ST14Settings.Default.Line4Color;
             }
 
             else if (LabelSheetName.Equals("A4ST16"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST16Settings.Default.Line4Color);
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line4Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST16Settings.Default.Line4Color;
+                color = FontColor.GetColor(A4ST16Settings.Default.Line4Color);
+                A4ST16Settings.Default.Line4Color = !color.Name.Equals("White") ? color : A4ST16Settings.Default.Line4Color;
             }
 
             else if (LabelSheetName.Equals("A4ST18"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST18Settings.Default.Line4Color);
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line4Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST18Settings.Default.Line4Color;
+                color = FontColor.GetColor(A4ST18Settings.Default.Line4Color);
+                A4ST18Settings.Default.Line4Color = !color.Name.Equals("White") ? color : A4ST18Settings.Default.Line4Color;
             }
 
             else if (LabelSheetName.Equals("A4ST18A"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST18ASettings.Default.Line4Color);
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line4Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST18ASettings.Default.Line4Color;
+                color = FontColor.GetColor(A4ST18ASettings.Default.Line4Color);
+                A4ST18ASettings.Default.Line4Color = !color.Name.Equals("White") ? color : A4ST18ASettings.Default.Line4Color;
             }
 
             else if (LabelSheetName.Equals("A4ST21"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST21Settings.Default.Line4Color);
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line4Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST21Settings.Default.Line4Color;
+                color = FontColor.GetColor(A4ST21Settings.Default.Line4Color);
+                A4ST21Settings.Default.Line4Color = !color.Name.Equals("White") ? color : A4ST21Settings.Default.Line4Color;
             }
 
             else if (LabelSheetName.Equals("A4ST24"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST24Settings.Default.Line4Color);
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line4Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST24Settings.Default.Line4Color;
+                color = FontColor.GetColor(A4ST24Settings.Default.Line4Color);
+                A4ST24Settings.Default.Line4Color = !color.Name.Equals("White") ? color : A4ST24Settings.Default.Line4Color;
             }
 
             else if (LabelSheetName.Equals("A4ST36"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST36Settings.Default.Line4Color);
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line4Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST36Settings.Default.Line4Color;
+                color = FontColor.GetColor(A4ST36Settings.Default.Line4Color);
+                A4ST36Settings.Default.Line4Color = !color.Name.Equals("White") ? color : A4ST36Settings.Default.Line4Color;
             }
 
             else if (LabelSheetName.Equals("A4ST40"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST40Settings.Default.Line4Color);
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line4Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST40Settings.Default.Line4Color;
+                color = FontColor.GetColor(A4ST40Settings.Default.Line4Color);
+                A4ST40Settings.Default.Line4Color = !color.Name.Equals("White") ? color : A4ST40Settings.Default.Line4Color;
             }
 
             else if (LabelSheetName.Equals("A4ST56"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST56Settings.Default.Line4Color);
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line4Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST56Settings.Default.Line4Color;
+                color = FontColor.GetColor(A4ST56Settings.Default.Line4Color);
+                A4ST56Settings.Default.Line4Color = !color.Name.Equals("White") ? color : A4ST56Settings.Default.Line4Color;
             }
 
             else if (LabelSheetName.Equals("A4ST65"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST65Settings.Default.Line4Color);
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line4Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST65Settings.Default.Line4Color;
+                color = FontColor.GetColor(A4ST65Settings.Default.Line4Color);
+                A4ST65Settings.Default.Line4Color = !color.Name.Equals("White") ? color : A4ST65Settings.Default.Line4Color;
             }
 
             else if (LabelSheetName.Equals("A4ST84"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST84Settings.Default.Line4Color);
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line4Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST84Settings.Default.Line4Color;
+                color = FontColor.GetColor(A4ST84Settings.Default.Line4Color);
+                A4ST84Settings.Default.Line4Color = !color.Name.Equals("White") ? color : A4ST84Settings.Default.Line4Color;
             }
 
             else if (LabelSheetName.Equals("Avery"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.AverySettings.Default.Line4Color);
-                LabelManagerProject.Properties.AverySettings.Default.Line4Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.AverySettings.Default.Line4Color;
+                color = FontColor.GetColor(AverySettings.Default.Line4Color);
+                AverySettings.Default.Line4Color = !color.Name.Equals("White") ? color : AverySettings.Default.Line4Color;
             }
         }
 
@@ -1660,261 +1661,261 @@ namespace LabelSettingServiceModule
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST1Settings.Default.Line5Font.FontFamily, LabelManagerProject.Properties.A4ST1Settings.Default.Line5Font.Size, LabelManagerProject.Properties.A4ST1Settings.Default.Line5Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST1Settings.Default.Line5Font.FontFamily, A4ST1Settings.Default.Line5Font.Size, A4ST1Settings.Default.Line5Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
                 // A null result keeps the stored Line5Font.
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line5Font = font != null ? font : LabelManagerProject.Properties.A4ST1Settings.Default.Line5Font;
+                A4ST1Settings.Default.Line5Font = font != null ? font : A4ST1Settings.Default.Line5Font;
             }
 
             else if (LabelSheetName.Equals("A4ST4"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST4Settings.Default.Line5Font.FontFamily, LabelManagerProject.Properties.A4ST4Settings.Default.Line5Font.Size, LabelManagerProject.Properties.A4ST4Settings.Default.Line5Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST4Settings.Default.Line5Font.FontFamily, A4ST4Settings.Default.Line5Font.Size, A4ST4Settings.Default.Line5Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line5Font = font != null ? font : LabelManagerProject.Properties.A4ST4Settings.Default.Line5Font;
+                A4ST4Settings.Default.Line5Font = font != null ? font : A4ST4Settings.Default.Line5Font;
             }
 
             else if (LabelSheetName.Equals("A4ST6"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST6Settings.Default.Line5Font.FontFamily, LabelManagerProject.Properties.A4ST6Settings.Default.Line5Font.Size, LabelManagerProject.Properties.A4ST6Settings.Default.Line5Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST6Settings.Default.Line5Font.FontFamily, A4ST6Settings.Default.Line5Font.Size, A4ST6Settings.Default.Line5Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line5Font = font != null ? font : LabelManagerProject.Properties.A4ST6Settings.Default.Line5Font;
+                A4ST6Settings.Default.Line5Font = font != null ? font : A4ST6Settings.Default.Line5Font;
             }
 
             else if (LabelSheetName.Equals("A4ST8"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST8Settings.Default.Line5Font.FontFamily, LabelManagerProject.Properties.A4ST8Settings.Default.Line5Font.Size, LabelManagerProject.Properties.A4ST8Settings.Default.Line5Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST8Settings.Default.Line5Font.FontFamily, A4ST8Settings.Default.Line5Font.Size, A4ST8Settings.Default.Line5Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line5Font = font != null ? font : LabelManagerProject.Properties.A4ST8Settings.Default.Line5Font;
+                A4ST8Settings.Default.Line5Font = font != null ? font : A4ST8Settings.Default.Line5Font;
             }
 
             else if (LabelSheetName.Equals("A4ST10"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST10Settings.Default.Line5Font.FontFamily, LabelManagerProject.Properties.A4ST10Settings.Default.Line5Font.Size, LabelManagerProject.Properties.A4ST10Settings.Default.Line5Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST10Settings.Default.Line5Font.FontFamily, A4ST10Settings.Default.Line5Font.Size, A4ST10Settings.Default.Line5Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line5Font = font != null ? font : LabelManagerProject.Properties.A4ST10Settings.Default.Line5Font;
+                A4ST10Settings.Default.Line5Font = font != null ? font : A4ST10Settings.Default.Line5Font;
             }
 
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST10FDSettings.Default.Line5Font.FontFamily, LabelManagerProject.Properties.A4ST10FDSettings.Default.Line5Font.Size, LabelManagerProject.Properties.A4ST10FDSettings.Default.Line5Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST10FDSettings.Default.Line5Font.FontFamily, A4ST10FDSettings.Default.Line5Font.Size, A4ST10FDSettings.Default.Line5Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line5Font = font != null ? font : LabelManagerProject.Properties.A4ST10FDSettings.Default.Line5Font;
+                A4ST10FDSettings.Default.Line5Font = font != null ? font : A4ST10FDSettings.Default.Line5Font;
             }
 
             else if (LabelSheetName.Equals("A4ST12"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST12Settings.Default.Line5Font.FontFamily, LabelManagerProject.Properties.A4ST12Settings.Default.Line5Font.Size, LabelManagerProject.Properties.A4ST12Settings.Default.Line5Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST12Settings.Default.Line5Font.FontFamily, A4ST12Settings.Default.Line5Font.Size, A4ST12Settings.Default.Line5Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line5Font = font != null ? font : LabelManagerProject.Properties.A4ST12Settings.Default.Line5Font;
+                A4ST12Settings.Default.Line5Font = font != null ? font : A4ST12Settings.Default.Line5Font;
             }
 
             else if (LabelSheetName.Equals("A4ST12A"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST12ASettings.Default.Line5Font.FontFamily, LabelManagerProject.Properties.A4ST12ASettings.Default.Line5Font.Size, LabelManagerProject.Properties.A4ST12ASettings.Default.Line5Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST12ASettings.Default.Line5Font.FontFamily, A4ST12ASettings.Default.Line5Font.Size, A4ST12ASettings.Default.Line5Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line5Font = font != null ? font : LabelManagerProject.Properties.A4ST12ASettings.Default.Line5Font;
+                A4ST12ASettings.Default.Line5Font = font != null ? font : A4ST12ASettings.Default.Line5Font;
             }
 
             else if (LabelSheetName.Equals("A4ST14"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST14Settings.Default.Line5Font.FontFamily, LabelManagerProject.Properties.A4ST14Settings.Default.Line5Font.Size, LabelManagerProject.Properties.A4ST14Settings.Default.Line5Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST14Settings.Default.Line5Font.FontFamily, A4ST14Settings.Default.Line5Font.Size, A4ST14Settings.Default.Line5Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line5Font = font != null ? font : LabelManagerProject.Properties.A4ST14Settings.Default.Line5Font;
+                A4ST14Settings.Default.Line5Font = font != null ? font : A4ST14Settings.Default.Line5Font;
             }
 
             else if (LabelSheetName.Equals("A4ST16"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST16Settings.Default.Line5Font.FontFamily, LabelManagerProject.Properties.A4ST16Settings.Default.Line5Font.Size, LabelManagerProject.Properties.A4ST16Settings.Default.Line5Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST16Settings.Default.Line5Font.FontFamily, A4ST16Settings.Default.Line5Font.Size, A4ST16Settings.Default.Line5Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line5Font = font != null ? font : LabelManagerProject.Properties.A4ST16Settings.Default.Line5Font;
+                A4ST16Settings.Default.Line5Font = font != null ? font : A4ST16Settings.Default.Line5Font;
             }
 
             else if (LabelSheetName.Equals("A4ST18"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST18Settings.Default.Line5Font.FontFamily, LabelManagerProject.Properties.A4ST18Settings.Default.Line5Font.Size, LabelManagerProject.Properties.A4ST18Settings.Default.Line5Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST18Settings.Default.Line5Font.FontFamily, A4ST18Settings.Default.Line5Font.Size, A4ST18Settings.Default.Line5Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line5Font = font != null ? font : LabelManagerProject.Properties.A4ST18Settings.Default.Line5Font;
+                A4ST18Settings.Default.Line5Font = font != null ? font : A4ST18Settings.Default.Line5Font;
             }
 
             else if (LabelSheetName.Equals("A4ST18A"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST18ASettings.Default.Line5Font.FontFamily, LabelManagerProject.Properties.A4ST18ASettings.Default.Line5Font.Size, LabelManagerProject.Properties.A4ST18ASettings.Default.Line5Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST18ASettings.Default.Line5Font.FontFamily, A4ST18ASettings.Default.Line5Font.Size, A4ST18ASettings.Default.Line5Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line5Font = font != null ? font : LabelManagerProject.Properties.A4ST18ASettings.Default.Line5Font;
+                A4ST18ASettings.Default.Line5Font = font != null ? font : A4ST18ASettings.Default.Line5Font;
             }
 
             else if (LabelSheetName.Equals("A4ST21"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST21Settings.Default.Line5Font.FontFamily, LabelManagerProject.Properties.A4ST21Settings.Default.Line5Font.Size, LabelManagerProject.Properties.A4ST21Settings.Default.Line5Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST21Settings.Default.Line5Font.FontFamily, A4ST21Settings.Default.Line5Font.Size, A4ST21Settings.Default.Line5Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line5Font = font != null ? font : LabelManagerProject.Properties.A4ST21Settings.Default.Line5Font;
+                A4ST21Settings.Default.Line5Font = font != null ? font : A4ST21Settings.Default.Line5Font;
             }
 
             else if (LabelSheetName.Equals("A4ST24"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST24Settings.Default.Line5Font.FontFamily, LabelManagerProject.Properties.A4ST24Settings.Default.Line5Font.Size, LabelManagerProject.Properties.A4ST24Settings.Default.Line5Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST24Settings.Default.Line5Font.FontFamily, A4ST24Settings.Default.Line5Font.Size, A4ST24Settings.Default.Line5Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line5Font = font != null ? font : LabelManagerProject.Properties.A4ST24Settings.Default.Line5Font;
+                A4ST24Settings.Default.Line5Font = font != null ? font : A4ST24Settings.Default.Line5Font;
             }
 
             else if (LabelSheetName.Equals("A4ST36"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST36Settings.Default.Line5Font.FontFamily, LabelManagerProject.Properties.A4ST36Settings.Default.Line5Font.Size, LabelManagerProject.Properties.A4ST36Settings.Default.Line5Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST36Settings.Default.Line5Font.FontFamily, A4ST36Settings.Default.Line5Font.Size, A4ST36Settings.Default.Line5Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line5Font = font != null ? font : LabelManagerProject.Properties.A4ST36Settings.Default.Line5Font;
+                A4ST36Settings.Default.Line5Font = font != null ? font : A4ST36Settings.Default.Line5Font;
             }
 
             else if (LabelSheetName.Equals("A4ST40"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST40Settings.Default.Line5Font.FontFamily, LabelManagerProject.Properties.A4ST40Settings.Default.Line5Font.Size, LabelManagerProject.Properties.A4ST40Settings.Default.Line5Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST40Settings.Default.Line5Font.FontFamily, A4ST40Settings.Default.Line5Font.Size, A4ST40Settings.Default.Line5Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line5Font = font != null ? font : LabelManagerProject.Properties.A4ST40Settings.Default.Line5Font;
+                A4ST40Settings.Default.Line5Font = font != null ? font : A4ST40Settings.Default.Line5Font;
             }
 
             else if (LabelSheetName.Equals("A4ST56"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST56Settings.Default.Line5Font.FontFamily, LabelManagerProject.Properties.A4ST56Settings.Default.Line5Font.Size, LabelManagerProject.Properties.A4ST56Settings.Default.Line5Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST56Settings.Default.Line5Font.FontFamily, A4ST56Settings.Default.Line5Font.Size, A4ST56Settings.Default.Line5Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line5Font = font != null ? font : LabelManagerProject.Properties.A4ST56Settings.Default.Line5Font;
+                A4ST56Settings.Default.Line5Font = font != null ? font : A4ST56Settings.Default.Line5Font;
             }
 
             else if (LabelSheetName.Equals("A4ST65"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST65Settings.Default.Line5Font.FontFamily, LabelManagerProject.Properties.A4ST65Settings.Default.Line5Font.Size, LabelManagerProject.Properties.A4ST65Settings.Default.Line5Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST65Settings.Default.Line5Font.FontFamily, A4ST65Settings.Default.Line5Font.Size, A4ST65Settings.Default.Line5Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line5Font = font != null ? font : LabelManagerProject.Properties.A4ST65Settings.Default.Line5Font;
+                A4ST65Settings.Default.Line5Font = font != null ? font : A4ST65Settings.Default.Line5Font;
             }
 
             else if (LabelSheetName.Equals("A4ST84"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST84Settings.Default.Line5Font.FontFamily, LabelManagerProject.Properties.A4ST84Settings.Default.Line5Font.Size, LabelManagerProject.Properties.A4ST84Settings.Default.Line5Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST84Settings.Default.Line5Font.FontFamily, A4ST84Settings.Default.Line5Font.Size, A4ST84Settings.Default.Line5Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line5Font = font != null ? font : LabelManagerProject.Properties.A4ST84Settings.Default.Line5Font;
+                A4ST84Settings.Default.Line5Font = font != null ? font : A4ST84Settings.Default.Line5Font;
             }
 
             else if (LabelSheetName.Equals("Avery"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.AverySettings.Default.Line5Font.FontFamily, LabelManagerProject.Properties.AverySettings.Default.Line5Font.Size, LabelManagerProject.Properties.AverySettings.Default.Line5Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(AverySettings.Default.Line5Font.FontFamily, AverySettings.Default.Line5Font.Size, AverySettings.Default.Line5Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.AverySettings.Default.Line5Font = font != null ? font : LabelManagerProject.Properties.AverySettings.Default.Line5Font;
+                AverySettings.Default.Line5Font = font != null ? font : AverySettings.Default.Line5Font;
             }
         }
 
@@ -1928,122 +1929,122 @@ namespace LabelSettingServiceModule
 
             if (LabelSheetName.Equals("A4ST1"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST1Settings.Default.Line5Color);
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line5Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST1Settings.Default.Line5Color;
+                color = FontColor.GetColor(A4ST1Settings.Default.Line5Color);
+                A4ST1Settings.Default.Line5Color = !color.Name.Equals("White") ? color : A4ST1Settings.Default.Line5Color;
             }
 
             else if (LabelSheetName.Equals("A4ST4"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST4Settings.Default.Line5Color);
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line5Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST4Settings.Default.Line5Color;
+                color = FontColor.GetColor(A4ST4Settings.Default.Line5Color);
+                A4ST4Settings.Default.Line5Color = !color.Name.Equals("White") ? color : A4ST4Settings.Default.Line5Color;
             }
 
             else if (LabelSheetName.Equals("A4ST6"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST6Settings.Default.Line5Color);
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line5Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST6Settings.Default.Line5Color;
+                color = FontColor.GetColor(A4ST6Settings.Default.Line5Color);
+                A4ST6Settings.Default.Line5Color = !color.Name.Equals("White") ? color : A4ST6Settings.Default.Line5Color;
             }
 
             else if (LabelSheetName.Equals("A4ST8"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST8Settings.Default.Line5Color);
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line5Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST8Settings.Default.Line5Color;
+                color = FontColor.GetColor(A4ST8Settings.Default.Line5Color);
+                A4ST8Settings.Default.Line5Color = !color.Name.Equals("White") ? color : A4ST8Settings.Default.Line5Color;
             }
 
             else if (LabelSheetName.Equals("A4ST10"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST10Settings.Default.Line5Color);
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line5Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST10Settings.Default.Line5Color;
+                color = FontColor.GetColor(A4ST10Settings.Default.Line5Color);
+                A4ST10Settings.Default.Line5Color = !color.Name.Equals("White") ? color : A4ST10Settings.Default.Line5Color;
             }
 
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST10FDSettings.Default.Line5Color);
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line5Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST10FDSettings.Default.Line5Color;
+                color = FontColor.GetColor(A4ST10FDSettings.Default.Line5Color);
+                A4ST10FDSettings.Default.Line5Color = !color.Name.Equals("White") ? color : A4ST10FDSettings.Default.Line5Color;
             }
 
             else if (LabelSheetName.Equals("A4ST12"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST12Settings.Default.Line5Color);
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line5Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST12Settings.Default.Line5Color;
+                color = FontColor.GetColor(A4ST12Settings.Default.Line5Color);
+                A4ST12Settings.Default.Line5Color = !color.Name.Equals("White") ? color : A4ST12Settings.Default.Line5Color;
             }
 
             else if (LabelSheetName.Equals("A4ST12A"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST12ASettings.Default.Line5Color);
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line5Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST12ASettings.Default.Line5Color;
+                color = FontColor.GetColor(A4ST12ASettings.Default.Line5Color);
+                A4ST12ASettings.Default.Line5Color = !color.Name.Equals("White") ? color : A4ST12ASettings.Default.Line5Color;
             }
 
             else if (LabelSheetName.Equals("A4ST14"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST14Settings.Default.Line5Color);
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line5Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST14Settings.Default.Line5Color;
+                color = FontColor.GetColor(A4ST14Settings.Default.Line5Color);
+                A4ST14Settings.Default.Line5Color = !color.Name.Equals("White") ? color : A4ST14Settings.Default.Line5Color;
             }
 
             else if (LabelSheetName.Equals("A4ST16"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST16Settings.Default.Line5Color);
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line5Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST16Settings.Default.Line5Color;
+                color = FontColor.GetColor(A4ST16Settings.Default.Line5Color);
+                A4ST16Settings.Default.Line5Color = !color.Name.Equals("White") ? color : A4ST16Settings.Default.Line5Color;
             }
 
             else if (LabelSheetName.Equals("A4ST18"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST18Settings.Default.Line5Color);
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line5Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST18Settings.Default.Line5Color;
+                color = FontColor.GetColor(A4ST18Settings.Default.Line5Color);
+                A4ST18Settings.Default.Line5Color = !color.Name.Equals("White") ? color : A4ST18Settings.Default.Line5Color;
             }
 
             else if (LabelSheetName.Equals("A4ST18A"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST18ASettings.Default.Line5Color);
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line5Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST18ASettings.Default.Line5Color;
+                color = FontColor.GetColor(A4ST18ASettings.Default.Line5Color);
+                A4ST18ASettings.Default.Line5Color = !color.Name.Equals("White") ? color : A4ST18ASettings.Default.Line5Color;
             }
 
             else if (LabelSheetName.Equals("A4ST21"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST21Settings.Default.Line5Color);
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line5Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST21Settings.Default.Line5Color;
+                color = FontColor.GetColor(A4ST21Settings.Default.Line5Color);
+                A4ST21Settings.Default.Line5Color = !color.Name.Equals("White") ? color : A4ST21Settings.Default.Line5Color;
             }
 
             else if (LabelSheetName.Equals("A4ST24"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST24Settings.Default.Line5Color);
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line5Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST24Settings.Default.Line5Color;
+                color = FontColor.GetColor(A4ST24Settings.Default.Line5Color);
+                A4ST24Settings.Default.Line5Color = !color.Name.Equals("White") ? color : A4ST24Settings.Default.Line5Color;
             }
 
             else if (LabelSheetName.Equals("A4ST36"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST36Settings.Default.Line5Color);
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line5Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST36Settings.Default.Line5Color;
+                color = FontColor.GetColor(A4ST36Settings.Default.Line5Color);
+                A4ST36Settings.Default.Line5Color = !color.Name.Equals("White") ? color : A4ST36Settings.Default.Line5Color;
             }
 
             else if (LabelSheetName.Equals("A4ST40"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST40Settings.Default.Line5Color);
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line5Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST40Settings.Default.Line5Color;
+                color = FontColor.GetColor(A4ST40Settings.Default.Line5Color);
+                A4ST40Settings.Default.Line5Color = !color.Name.Equals("White") ? color : A4ST40Settings.Default.Line5Color;
             }
 
             else if (LabelSheetName.Equals("A4ST56"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST56Settings.Default.Line5Color);
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line5Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST56Settings.Default.Line5Color;
+                color = FontColor.GetColor(A4ST56Settings.Default.Line5Color);
+                A4ST56Settings.Default.Line5Color = !color.Name.Equals("White") ? color : A4ST56Settings.Default.Line5Color;
             }
 
             else if (LabelSheetName.Equals("A4ST65"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST65Settings.Default.Line5Color);
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line5Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST65Settings.Default.Line5Color;
+                color = FontColor.GetColor(A4ST65Settings.Default.Line5Color);
+                A4ST65Settings.Default.Line5Color = !color.Name.Equals("White") ? color : A4ST65Settings.Default.Line5Color;
             }
 
             else if (LabelSheetName.Equals("A4ST84"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST84Settings.Default.Line5Color);
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line5Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST84Settings.Default.Line5Color;
+                color = FontColor.GetColor(A4ST84Settings.Default.Line5Color);
+                A4ST84Settings.Default.Line5Color = !color.Name.Equals("White") ? color : A4ST84Settings.Default.Line5Color;
             }
 
             else if (LabelSheetName.Equals("Avery"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.AverySettings.Default.Line5Color);
-                LabelManagerProject.Properties.AverySettings.Default.Line5Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.AverySettings.Default.Line5Color;
+                color = FontColor.GetColor(AverySettings.Default.Line5Color);
+                AverySettings.Default.Line5Color = !color.Name.Equals("White") ? color : AverySettings.Default.Line5Color;
             }
         }
 
@@ -2059,261 +2060,261 @@ namespace LabelSettingServiceModule
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST1Settings.Default.Line6Font.FontFamily, LabelManagerProject.Properties.A4ST1Settings.Default.Line6Font.Size, LabelManagerProject.Properties.A4ST1Settings.Default.Line6Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST1Settings.Default.Line6Font.FontFamily, A4ST1Settings.Default.Line6Font.Size, A4ST1Settings.Default.Line6Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
                 // A null result keeps the stored Line6Font.
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line6Font = font != null ? font : LabelManagerProject.Properties.A4ST1Settings.Default.Line6Font;
+                A4ST1Settings.Default.Line6Font = font != null ? font : A4ST1Settings.Default.Line6Font;
             }
 
             else if (LabelSheetName.Equals("A4ST4"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST4Settings.Default.Line6Font.FontFamily, LabelManagerProject.Properties.A4ST4Settings.Default.Line6Font.Size, LabelManagerProject.Properties.A4ST4Settings.Default.Line6Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST4Settings.Default.Line6Font.FontFamily, A4ST4Settings.Default.Line6Font.Size, A4ST4Settings.Default.Line6Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line6Font = font != null ? font : LabelManagerProject.Properties.A4ST4Settings.Default.Line6Font;
+                A4ST4Settings.Default.Line6Font = font != null ? font : A4ST4Settings.Default.Line6Font;
             }
 
             else if (LabelSheetName.Equals("A4ST6"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST6Settings.Default.Line6Font.FontFamily, LabelManagerProject.Properties.A4ST6Settings.Default.Line6Font.Size, LabelManagerProject.Properties.A4ST6Settings.Default.Line6Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST6Settings.Default.Line6Font.FontFamily, A4ST6Settings.Default.Line6Font.Size, A4ST6Settings.Default.Line6Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line6Font = font != null ? font : LabelManagerProject.Properties.A4ST6Settings.Default.Line6Font;
+                A4ST6Settings.Default.Line6Font = font != null ? font : A4ST6Settings.Default.Line6Font;
             }
 
             else if (LabelSheetName.Equals("A4ST8"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST8Settings.Default.Line6Font.FontFamily, LabelManagerProject.Properties.A4ST8Settings.Default.Line6Font.Size, LabelManagerProject.Properties.A4ST8Settings.Default.Line6Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST8Settings.Default.Line6Font.FontFamily, A4ST8Settings.Default.Line6Font.Size, A4ST8Settings.Default.Line6Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line6Font = font != null ? font : LabelManagerProject.Properties.A4ST8Settings.Default.Line6Font;
+                A4ST8Settings.Default.Line6Font = font != null ? font : A4ST8Settings.Default.Line6Font;
             }
 
             else if (LabelSheetName.Equals("A4ST10"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST10Settings.Default.Line6Font.FontFamily, LabelManagerProject.Properties.A4ST10Settings.Default.Line6Font.Size, LabelManagerProject.Properties.A4ST10Settings.Default.Line6Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST10Settings.Default.Line6Font.FontFamily, A4ST10Settings.Default.Line6Font.Size, A4ST10Settings.Default.Line6Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line6Font = font != null ? font : LabelManagerProject.Properties.A4ST10Settings.Default.Line6Font;
+                A4ST10Settings.Default.Line6Font = font != null ? font : A4ST10Settings.Default.Line6Font;
             }
 
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST10FDSettings.Default.Line6Font.FontFamily, LabelManagerProject.Properties.A4ST10FDSettings.Default.Line6Font.Size, LabelManagerProject.Properties.A4ST10FDSettings.Default.Line6Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST10FDSettings.Default.Line6Font.FontFamily, A4ST10FDSettings.Default.Line6Font.Size, A4ST10FDSettings.Default.Line6Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line6Font = font != null ? font : LabelManagerProject.Properties.A4ST10FDSettings.Default.Line6Font;
+                A4ST10FDSettings.Default.Line6Font = font != null ? font : A4ST10FDSettings.Default.Line6Font;
             }
 
             else if (LabelSheetName.Equals("A4ST12"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST12Settings.Default.Line6Font.FontFamily, LabelManagerProject.Properties.A4ST12Settings.Default.Line6Font.Size, LabelManagerProject.Properties.A4ST12Settings.Default.Line6Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST12Settings.Default.Line6Font.FontFamily, A4ST12Settings.Default.Line6Font.Size, A4ST12Settings.Default.Line6Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line6Font = font != null ? font : LabelManagerProject.Properties.A4ST12Settings.Default.Line6Font;
+                A4ST12Settings.Default.Line6Font = font != null ? font : A4ST12Settings.Default.Line6Font;
             }
 
             else if (LabelSheetName.Equals("A4ST12A"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST12ASettings.Default.Line6Font.FontFamily, LabelManagerProject.Properties.A4ST12ASettings.Default.Line6Font.Size, LabelManagerProject.Properties.A4ST12ASettings.Default.Line6Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST12ASettings.Default.Line6Font.FontFamily, A4ST12ASettings.Default.Line6Font.Size, A4ST12ASettings.Default.Line6Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line6Font = font != null ? font : LabelManagerProject.Properties.A4ST12ASettings.Default.Line6Font;
+                A4ST12ASettings.Default.Line6Font = font != null ? font : A4ST12ASettings.Default.Line6Font;
             }
 
             else if (LabelSheetName.Equals("A4ST14"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST14Settings.Default.Line6Font.FontFamily, LabelManagerProject.Properties.A4ST14Settings.Default.Line6Font.Size, LabelManagerProject.Properties.A4ST14Settings.Default.Line6Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST14Settings.Default.Line6Font.FontFamily, A4ST14Settings.Default.Line6Font.Size, A4ST14Settings.Default.Line6Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line6Font = font != null ? font : LabelManagerProject.Properties.A4ST14Settings.Default.Line6Font;
+                A4ST14Settings.Default.Line6Font = font != null ? font : A4ST14Settings.Default.Line6Font;
             }
 
             else if (LabelSheetName.Equals("A4ST16"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST16Settings.Default.Line6Font.FontFamily, LabelManagerProject.Properties.A4ST16Settings.Default.Line6Font.Size, LabelManagerProject.Properties.A4ST16Settings.Default.Line6Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST16Settings.Default.Line6Font.FontFamily, A4ST16Settings.Default.Line6Font.Size, A4ST16Settings.Default.Line6Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line6Font = font != null ? font : LabelManagerProject.Properties.A4ST16Settings.Default.Line6Font;
+                A4ST16Settings.Default.Line6Font = font != null ? font : A4ST16Settings.Default.Line6Font;
             }
 
             else if (LabelSheetName.Equals("A4ST18"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST18Settings.Default.Line6Font.FontFamily, LabelManagerProject.Properties.A4ST18Settings.Default.Line6Font.Size, LabelManagerProject.Properties.A4ST18Settings.Default.Line6Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST18Settings.Default.Line6Font.FontFamily, A4ST18Settings.Default.Line6Font.Size, A4ST18Settings.Default.Line6Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line6Font = font != null ? font : LabelManagerProject.Properties.A4ST18Settings.Default.Line6Font;
+                A4ST18Settings.Default.Line6Font = font != null ? font : A4ST18Settings.Default.Line6Font;
             }
 
             else if (LabelSheetName.Equals("A4ST18A"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST18ASettings.Default.Line6Font.FontFamily, LabelManagerProject.Properties.A4ST18ASettings.Default.Line6Font.Size, LabelManagerProject.Properties.A4ST18ASettings.Default.Line6Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST18ASettings.Default.Line6Font.FontFamily, A4ST18ASettings.Default.Line6Font.Size, A4ST18ASettings.Default.Line6Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line6Font = font != null ? font : LabelManagerProject.Properties.A4ST18ASettings.Default.Line6Font;
+                A4ST18ASettings.Default.Line6Font = font != null ? font : A4ST18ASettings.Default.Line6Font;
             }
 
             else if (LabelSheetName.Equals("A4ST21"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST21Settings.Default.Line6Font.FontFamily, LabelManagerProject.Properties.A4ST21Settings.Default.Line6Font.Size, LabelManagerProject.Properties.A4ST21Settings.Default.Line6Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST21Settings.Default.Line6Font.FontFamily, A4ST21Settings.Default.Line6Font.Size, A4ST21Settings.Default.Line6Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line6Font = font != null ? font : LabelManagerProject.Properties.A4ST21Settings.Default.Line6Font;
+                A4ST21Settings.Default.Line6Font = font != null ? font : A4ST21Settings.Default.Line6Font;
             }
 
             else if (LabelSheetName.Equals("A4ST24"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST24Settings.Default.Line6Font.FontFamily, LabelManagerProject.Properties.A4ST24Settings.Default.Line6Font.Size, LabelManagerProject.Properties.A4ST24Settings.Default.Line6Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST24Settings.Default.Line6Font.FontFamily, A4ST24Settings.Default.Line6Font.Size, A4ST24Settings.Default.Line6Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line6Font = font != null ? font : LabelManagerProject.Properties.A4ST24Settings.Default.Line6Font;
+                A4ST24Settings.Default.Line6Font = font != null ? font : A4ST24Settings.Default.Line6Font;
             }
 
             else if (LabelSheetName.Equals("A4ST36"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST36Settings.Default.Line6Font.FontFamily, LabelManagerProject.Properties.A4ST36Settings.Default.Line6Font.Size, LabelManagerProject.Properties.A4ST36Settings.Default.Line6Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST36Settings.Default.Line6Font.FontFamily, A4ST36Settings.Default.Line6Font.Size, A4ST36Settings.Default.Line6Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line6Font = font != null ? font : LabelManagerProject.Properties.A4ST36Settings.Default.Line6Font;
+                A4ST36Settings.Default.Line6Font = font != null ? font : A4ST36Settings.Default.Line6Font;
             }
 
             else if (LabelSheetName.Equals("A4ST40"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST40Settings.Default.Line6Font.FontFamily, LabelManagerProject.Properties.A4ST40Settings.Default.Line6Font.Size, LabelManagerProject.Properties.A4ST40Settings.Default.Line6Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST40Settings.Default.Line6Font.FontFamily, A4ST40Settings.Default.Line6Font.Size, A4ST40Settings.Default.Line6Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line6Font = font != null ? font : LabelManagerProject.Properties.A4ST40Settings.Default.Line6Font;
+                A4ST40Settings.Default.Line6Font = font != null ? font : A4ST40Settings.Default.Line6Font;
             }
 
             else if (LabelSheetName.Equals("A4ST56"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST56Settings.Default.Line6Font.FontFamily, LabelManagerProject.Properties.A4ST56Settings.Default.Line6Font.Size, LabelManagerProject.Properties.A4ST56Settings.Default.Line6Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST56Settings.Default.Line6Font.FontFamily, A4ST56Settings.Default.Line6Font.Size, A4ST56Settings.Default.Line6Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line6Font = font != null ? font : LabelManagerProject.Properties.A4ST56Settings.Default.Line6Font;
+                A4ST56Settings.Default.Line6Font = font != null ? font : A4ST56Settings.Default.Line6Font;
             }
 
             else if (LabelSheetName.Equals("A4ST65"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST65Settings.Default.Line6Font.FontFamily, LabelManagerProject.Properties.A4ST65Settings.Default.Line6Font.Size, LabelManagerProject.Properties.A4ST65Settings.Default.Line6Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST65Settings.Default.Line6Font.FontFamily, A4ST65Settings.Default.Line6Font.Size, A4ST65Settings.Default.Line6Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line6Font = font != null ? font : LabelManagerProject.Properties.A4ST65Settings.Default.Line6Font;
+                A4ST65Settings.Default.Line6Font = font != null ? font : A4ST65Settings.Default.Line6Font;
             }
 
             else if (LabelSheetName.Equals("A4ST84"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST84Settings.Default.Line6Font.FontFamily, LabelManagerProject.Properties.A4ST84Settings.Default.Line6Font.Size, LabelManagerProject.Properties.A4ST84Settings.Default.Line6Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST84Settings.Default.Line6Font.FontFamily, A4ST84Settings.Default.Line6Font.Size, A4ST84Settings.Default.Line6Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line6Font = font != null ? font : LabelManagerProject.Properties.A4ST84Settings.Default.Line6Font;
+                A4ST84Settings.Default.Line6Font = font != null ? font : A4ST84Settings.Default.Line6Font;
             }
 
             else if (LabelSheetName.Equals("Avery"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.AverySettings.Default.Line6Font.FontFamily, LabelManagerProject.Properties.AverySettings.Default.Line6Font.Size, LabelManagerProject.Properties.AverySettings.Default.Line6Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(AverySettings.Default.Line6Font.FontFamily, AverySettings.Default.Line6Font.Size, AverySettings.Default.Line6Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.AverySettings.Default.Line6Font = font != null ? font : LabelManagerProject.Properties.AverySettings.Default.Line6Font;
+                AverySettings.Default.Line6Font = font != null ? font : AverySettings.Default.Line6Font;
             }
         }
 
@@ -2327,122 +2328,122 @@ namespace LabelSettingServiceModule
 
             if (LabelSheetName.Equals("A4ST1"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST1Settings.Default.Line6Color);
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line6Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST1Settings.Default.Line6Color;
+                color = FontColor.GetColor(A4ST1Settings.Default.Line6Color);
+                A4ST1Settings.Default.Line6Color = !color.Name.Equals("White") ? color : A4ST1Settings.Default.Line6Color;
             }
 
             else if (LabelSheetName.Equals("A4ST4"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST4Settings.Default.Line6Color);
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line6Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST4Settings.Default.Line6Color;
+                color = FontColor.GetColor(A4ST4Settings.Default.Line6Color);
+                A4ST4Settings.Default.Line6Color = !color.Name.Equals("White") ? color : A4ST4Settings.Default.Line6Color;
             }
 
             else if (LabelSheetName.Equals("A4ST6"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST6Settings.Default.Line6Color);
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line6Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST6Settings.Default.Line6Color;
+                color = FontColor.GetColor(A4ST6Settings.Default.Line6Color);
+                A4ST6Settings.Default.Line6Color = !color.Name.Equals("White") ? color : A4ST6Settings.Default.Line6Color;
             }
 
             else if (LabelSheetName.Equals("A4ST8"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST8Settings.Default.Line6Color);
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line6Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST8Settings.Default.Line6Color;
+                color = FontColor.GetColor(A4ST8Settings.Default.Line6Color);
+                A4ST8Settings.Default.Line6Color = !color.Name.Equals("White") ? color : A4ST8Settings.Default.Line6Color;
             }
 
             else if (LabelSheetName.Equals("A4ST10"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST10Settings.Default.Line6Color);
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line6Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST10Settings.Default.Line6Color;
+                color = FontColor.GetColor(A4ST10Settings.Default.Line6Color);
+                A4ST10Settings.Default.Line6Color = !color.Name.Equals("White") ? color : A4ST10Settings.Default.Line6Color;
             }
 
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST10FDSettings.Default.Line6Color);
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line6Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST10FDSettings.Default.Line6Color;
+                color = FontColor.GetColor(A4ST10FDSettings.Default.Line6Color);
+                A4ST10FDSettings.Default.Line6Color = !color.Name.Equals("White") ? color : A4ST10FDSettings.Default.Line6Color;
             }
 
             else if (LabelSheetName.Equals("A4ST12"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST12Settings.Default.Line6Color);
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line6Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST12Settings.Default.Line6Color;
+                color = FontColor.GetColor(A4ST12Settings.Default.Line6Color);
+                A4ST12Settings.Default.Line6Color = !color.Name.Equals("White") ? color : A4ST12Settings.Default.Line6Color;
             }
 
             else if (LabelSheetName.Equals("A4ST12A"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST12ASettings.Default.Line6Color);
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line6Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST12ASettings.Default.Line6Color;
+                color = FontColor.GetColor(A4ST12ASettings.Default.Line6Color);
+                A4ST12ASettings.Default.Line6Color = !color.Name.Equals("White") ? color : A4ST12ASettings.Default.Line6Color;
             }
 
             else if (LabelSheetName.Equals("A4ST14"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST14Settings.Default.Line6Color);
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line6Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST14Settings.Default.Line6Color;
+                color = FontColor.GetColor(A4ST14Settings.Default.Line6Color);
+                A4ST14Settings.Default.Line6Color = !color.Name.Equals("White") ? color : A4ST14Settings.Default.Line6Color;
             }
 
             else if (LabelSheetName.Equals("A4ST16"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST16Settings.Default.Line6Color);
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line6Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST16Settings.Default.Line6Color;
+                color = FontColor.GetColor(A4ST16Settings.Default.Line6Color);
+                A4ST16Settings.Default.Line6Color = !color.Name.Equals("White") ? color : A4ST16Settings.Default.Line6Color;
             }
 
             else if (LabelSheetName.Equals("A4ST18"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST18Settings.Default.Line6Color);
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line6Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST18Settings.Default.Line6Color;
+                color = FontColor.GetColor(A4ST18Settings.Default.Line6Color);
+                A4ST18Settings.Default.Line6Color = !color.Name.Equals("White") ? color : A4ST18Settings.Default.Line6Color;
             }
 
             else if (LabelSheetName.Equals("A4ST18A"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST18ASettings.Default.Line6Color);
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line6Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST18ASettings.Default.Line6Color;
+                color = FontColor.GetColor(A4ST18ASettings.Default.Line6Color);
+                A4ST18ASettings.Default.Line6Color = !color.Name.Equals("White") ? color : A4ST18ASettings.Default.Line6Color;
             }
 
             else if (LabelSheetName.Equals("A4ST21"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST21Settings.Default.Line6Color);
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line6Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST21Settings.Default.Line6Color;
+                color = FontColor.GetColor(A4ST21Settings.Default.Line6Color);
+                A4ST21Settings.Default.Line6Color = !color.Name.Equals("White") ? color : A4ST21Settings.Default.Line6Color;
             }
 
             else if (LabelSheetName.Equals("A4ST24"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST24Settings.Default.Line6Color);
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line6Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST24Settings.Default.Line6Color;
+                color = FontColor.GetColor(A4ST24Settings.Default.Line6Color);
+                A4ST24Settings.Default.Line6Color = !color.Name.Equals("White") ? color : A4ST24Settings.Default.Line6Color;
             }
 
             else if (LabelSheetName.Equals("A4ST36"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST36Settings.Default.Line6Color);
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line6Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST36Settings.Default.Line6Color;
+                color = FontColor.GetColor(A4ST36Settings.Default.Line6Color);
+                A4ST36Settings.Default.Line6Color = !color.Name.Equals("White") ? color : A4ST36Settings.Default.Line6Color;
             }
 
             else if (LabelSheetName.Equals("A4ST40"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST40Settings.Default.Line6Color);
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line6Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST40Settings.Default.Line6Color;
+                color = FontColor.GetColor(A4ST40Settings.Default.Line6Color);
+                A4ST40Settings.Default.Line6Color = !color.Name.Equals("White") ? color : A4ST40Settings.Default.Line6Color;
             }
 
             else if (LabelSheetName.Equals("A4ST56"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST56Settings.Default.Line6Color);
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line6Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST56Settings.Default.Line6Color;
+                color = FontColor.GetColor(A4ST56Settings.Default.Line6Color);
+                A4ST56Settings.Default.Line6Color = !color.Name.Equals("White") ? color : A4ST56Settings.Default.Line6Color;
             }
 
             else if (LabelSheetName.Equals("A4ST65"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST65Settings.Default.Line6Color);
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line6Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST65Settings.Default.Line6Color;
+                color = FontColor.GetColor(A4ST65Settings.Default.Line6Color);
+                A4ST65Settings.Default.Line6Color = !color.Name.Equals("White") ? color : A4ST65Settings.Default.Line6Color;
             }
 
             else if (LabelSheetName.Equals("A4ST84"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST84Settings.Default.Line6Color);
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line6Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST84Settings.Default.Line6Color;
+                color = FontColor.GetColor(A4ST84Settings.Default.Line6Color);
+                A4ST84Settings.Default.Line6Color = !color.Name.Equals("White") ? color : A4ST84Settings.Default.Line6Color;
             }
 
             else if (LabelSheetName.Equals("Avery"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.AverySettings.Default.Line6Color);
-                LabelManagerProject.Properties.AverySettings.Default.Line6Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.AverySettings.Default.Line6Color;
+                color = FontColor.GetColor(AverySettings.Default.Line6Color);
+                AverySettings.Default.Line6Color = !color.Name.Equals("White") ? color : AverySettings.Default.Line6Color;
             }
         }
 
@@ -2458,261 +2459,261 @@ namespace LabelSettingServiceModule
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST1Settings.Default.Line7Font.FontFamily, LabelManagerProject.Properties.A4ST1Settings.Default.Line7Font.Size, LabelManagerProject.Properties.A4ST1Settings.Default.Line7Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST1Settings.Default.Line7Font.FontFamily, A4ST1Settings.Default.Line7Font.Size, A4ST1Settings.Default.Line7Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
                 // A null result keeps the stored Line7Font.
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line7Font = font != null ? font : LabelManagerProject.Properties.A4ST1Settings.Default.Line7Font;
+                A4ST1Settings.Default.Line7Font = font != null ? font : A4ST1Settings.Default.Line7Font;
             }
 
             else if (LabelSheetName.Equals("A4ST4"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST4Settings.Default.Line7Font.FontFamily, LabelManagerProject.Properties.A4ST4Settings.Default.Line7Font.Size, LabelManagerProject.Properties.A4ST4Settings.Default.Line7Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST4Settings.Default.Line7Font.FontFamily, A4ST4Settings.Default.Line7Font.Size, A4ST4Settings.Default.Line7Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line7Font = font != null ? font : LabelManagerProject.Properties.A4ST4Settings.Default.Line7Font;
+                A4ST4Settings.Default.Line7Font = font != null ? font : A4ST4Settings.Default.Line7Font;
             }
 
             else if (LabelSheetName.Equals("A4ST6"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST6Settings.Default.Line7Font.FontFamily, LabelManagerProject.Properties.A4ST6Settings.Default.Line7Font.Size, LabelManagerProject.Properties.A4ST6Settings.Default.Line7Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST6Settings.Default.Line7Font.FontFamily, A4ST6Settings.Default.Line7Font.Size, A4ST6Settings.Default.Line7Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line7Font = font != null ? font : LabelManagerProject.Properties.A4ST6Settings.Default.Line7Font;
+                A4ST6Settings.Default.Line7Font = font != null ? font : A4ST6Settings.Default.Line7Font;
             }
 
             else if (LabelSheetName.Equals("A4ST8"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST8Settings.Default.Line7Font.FontFamily, LabelManagerProject.Properties.A4ST8Settings.Default.Line7Font.Size, LabelManagerProject.Properties.A4ST8Settings.Default.Line7Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST8Settings.Default.Line7Font.FontFamily, A4ST8Settings.Default.Line7Font.Size, A4ST8Settings.Default.Line7Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line7Font = font != null ? font : LabelManagerProject.Properties.A4ST8Settings.Default.Line7Font;
+                A4ST8Settings.Default.Line7Font = font != null ? font : A4ST8Settings.Default.Line7Font;
             }
 
             else if (LabelSheetName.Equals("A4ST10"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST10Settings.Default.Line7Font.FontFamily, LabelManagerProject.Properties.A4ST10Settings.Default.Line7Font.Size, LabelManagerProject.Properties.A4ST10Settings.Default.Line7Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST10Settings.Default.Line7Font.FontFamily, A4ST10Settings.Default.Line7Font.Size, A4ST10Settings.Default.Line7Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line7Font = font != null ? font : LabelManagerProject.Properties.A4ST10Settings.Default.Line7Font;
+                A4ST10Settings.Default.Line7Font = font != null ? font : A4ST10Settings.Default.Line7Font;
             }
 
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST10FDSettings.Default.Line7Font.FontFamily, LabelManagerProject.Properties.A4ST10FDSettings.Default.Line7Font.Size, LabelManagerProject.Properties.A4ST10FDSettings.Default.Line7Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST10FDSettings.Default.Line7Font.FontFamily, A4ST10FDSettings.Default.Line7Font.Size, A4ST10FDSettings.Default.Line7Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line7Font = font != null ? font : LabelManagerProject.Properties.A4ST10FDSettings.Default.Line7Font;
+                A4ST10FDSettings.Default.Line7Font = font != null ? font : A4ST10FDSettings.Default.Line7Font;
             }
 
             else if (LabelSheetName.Equals("A4ST12"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST12Settings.Default.Line7Font.FontFamily, LabelManagerProject.Properties.A4ST12Settings.Default.Line7Font.Size, LabelManagerProject.Properties.A4ST12Settings.Default.Line7Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST12Settings.Default.Line7Font.FontFamily, A4ST12Settings.Default.Line7Font.Size, A4ST12Settings.Default.Line7Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line7Font = font != null ? font : LabelManagerProject.Properties.A4ST12Settings.Default.Line7Font;
+                A4ST12Settings.Default.Line7Font = font != null ? font : A4ST12Settings.Default.Line7Font;
             }
 
             else if (LabelSheetName.Equals("A4ST12A"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST12ASettings.Default.Line7Font.FontFamily, LabelManagerProject.Properties.A4ST12ASettings.Default.Line7Font.Size, LabelManagerProject.Properties.A4ST12ASettings.Default.Line7Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST12ASettings.Default.Line7Font.FontFamily, A4ST12ASettings.Default.Line7Font.Size, A4ST12ASettings.Default.Line7Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line7Font = font != null ? font : LabelManagerProject.Properties.A4ST12ASettings.Default.Line7Font;
+                A4ST12ASettings.Default.Line7Font = font != null ? font : A4ST12ASettings.Default.Line7Font;
             }
 
             else if (LabelSheetName.Equals("A4ST14"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST14Settings.Default.Line7Font.FontFamily, LabelManagerProject.Properties.A4ST14Settings.Default.Line7Font.Size, LabelManagerProject.Properties.A4ST14Settings.Default.Line7Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST14Settings.Default.Line7Font.FontFamily, A4ST14Settings.Default.Line7Font.Size, A4ST14Settings.Default.Line7Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line7Font = font != null ? font : LabelManagerProject.Properties.A4ST14Settings.Default.Line7Font;
+                A4ST14Settings.Default.Line7Font = font != null ? font : A4ST14Settings.Default.Line7Font;
             }
 
             else if (LabelSheetName.Equals("A4ST16"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST16Settings.Default.Line7Font.FontFamily, LabelManagerProject.Properties.A4ST16Settings.Default.Line7Font.Size, LabelManagerProject.Properties.A4ST16Settings.Default.Line7Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST16Settings.Default.Line7Font.FontFamily, A4ST16Settings.Default.Line7Font.Size, A4ST16Settings.Default.Line7Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line7Font = font != null ? font : LabelManagerProject.Properties.A4ST16Settings.Default.Line7Font;
+                A4ST16Settings.Default.Line7Font = font != null ? font : A4ST16Settings.Default.Line7Font;
             }
 
             else if (LabelSheetName.Equals("A4ST18"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST18Settings.Default.Line7Font.FontFamily, LabelManagerProject.Properties.A4ST18Settings.Default.Line7Font.Size, LabelManagerProject.Properties.A4ST18Settings.Default.Line7Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST18Settings.Default.Line7Font.FontFamily, A4ST18Settings.Default.Line7Font.Size, A4ST18Settings.Default.Line7Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line7Font = font != null ? font : LabelManagerProject.Properties.A4ST18Settings.Default.Line7Font;
+                A4ST18Settings.Default.Line7Font = font != null ? font : A4ST18Settings.Default.Line7Font;
             }
 
             else if (LabelSheetName.Equals("A4ST18A"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST18ASettings.Default.Line7Font.FontFamily, LabelManagerProject.Properties.A4ST18ASettings.Default.Line7Font.Size, LabelManagerProject.Properties.A4ST18ASettings.Default.Line7Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST18ASettings.Default.Line7Font.FontFamily, A4ST18ASettings.Default.Line7Font.Size, A4ST18ASettings.Default.Line7Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line7Font = font != null ? font : LabelManagerProject.Properties.A4ST18ASettings.Default.Line7Font;
+                A4ST18ASettings.Default.Line7Font = font != null ? font : A4ST18ASettings.Default.Line7Font;
             }
 
             else if (LabelSheetName.Equals("A4ST21"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST21Settings.Default.Line7Font.FontFamily, LabelManagerProject.Properties.A4ST21Settings.Default.Line7Font.Size, LabelManagerProject.Properties.A4ST21Settings.Default.Line7Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST21Settings.Default.Line7Font.FontFamily, A4ST21Settings.Default.Line7Font.Size, A4ST21Settings.Default.Line7Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line7Font = font != null ? font : LabelManagerProject.Properties.A4ST21Settings.Default.Line7Font;
+                A4ST21Settings.Default.Line7Font = font != null ? font : A4ST21Settings.Default.Line7Font;
             }
 
             else if (LabelSheetName.Equals("A4ST24"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST24Settings.Default.Line7Font.FontFamily, LabelManagerProject.Properties.A4ST24Settings.Default.Line7Font.Size, LabelManagerProject.Properties.A4ST24Settings.Default.Line7Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST24Settings.Default.Line7Font.FontFamily, A4ST24Settings.Default.Line7Font.Size, A4ST24Settings.Default.Line7Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line7Font = font != null ? font : LabelManagerProject.Properties.A4ST24Settings.Default.Line7Font;
+                A4ST24Settings.Default.Line7Font = font != null ? font : A4ST24Settings.Default.Line7Font;
             }
 
             else if (LabelSheetName.Equals("A4ST36"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST36Settings.Default.Line7Font.FontFamily, LabelManagerProject.Properties.A4ST36Settings.Default.Line7Font.Size, LabelManagerProject.Properties.A4ST36Settings.Default.Line7Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST36Settings.Default.Line7Font.FontFamily, A4ST36Settings.Default.Line7Font.Size, A4ST36Settings.Default.Line7Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line7Font = font != null ? font : LabelManagerProject.Properties.A4ST36Settings.Default.Line7Font;
+                A4ST36Settings.Default.Line7Font = font != null ? font : A4ST36Settings.Default.Line7Font;
             }
 
             else if (LabelSheetName.Equals("A4ST40"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST40Settings.Default.Line7Font.FontFamily, LabelManagerProject.Properties.A4ST40Settings.Default.Line7Font.Size, LabelManagerProject.Properties.A4ST40Settings.Default.Line7Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST40Settings.Default.Line7Font.FontFamily, A4ST40Settings.Default.Line7Font.Size, A4ST40Settings.Default.Line7Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line7Font = font != null ? font : LabelManagerProject.Properties.A4ST40Settings.Default.Line7Font;
+                A4ST40Settings.Default.Line7Font = font != null ? font : A4ST40Settings.Default.Line7Font;
             }
 
             else if (LabelSheetName.Equals("A4ST56"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST56Settings.Default.Line7Font.FontFamily, LabelManagerProject.Properties.A4ST56Settings.Default.Line7Font.Size, LabelManagerProject.Properties.A4ST56Settings.Default.Line7Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST56Settings.Default.Line7Font.FontFamily, A4ST56Settings.Default.Line7Font.Size, A4ST56Settings.Default.Line7Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line7Font = font != null ? font : LabelManagerProject.Properties.A4ST56Settings.Default.Line7Font;
+                A4ST56Settings.Default.Line7Font = font != null ? font : A4ST56Settings.Default.Line7Font;
             }
 
             else if (LabelSheetName.Equals("A4ST65"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST65Settings.Default.Line7Font.FontFamily, LabelManagerProject.Properties.A4ST65Settings.Default.Line7Font.Size, LabelManagerProject.Properties.A4ST65Settings.Default.Line7Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST65Settings.Default.Line7Font.FontFamily, A4ST65Settings.Default.Line7Font.Size, A4ST65Settings.Default.Line7Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line7Font = font != null ? font : LabelManagerProject.Properties.A4ST65Settings.Default.Line7Font;
+                A4ST65Settings.Default.Line7Font = font != null ? font : A4ST65Settings.Default.Line7Font;
             }
 
             else if (LabelSheetName.Equals("A4ST84"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.A4ST84Settings.Default.Line7Font.FontFamily, LabelManagerProject.Properties.A4ST84Settings.Default.Line7Font.Size, LabelManagerProject.Properties.A4ST84Settings.Default.Line7Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(A4ST84Settings.Default.Line7Font.FontFamily, A4ST84Settings.Default.Line7Font.Size, A4ST84Settings.Default.Line7Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line7Font = font != null ? font : LabelManagerProject.Properties.A4ST84Settings.Default.Line7Font;
+                A4ST84Settings.Default.Line7Font = font != null ? font : A4ST84Settings.Default.Line7Font;
             }
 
             else if (LabelSheetName.Equals("Avery"))
             {
                 try
                 {
-                    font = FontColor.GetFonts(new System.Drawing.Font(LabelManagerProject.Properties.AverySettings.Default.Line7Font.FontFamily, LabelManagerProject.Properties.AverySettings.Default.Line7Font.Size, LabelManagerProject.Properties.AverySettings.Default.Line7Font.Style));
+                    font = FontColor.GetFonts(new System.Drawing.Font(AverySettings.Default.Line7Font.FontFamily, AverySettings.Default.Line7Font.Size, AverySettings.Default.Line7Font.Style));
                 }
                 catch (Exception)
                 {
                     font = FontColor.GetFonts();
                 }
-                LabelManagerProject.Properties.AverySettings.Default.Line7Font = font != null ? font : LabelManagerProject.Properties.AverySettings.Default.Line7Font;
+                AverySettings.Default.Line7Font = font != null ? font : AverySettings.Default.Line7Font;
             }
         }
 
@@ -2726,122 +2727,122 @@ namespace LabelSettingServiceModule
 
             if (LabelSheetName.Equals("A4ST1"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST1Settings.Default.Line7Color);
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line7Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST1Settings.Default.Line7Color;
+                color = FontColor.GetColor(A4ST1Settings.Default.Line7Color);
+                A4ST1Settings.Default.Line7Color = !color.Name.Equals("White") ? color : A4ST1Settings.Default.Line7Color;
             }
 
             else if (LabelSheetName.Equals("A4ST4"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST4Settings.Default.Line7Color);
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line7Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST4Settings.Default.Line7Color;
+                color = FontColor.GetColor(A4ST4Settings.Default.Line7Color);
+                A4ST4Settings.Default.Line7Color = !color.Name.Equals("White") ? color : A4ST4Settings.Default.Line7Color;
             }
 
             else if (LabelSheetName.Equals("A4ST6"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST6Settings.Default.Line7Color);
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line7Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST6Settings.Default.Line7Color;
+                color = FontColor.GetColor(A4ST6Settings.Default.Line7Color);
+                A4ST6Settings.Default.Line7Color = !color.Name.Equals("White") ? color : A4ST6Settings.Default.Line7Color;
             }
 
             else if (LabelSheetName.Equals("A4ST8"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST8Settings.Default.Line7Color);
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line7Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST8Settings.Default.Line7Color;
+                color = FontColor.GetColor(A4ST8Settings.Default.Line7Color);
+                A4ST8Settings.Default.Line7Color = !color.Name.Equals("White") ? color : A4ST8Settings.Default.Line7Color;
             }
 
             else if (LabelSheetName.Equals("A4ST10"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST10Settings.Default.Line7Color);
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line7Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST10Settings.Default.Line7Color;
+                color = FontColor.GetColor(A4ST10Settings.Default.Line7Color);
+                A4ST10Settings.Default.Line7Color = !color.Name.Equals("White") ? color : A4ST10Settings.Default.Line7Color;
             }
 
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST10FDSettings.Default.Line7Color);
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line7Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST10FDSettings.Default.Line7Color;
+                color = FontColor.GetColor(A4ST10FDSettings.Default.Line7Color);
+                A4ST10FDSettings.Default.Line7Color = !color.Name.Equals("White") ? color : A4ST10FDSettings.Default.Line7Color;
             }
 
             else if (LabelSheetName.Equals("A4ST12"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST12Settings.Default.Line7Color);
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line7Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST12Settings.Default.Line7Color;
+                color = FontColor.GetColor(A4ST12Settings.Default.Line7Color);
+                A4ST12Settings.Default.Line7Color = !color.Name.Equals("White") ? color : A4ST12Settings.Default.Line7Color;
             }
 
             else if (LabelSheetName.Equals("A4ST12A"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST12ASettings.Default.Line7Color);
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line7Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST12ASettings.Default.Line7Color;
+                color = FontColor.GetColor(A4ST12ASettings.Default.Line7Color);
+                A4ST12ASettings.Default.Line7Color = !color.Name.Equals("White") ? color : A4ST12ASettings.Default.Line7Color;
             }
 
             else if (LabelSheetName.Equals("A4ST14"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST14Settings.Default.Line7Color);
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line7Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST14Settings.Default.Line7Color;
+                color = FontColor.GetColor(A4ST14Settings.Default.Line7Color);
+                A4ST14Settings.Default.Line7Color = !color.Name.Equals("White") ? color : A4ST14Settings.Default.Line7Color;
             }
 
             else if (LabelSheetName.Equals("A4ST16"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST16Settings.Default.Line7Color);
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line7Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST16Settings.Default.Line7Color;
+                color = FontColor.GetColor(A4ST16Settings.Default.Line7Color);
+                A4ST16Settings.Default.Line7Color = !color.Name.Equals("White") ? color : A4ST16Settings.Default.Line7Color;
             }
 
             else if (LabelSheetName.Equals("A4ST18"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST18Settings.Default.Line7Color);
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line7Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST18Settings.Default.Line7Color;
+                color = FontColor.GetColor(A4ST18Settings.Default.Line7Color);
+                A4ST18Settings.Default.Line7Color = !color.Name.Equals("White") ? color : A4ST18Settings.Default.Line7Color;
             }
 
             else if (LabelSheetName.Equals("A4ST18A"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST18ASettings.Default.Line7Color);
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line7Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST18ASettings.Default.Line7Color;
+                color = FontColor.GetColor(A4ST18ASettings.Default.Line7Color);
+                A4ST18ASettings.Default.Line7Color = !color.Name.Equals("White") ? color : A4ST18ASettings.Default.Line7Color;
             }
 
             else if (LabelSheetName.Equals("A4ST21"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST21Settings.Default.Line7Color);
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line7Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST21Settings.Default.Line7Color;
+                color = FontColor.GetColor(A4ST21Settings.Default.Line7Color);
+                A4ST21Settings.Default.Line7Color = !color.Name.Equals("White") ? color : A4ST21Settings.Default.Line7Color;
             }
 
             else if (LabelSheetName.Equals("A4ST24"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST24Settings.Default.Line7Color);
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line7Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST24Settings.Default.Line7Color;
+                color = FontColor.GetColor(A4ST24Settings.Default.Line7Color);
+                A4ST24Settings.Default.Line7Color = !color.Name.Equals("White") ? color : A4ST24Settings.Default.Line7Color;
             }
 
             else if (LabelSheetName.Equals("A4ST36"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST36Settings.Default.Line7Color);
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line7Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST36Settings.Default.Line7Color;
+                color = FontColor.GetColor(A4ST36Settings.Default.Line7Color);
+                A4ST36Settings.Default.Line7Color = !color.Name.Equals("White") ? color : A4ST36Settings.Default.Line7Color;
             }
 
             else if (LabelSheetName.Equals("A4ST40"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST40Settings.Default.Line7Color);
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line7Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST40Settings.Default.Line7Color;
+                color = FontColor.GetColor(A4ST40Settings.Default.Line7Color);
+                A4ST40Settings.Default.Line7Color = !color.Name.Equals("White") ? color : A4ST40Settings.Default.Line7Color;
             }
 
             else if (LabelSheetName.Equals("A4ST56"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST56Settings.Default.Line7Color);
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line7Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST56Settings.Default.Line7Color;
+                color = FontColor.GetColor(A4ST56Settings.Default.Line7Color);
+                A4ST56Settings.Default.Line7Color = !color.Name.Equals("White") ? color : A4ST56Settings.Default.Line7Color;
             }
 
             else if (LabelSheetName.Equals("A4ST65"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST65Settings.Default.Line7Color);
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line7Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST65Settings.Default.Line7Color;
+                color = FontColor.GetColor(A4ST65Settings.Default.Line7Color);
+                A4ST65Settings.Default.Line7Color = !color.Name.Equals("White") ? color : A4ST65Settings.Default.Line7Color;
             }
 
             else if (LabelSheetName.Equals("A4ST84"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.A4ST84Settings.Default.Line7Color);
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line7Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.A4ST84Settings.Default.Line7Color;
+                color = FontColor.GetColor(A4ST84Settings.Default.Line7Color);
+                A4ST84Settings.Default.Line7Color = !color.Name.Equals("White") ? color : A4ST84Settings.Default.Line7Color;
             }
 
             else if (LabelSheetName.Equals("Avery"))
             {
-                color = FontColor.GetColor(LabelManagerProject.Properties.AverySettings.Default.Line7Color);
-                LabelManagerProject.Properties.AverySettings.Default.Line7Color = !color.Name.Equals("White") ? color : LabelManagerProject.Properties.AverySettings.Default.Line7Color;
+                color = FontColor.GetColor(AverySettings.Default.Line7Color);
+                AverySettings.Default.Line7Color = !color.Name.Equals("White") ? color : AverySettings.Default.Line7Color;
             }
         }
 
@@ -2853,45 +2854,45 @@ namespace LabelSettingServiceModule
         public void ChangeLabelAlignment(string LabelSheetName, string Value)
         {
             if (LabelSheetName.Equals("A4ST1"))
-                LabelManagerProject.Properties.A4ST1Settings.Default.LabelAlignment = Value;
+                A4ST1Settings.Default.LabelAlignment = Value;
             else if (LabelSheetName.Equals("A4ST4"))
-                LabelManagerProject.Properties.A4ST4Settings.Default.LabelAlignment = Value;
+                A4ST4Settings.Default.LabelAlignment = Value;
             else if (LabelSheetName.Equals("A4ST6"))
-                LabelManagerProject.Properties.A4ST6Settings.Default.LabelAlignment = Value;
+                A4ST6Settings.Default.LabelAlignment = Value;
             else if (LabelSheetName.Equals("A4ST8"))
-                LabelManagerProject.Properties.A4ST8Settings.Default.LabelAlignment = Value;
+                A4ST8Settings.Default.LabelAlignment = Value;
             else if (LabelSheetName.Equals("A4ST10"))
-                LabelManagerProject.Properties.A4ST10Settings.Default.LabelAlignment = Value;
+                A4ST10Settings.Default.LabelAlignment = Value;
             else if (LabelSheetName.Equals("A4ST10FD"))
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.LabelAlignment = Value;
+                A4ST10FDSettings.Default.LabelAlignment = Value;
             else if (LabelSheetName.Equals("A4ST12"))
-                LabelManagerProject.Properties.A4ST12Settings.Default.LabelAlignment = Value;
+                A4ST12Settings.Default.LabelAlignment = Value;
             else if (LabelSheetName.Equals("A4ST12A"))
-                LabelManagerProject.Properties.A4ST12ASettings.Default.LabelAlignment = Value;
+                A4ST12ASettings.Default.LabelAlignment = Value;
             else if (LabelSheetName.Equals("A4ST14"))
-                LabelManagerProject.Properties.A4ST14Settings.Default.LabelAlignment = Value;
+                A4ST14Settings.Default.LabelAlignment = Value;
             else if (LabelSheetName.Equals("A4ST16"))
-                LabelManagerProject.Properties.A4ST16Settings.Default.LabelAlignment = Value;
+                A4ST16Settings.Default.LabelAlignment = Value;
             else if (LabelSheetName.Equals("A4ST18"))
-                LabelManagerProject.Properties.A4ST18Settings.Default.LabelAlignment = Value;
+                A4ST18Settings.Default.LabelAlignment = Value;
             else if (LabelSheetName.Equals("A4ST18A"))
-                LabelManagerProject.Properties.A4ST18ASettings.Default.LabelAlignment = Value;
+                A4ST18ASettings.Default.LabelAlignment = Value;
             else if (LabelSheetName.Equals("A4ST21"))
-                LabelManagerProject.Properties.A4ST21Settings.Default.LabelAlignment = Value;
+                A4ST21Settings.Default.LabelAlignment = Value;
             else if (LabelSheetName.Equals("A4ST24"))
-                LabelManagerProject.Properties.A4ST24Settings.Default.LabelAlignment = Value;
+                A4ST24Settings.Default.LabelAlignment = Value;
             else if (LabelSheetName.Equals("A4ST36"))
-                LabelManagerProject.Properties.A4ST36Settings.Default.LabelAlignment = Value;
+                A4ST36Settings.Default.LabelAlignment = Value;
             else if (LabelSheetName.Equals("A4ST40"))
-                LabelManagerProject.Properties.A4ST40Settings.Default.LabelAlignment = Value;
+                A4ST40Settings.Default.LabelAlignment = Value;
             else if (LabelSheetName.Equals("A4ST56"))
-                LabelManagerProject.Properties.A4ST56Settings.Default.LabelAlignment = Value;
+                A4ST56Settings.Default.LabelAlignment = Value;
             else if (LabelSheetName.Equals("A4ST65"))
-                LabelManagerProject.Properties.A4ST65Settings.Default.LabelAlignment = Value;
+                A4ST65Settings.Default.LabelAlignment = Value;
             else if (LabelSheetName.Equals("A4ST84"))
-                LabelManagerProject.Properties.A4ST84Settings.Default.LabelAlignment = Value;
+                A4ST84Settings.Default.LabelAlignment = Value;
             else if (LabelSheetName.Equals("Avery"))
-                LabelManagerProject.Properties.AverySettings.Default.LabelAlignment = Value;
+                AverySettings.Default.LabelAlignment = Value;
         }
         /// <summary>
         /// Stores Value exactly as given, with the same rules as ChangeLabelAlignment: no check of
@@ -2900,45 +2901,45 @@ namespace LabelSettingServiceModule
         public void ChangeTextDirection(string LabelSheetName, string Value)
         {
             if (LabelSheetName.Equals("A4ST1"))
-                LabelManagerProject.Properties.A4ST1Settings.Default.LabelTextDirection = Value;
+                A4ST1Settings.Default.LabelTextDirection = Value;
             else if (LabelSheetName.Equals("A4ST4"))
-                LabelManagerProject.Properties.A4ST4Settings.Default.LabelTextDirection = Value;
+                A4ST4Settings.Default.LabelTextDirection = Value;
             else if (LabelSheetName.Equals("A4ST6"))
-                LabelManagerProject.Properties.A4ST6Settings.Default.LabelTextDirection = Value;
+                A4ST6Settings.Default.LabelTextDirection = Value;
             else if (LabelSheetName.Equals("A4ST8"))
-                LabelManagerProject.Properties.A4ST8Settings.Default.LabelTextDirection = Value;
+                A4ST8Settings.Default.LabelTextDirection = Value;
             else if (LabelSheetName.Equals("A4ST10"))
-                LabelManagerProject.Properties.A4ST10Settings.Default.LabelTextDirection = Value;
+                A4ST10Settings.Default.LabelTextDirection = Value;
             else if (LabelSheetName.Equals("A4ST10FD"))
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.LabelTextDirection = Value;
+                A4ST10FDSettings.Default.LabelTextDirection = Value;
             else if (LabelSheetName.Equals("A4ST12"))
-                LabelManagerProject.Properties.A4ST12Settings.Default.LabelTextDirection = Value;
+                A4ST12Settings.Default.LabelTextDirection = Value;
             else if (LabelSheetName.Equals("A4ST12A"))
-                LabelManagerProject.Properties.A4ST12ASettings.Default.LabelTextDirection = Value;
+                A4ST12ASettings.Default.LabelTextDirection = Value;
             else if (LabelSheetName.Equals("A4ST14"))
-                LabelManagerProject.Properties.A4ST14Settings.Default.LabelTextDirection = Value;
+                A4ST14Settings.Default.LabelTextDirection = Value;
             else if (LabelSheetName.Equals("A4ST16"))
-                LabelManagerProject.Properties.A4ST16Settings.Default.LabelTextDirection = Value;
+                A4ST16Settings.Default.LabelTextDirection = Value;
             else if (LabelSheetName.Equals("A4ST18"))
-                LabelManagerProject.Properties.A4ST18Settings.Default.LabelTextDirection = Value;
+                A4ST18Settings.Default.LabelTextDirection = Value;
             else if (LabelSheetName.Equals("A4ST18A"))
-                LabelManagerProject.Properties.A4ST18ASettings.Default.LabelTextDirection = Value;
+                A4ST18ASettings.Default.LabelTextDirection = Value;
             else if (LabelSheetName.Equals("A4ST21"))
-                LabelManagerProject.Properties.A4ST21Settings.Default.LabelTextDirection = Value;
+                A4ST21Settings.Default.LabelTextDirection = Value;
             else if (LabelSheetName.Equals("A4ST24"))
-                LabelManagerProject.Properties.A4ST24Settings.Default.LabelTextDirection = Value;
+                A4ST24Settings.Default.LabelTextDirection = Value;
             else if (LabelSheetName.Equals("A4ST36"))
-                LabelManagerProject.Properties.A4ST36Settings.Default.LabelTextDirection = Value;
+                A4ST36Settings.Default.LabelTextDirection = Value;
             else if (LabelSheetName.Equals("A4ST40"))
-                LabelManagerProject.Properties.A4ST40Settings.Default.LabelTextDirection = Value;
+                A4ST40Settings.Default.LabelTextDirection = Value;
             else if (LabelSheetName.Equals("A4ST56"))
-                LabelManagerProject.Properties.A4ST56Settings.Default.LabelTextDirection = Value;
+                A4ST56Settings.Default.LabelTextDirection = Value;
             else if (LabelSheetName.Equals("A4ST65"))
-                LabelManagerProject.Properties.A4ST65Settings.Default.LabelTextDirection = Value;
+                A4ST65Settings.Default.LabelTextDirection = Value;
             else if (LabelSheetName.Equals("A4ST84"))
-                LabelManagerProject.Properties.A4ST84Settings.Default.LabelTextDirection = Value;
+                A4ST84Settings.Default.LabelTextDirection = Value;
             else if (LabelSheetName.Equals("Avery"))
-                LabelManagerProject.Properties.AverySettings.Default.LabelTextDirection = Value;
+                AverySettings.Default.LabelTextDirection = Value;
         }
 
 
@@ -2950,45 +2951,45 @@ namespace LabelSettingServiceModule
         public void LeftMargin(string LabelSheetName, string Value)
         {
             if (LabelSheetName.Equals("A4ST1"))
-                LabelManagerProject.Properties.A4ST1Settings.Default.CellLeftMargin = Value;
+                A4ST1Settings.Default.CellLeftMargin = Value;
             else if (LabelSheetName.Equals("A4ST4"))
-                LabelManagerProject.Properties.A4ST4Settings.Default.CellLeftMargin = Value;
+                A4ST4Settings.Default.CellLeftMargin = Value;
             else if (LabelSheetName.Equals("A4ST6"))
-                LabelManagerProject.Properties.A4ST6Settings.Default.CellLeftMargin = Value;
+                A4ST6Settings.Default.CellLeftMargin = Value;
             else if (LabelSheetName.Equals("A4ST8"))
-                LabelManagerProject.Properties.A4ST8Settings.Default.CellLeftMargin = Value;
+                A4ST8Settings.Default.CellLeftMargin = Value;
             else if (LabelSheetName.Equals("A4ST10"))
-                LabelManagerProject.Properties.A4ST10Settings.Default.CellLeftMargin = Value;
+                A4ST10Settings.Default.CellLeftMargin = Value;
             else if (LabelSheetName.Equals("A4ST10FD"))
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.CellLeftMargin = Value;
+                A4ST10FDSettings.Default.CellLeftMargin = Value;
             else if (LabelSheetName.Equals("A4ST12"))
-                LabelManagerProject.Properties.A4ST12Settings.Default.CellLeftMargin = Value;
+                A4ST12Settings.Default.CellLeftMargin = Value;
             else if (LabelSheetName.Equals("A4ST12A"))
-                LabelManagerProject.Properties.A4ST12ASettings.Default.CellLeftMargin = Value;
+                A4ST12ASettings.Default.CellLeftMargin = Value;
             else if (LabelSheetName.Equals("A4ST14"))
-                LabelManagerProject.Properties.A4ST14Settings.Default.CellLeftMargin = Value;
+                A4ST14Settings.Default.CellLeftMargin = Value;
             else if (LabelSheetName.Equals("A4ST16"))
-                LabelManagerProject.Properties.A4ST16Settings.Default.CellLeftMargin = Value;
+                A4ST16Settings.Default.CellLeftMargin = Value;
             else if (LabelSheetName.Equals("A4ST18"))
-                LabelManagerProject.Properties.A4ST18Settings.Default.CellLeftMargin = Value;
+                A4ST18Settings.Default.CellLeftMargin = Value;
             else if (LabelSheetName.Equals("A4ST18A"))
-                LabelManagerProject.Properties.A4ST18ASettings.Default.CellLeftMargin = Value;
+                A4ST18ASettings.Default.CellLeftMargin = Value;
             else if (LabelSheetName.Equals("A4ST21"))
-                LabelManagerProject.Properties.A4ST21Settings.Default.CellLeftMargin = Value;
+                A4ST21Settings.Default.CellLeftMargin = Value;
             else if (LabelSheetName.Equals("A4ST24"))
-                LabelManagerProject.Properties.A4ST24Settings.Default.CellLeftMargin = Value;
+                A4ST24Settings.Default.CellLeftMargin = Value;
             else if (LabelSheetName.Equals("A4ST36"))
-                LabelManagerProject.Properties.A4ST36Settings.Default.CellLeftMargin = Value;
+                A4ST36Settings.Default.CellLeftMargin = Value;
             else if (LabelSheetName.Equals("A4ST40"))
-                LabelManagerProject.Properties.A4ST40Settings.Default.CellLeftMargin = Value;
+                A4ST40Settings.Default.CellLeftMargin = Value;
             else if (LabelSheetName.Equals("A4ST56"))
-                LabelManagerProject.Properties.A4ST56Settings.Default.CellLeftMargin = Value;
+                A4ST56Settings.Default.CellLeftMargin = Value;
             else if (LabelSheetName.Equals("A4ST65"))
-                LabelManagerProject.Properties.A4ST65Settings.Default.CellLeftMargin = Value;
+                A4ST65Settings.Default.CellLeftMargin = Value;
             else if (LabelSheetName.Equals("A4ST84"))
-                LabelManagerProject.Properties.A4ST84Settings.Default.CellLeftMargin = Value;
+                A4ST84Settings.Default.CellLeftMargin = Value;
             else if (LabelSheetName.Equals("Avery"))
-                LabelManagerProject.Properties.AverySettings.Default.CellLeftMargin = Value;
+                AverySettings.Default.CellLeftMargin = Value;
         }
 
         /// <summary>
@@ -2997,45 +2998,45 @@ namespace LabelSettingServiceModule
         public void RightMargin(string LabelSheetName, string Value)
         {
             if (LabelSheetName.Equals("A4ST1"))
-                LabelManagerProject.Properties.A4ST1Settings.Default.CellRightMargin = Value;
+                A4ST1Settings.Default.CellRightMargin = Value;
             else if (LabelSheetName.Equals("A4ST4"))
-                LabelManagerProject.Properties.A4ST4Settings.Default.CellRightMargin = Value;
+                A4ST4Settings.Default.CellRightMargin = Value;
             else if (LabelSheetName.Equals("A4ST6"))
-                LabelManagerProject.Properties.A4ST6Settings.Default.CellRightMargin = Value;
+                A4ST6Settings.Default.CellRightMargin = Value;
             else if (LabelSheetName.Equals("A4ST8"))
-                LabelManagerProject.Properties.A4ST8Settings.Default.CellRightMargin = Value;
+                A4ST8Settings.Default.CellRightMargin = Value;
             else if (LabelSheetName.Equals("A4ST10"))
-                LabelManagerProject.Properties.A4ST10Settings.Default.CellRightMargin = Value;
+                A4ST10Settings.Default.CellRightMargin = Value;
             else if (LabelSheetName.Equals("A4ST10FD"))
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.CellRightMargin = Value;
+                A4ST10FDSettings.Default.CellRightMargin = Value;
             else if (LabelSheetName.Equals("A4ST12"))
-                LabelManagerProject.Properties.A4ST12Settings.Default.CellRightMargin = Value;
+                A4ST12Settings.Default.CellRightMargin = Value;
             else if (LabelSheetName.Equals("A4ST12A"))
-                LabelManagerProject.Properties.A4ST12ASettings.Default.CellRightMargin = Value;
+                A4ST12ASettings.Default.CellRightMargin = Value;
             else if (LabelSheetName.Equals("A4ST14"))
-                LabelManagerProject.Properties.A4ST14Settings.Default.CellRightMargin = Value;
+                A4ST14Settings.Default.CellRightMargin = Value;
             else if (LabelSheetName.Equals("A4ST16"))
-                LabelManagerProject.Properties.A4ST16Settings.Default.CellRightMargin = Value;
+                A4ST16Settings.Default.CellRightMargin = Value;
             else if (LabelSheetName.Equals("A4ST18"))
-                LabelManagerProject.Properties.A4ST18Settings.Default.CellRightMargin = Value;
+                A4ST18Settings.Default.CellRightMargin = Value;
             else if (LabelSheetName.Equals("A4ST18A"))
-                LabelManagerProject.Properties.A4ST18ASettings.Default.CellRightMargin = Value;
+                A4ST18ASettings.Default.CellRightMargin = Value;
             else if (LabelSheetName.Equals("A4ST21"))
-                LabelManagerProject.Properties.A4ST21Settings.Default.CellRightMargin = Value;
+                A4ST21Settings.Default.CellRightMargin = Value;
             else if (LabelSheetName.Equals("A4ST24"))
-                LabelManagerProject.Properties.A4ST24Settings.Default.CellRightMargin = Value;
+                A4ST24Settings.Default.CellRightMargin = Value;
             else if (LabelSheetName.Equals("A4ST36"))
-                LabelManagerProject.Properties.A4ST36Settings.Default.CellRightMargin = Value;
+                A4ST36Settings.Default.CellRightMargin = Value;
             else if (LabelSheetName.Equals("A4ST40"))
-                LabelManagerProject.Properties.A4ST40Settings.Default.CellRightMargin = Value;
+                A4ST40Settings.Default.CellRightMargin = Value;
             else if (LabelSheetName.Equals("A4ST56"))
-                LabelManagerProject.Properties.A4ST56Settings.Default.CellRightMargin = Value;
+                A4ST56Settings.Default.CellRightMargin = Value;
             else if (LabelSheetName.Equals("A4ST65"))
-                LabelManagerProject.Properties.A4ST65Settings.Default.CellRightMargin = Value;
+                A4ST65Settings.Default.CellRightMargin = Value;
             else if (LabelSheetName.Equals("A4ST84"))
-                LabelManagerProject.Properties.A4ST84Settings.Default.CellRightMargin = Value;
+                A4ST84Settings.Default.CellRightMargin = Value;
             else if (LabelSheetName.Equals("Avery"))
-                LabelManagerProject.Properties.AverySettings.Default.CellRightMargin = Value;
+                AverySettings.Default.CellRightMargin = Value;
         }
 
         /// <summary>
@@ -3044,45 +3045,45 @@ namespace LabelSettingServiceModule
         public void TopMargin(string LabelSheetName, string Value)
         {
             if (LabelSheetName.Equals("A4ST1"))
-                LabelManagerProject.Properties.A4ST1Settings.Default.CellTopMargin = Value;
+                A4ST1Settings.Default.CellTopMargin = Value;
             else if (LabelSheetName.Equals("A4ST4"))
-                LabelManagerProject.Properties.A4ST4Settings.Default.CellTopMargin = Value;
+                A4ST4Settings.Default.CellTopMargin = Value;
             else if (LabelSheetName.Equals("A4ST6"))
-                LabelManagerProject.Properties.A4ST6Settings.Default.CellTopMargin = Value;
+                A4ST6Settings.Default.CellTopMargin = Value;
             else if (LabelSheetName.Equals("A4ST8"))
-                LabelManagerProject.Properties.A4ST8Settings.Default.CellTopMargin = Value;
+                A4ST8Settings.Default.CellTopMargin = Value;
             else if (LabelSheetName.Equals("A4ST10"))
-                LabelManagerProject.Properties.A4ST10Settings.Default.CellTopMargin = Value;
+                A4ST10Settings.Default.CellTopMargin = Value;
             else if (LabelSheetName.Equals("A4ST10FD"))
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.CellTopMargin = Value;
+                A4ST10FDSettings.Default.CellTopMargin = Value;
             else if (LabelSheetName.Equals("A4ST12"))
-                LabelManagerProject.Properties.A4ST12Settings.Default.CellTopMargin = Value;
+                A4ST12Settings.Default.CellTopMargin = Value;
             else if (LabelSheetName.Equals("A4ST12A"))
-                LabelManagerProject.Properties.A4ST12ASettings.Default.CellTopMargin = Value;
+                A4ST12ASettings.Default.CellTopMargin = Value;
             else if (LabelSheetName.Equals("A4ST14"))
-                LabelManagerProject.Properties.A4ST14Settings.Default.CellTopMargin = Value;
+                A4ST14Settings.Default.CellTopMargin = Value;
             else if (LabelSheetName.Equals("A4ST16"))
-                LabelManagerProject.Properties.A4ST16Settings.Default.CellTopMargin = Value;
+                A4ST16Settings.Default.CellTopMargin = Value;
             else if (LabelSheetName.Equals("A4ST18"))
-                LabelManagerProject.Properties.A4ST18Settings.Default.CellTopMargin = Value;
+                A4ST18Settings.Default.CellTopMargin = Value;
             else if (LabelSheetName.Equals("A4ST18A"))
-                LabelManagerProject.Properties.A4ST18ASettings.Default.CellTopMargin = Value;
+                A4ST18ASettings.Default.CellTopMargin = Value;
             else if (LabelSheetName.Equals("A4ST21"))
-                LabelManagerProject.Properties.A4ST21Settings.Default.CellTopMargin = Value;
+                A4ST21Settings.Default.CellTopMargin = Value;
             else if (LabelSheetName.Equals("A4ST24"))
-                LabelManagerProject.Properties.A4ST24Settings.Default.CellTopMargin = Value;
+                A4ST24Settings.Default.CellTopMargin = Value;
             else if (LabelSheetName.Equals("A4ST36"))
-                LabelManagerProject.Properties.A4ST36Settings.Default.CellTopMargin = Value;
+                A4ST36Settings.Default.CellTopMargin = Value;
             else if (LabelSheetName.Equals("A4ST40"))
-                LabelManagerProject.Properties.A4ST40Settings.Default.CellTopMargin = Value;
+                A4ST40Settings.Default.CellTopMargin = Value;
             else if (LabelSheetName.Equals("A4ST56"))
-                LabelManagerProject.Properties.A4ST56Settings.Default.CellTopMargin = Value;
+                A4ST56Settings.Default.CellTopMargin = Value;
             else if (LabelSheetName.Equals("A4ST65"))
-                LabelManagerProject.Properties.A4ST65Settings.Default.CellTopMargin = Value;
+                A4ST65Settings.Default.CellTopMargin = Value;
             else if (LabelSheetName.Equals("A4ST84"))
-                LabelManagerProject.Properties.A4ST84Settings.Default.CellTopMargin = Value;
+                A4ST84Settings.Default.CellTopMargin = Value;
             else if (LabelSheetName.Equals("Avery"))
-                LabelManagerProject.Properties.AverySettings.Default.CellTopMargin = Value;
+                AverySettings.Default.CellTopMargin = Value;
         }
 
         /// <summary>
@@ -3091,45 +3092,45 @@ namespace LabelSettingServiceModule
         public void BottomMargin(string LabelSheetName, string Value)
         {
             if (LabelSheetName.Equals("A4ST1"))
-                LabelManagerProject.Properties.A4ST1Settings.Default.CellBottomMargin = Value;
+                A4ST1Settings.Default.CellBottomMargin = Value;
             else if (LabelSheetName.Equals("A4ST4"))
-                LabelManagerProject.Properties.A4ST4Settings.Default.CellBottomMargin = Value;
+                A4ST4Settings.Default.CellBottomMargin = Value;
             else if (LabelSheetName.Equals("A4ST6"))
-                LabelManagerProject.Properties.A4ST6Settings.Default.CellBottomMargin = Value;
+                A4ST6Settings.Default.CellBottomMargin = Value;
             else if (LabelSheetName.Equals("A4ST8"))
-                LabelManagerProject.Properties.A4ST8Settings.Default.CellBottomMargin = Value;
+                A4ST8Settings.Default.CellBottomMargin = Value;
             else if (LabelSheetName.Equals("A4ST10"))
-                LabelManagerProject.Properties.A4ST10Settings.Default.CellBottomMargin = Value;
+                A4ST10Settings.Default.CellBottomMargin = Value;
             else if (LabelSheetName.Equals("A4ST10FD"))
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.CellBottomMargin = Value;
+                A4ST10FDSettings.Default.CellBottomMargin = Value;
             else if (LabelSheetName.Equals("A4ST12"))
-                LabelManagerProject.Properties.A4ST12Settings.Default.CellBottomMargin = Value;
+                A4ST12Settings.Default.CellBottomMargin = Value;
             else if (LabelSheetName.Equals("A4ST12A"))
-                LabelManagerProject.Properties.A4ST12ASettings.Default.CellBottomMargin = Value;
+                A4ST12ASettings.Default.CellBottomMargin = Value;
             else if (LabelSheetName.Equals("A4ST14"))
-                LabelManagerProject.Properties.A4ST14Settings.Default.CellBottomMargin = Value;
+                A4ST14Settings.Default.CellBottomMargin = Value;
             else if (LabelSheetName.Equals("A4ST16"))
-                LabelManagerProject.Properties.A4ST16Settings.Default.CellBottomMargin = Value;
+                A4ST16Settings.Default.CellBottomMargin = Value;
             else if (LabelSheetName.Equals("A4ST18"))
-                LabelManagerProject.Properties.A4ST18Settings.Default.CellBottomMargin = Value;
+                A4ST18Settings.Default.CellBottomMargin = Value;
             else if (LabelSheetName.Equals("A4ST18A"))
-                LabelManagerProject.Properties.A4ST18ASettings.Default.CellBottomMargin = Value;
+                A4ST18ASettings.Default.CellBottomMargin = Value;
             else if (LabelSheetName.Equals("A4ST21"))
-                LabelManagerProject.Properties.A4ST21Settings.Default.CellBottomMargin = Value;
+                A4ST21Settings.Default.CellBottomMargin = Value;
             else if (LabelSheetName.Equals("A4ST24"))
-                LabelManagerProject.Properties.A4ST24Settings.Default.CellBottomMargin = Value;
+                A4ST24Settings.Default.CellBottomMargin = Value;
             else if (LabelSheetName.Equals("A4ST36"))
-                LabelManagerProject.Properties.A4ST36Settings.Default.CellBottomMargin = Value;
+                A4ST36Settings.Default.CellBottomMargin = Value;
             else if (LabelSheetName.Equals("A4ST40"))
-                LabelManagerProject.Properties.A4ST40Settings.Default.CellBottomMargin = Value;
+                A4ST40Settings.Default.CellBottomMargin = Value;
             else if (LabelSheetName.Equals("A4ST56"))
-                LabelManagerProject.Properties.A4ST56Settings.Default.CellBottomMargin = Value;
+                A4ST56Settings.Default.CellBottomMargin = Value;
             else if (LabelSheetName.Equals("A4ST65"))
-                LabelManagerProject.Properties.A4ST65Settings.Default.CellBottomMargin = Value;
+                A4ST65Settings.Default.CellBottomMargin = Value;
             else if (LabelSheetName.Equals("A4ST84"))
-                LabelManagerProject.Properties.A4ST84Settings.Default.CellBottomMargin = Value;
+                A4ST84Settings.Default.CellBottomMargin = Value;
             else if (LabelSheetName.Equals("Avery"))
-                LabelManagerProject.Properties.AverySettings.Default.CellBottomMargin = Value;
+                AverySettings.Default.CellBottomMargin = Value;
         }
 
         /// <summary>
@@ -3142,103 +3143,103 @@ namespace LabelSettingServiceModule
         {
             if (LabelSheetName.Equals("A4ST1"))
             {
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line1Font = font;
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line1Color = color;
+                A4ST1Settings.Default.Line1Font = font;
+                A4ST1Settings.Default.Line1Color = color;
             }
             else if (LabelSheetName.Equals("A4ST4"))
             {
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line1Font = font;
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line1Color = color;
+                A4ST4Settings.Default.Line1Font = font;
+                A4ST4Settings.Default.Line1Color = color;
             }
             else if (LabelSheetName.Equals("A4ST6"))
             {
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line1Font = font;
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line1Color = color;
+                A4ST6Settings.Default.Line1Font = font;
+                A4ST6Settings.Default.Line1Color = color;
             }
             else if (LabelSheetName.Equals("A4ST8"))
             {
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line1Font = font;
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line1Color = color;
+                A4ST8Settings.Default.Line1Font = font;
+                A4ST8Settings.Default.Line1Color = color;
             }
             else if (LabelSheetName.Equals("A4ST10"))
             {
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line1Font = font;
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line1Color = color;
+                A4ST10Settings.Default.Line1Font = font;
+                A4ST10Settings.Default.Line1Color = color;
             }
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line1Font = font;
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line1Color = color;
+                A4ST10FDSettings.Default.Line1Font = font;
+                A4ST10FDSettings.Default.Line1Color = color;
             }
             else if (LabelSheetName.Equals("A4ST12"))
             {
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line1Font = font;
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line1Color = color;
+                A4ST12Settings.Default.Line1Font = font;
+                A4ST12Settings.Default.Line1Color = color;
             }
             else if (LabelSheetName.Equals("A4ST12A"))
             {
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line1Font = font;
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line1Color = color;
+                A4ST12ASettings.Default.Line1Font = font;
+                A4ST12ASettings.Default.Line1Color = color;
             }
             else if (LabelSheetName.Equals("A4ST14"))
             {
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line1Font = font;
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line1Color = color;
+                A4ST14Settings.Default.Line1Font = font;
+                A4ST14Settings.Default.Line1Color = color;
             }
             else if (LabelSheetName.Equals("A4ST16"))
             {
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line1Font = font;
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line1Color = color;
+                A4ST16Settings.Default.Line1Font = font;
+                A4ST16Settings.Default.Line1Color = color;
             }
             else if (LabelSheetName.Equals("A4ST18"))
             {
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line1Font = font;
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line1Color = color;
+                A4ST18Settings.Default.Line1Font = font;
+                A4ST18Settings.Default.Line1Color = color;
             }
             else if (LabelSheetName.Equals("A4ST18A"))
             {
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line1Font = font;
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line1Color = color;
+                A4ST18ASettings.Default.Line1Font = font;
+                A4ST18ASettings.Default.Line1Color = color;
             }
             else if (LabelSheetName.Equals("A4ST21"))
             {
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line1Font = font;
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line1Color = color;
+                A4ST21Settings.Default.Line1Font = font;
+                A4ST21Settings.Default.Line1Color = color;
             }
             else if (LabelSheetName.Equals("A4ST24"))
             {
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line1Font = font;
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line1Color = color;
+                A4ST24Settings.Default.Line1Font = font;
+                A4ST24Settings.Default.Line1Color = color;
             }
             else if (LabelSheetName.Equals("A4ST36"))
             {
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line1Font = font;
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line1Color = color;
+                A4ST36Settings.Default.Line1Font = font;
+                A4ST36Settings.Default.Line1Color = color;
             }
             else if (LabelSheetName.Equals("A4ST40"))
             {
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line1Font = font;
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line1Color = color;
+                A4ST40Settings.Default.Line1Font = font;
+                A4ST40Settings.Default.Line1Color = color;
             }
             else if (LabelSheetName.Equals("A4ST56"))
             {
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line1Font = font;
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line1Color = color;
+                A4ST56Settings.Default.Line1Font = font;
+                A4ST56Settings.Default.Line1Color = color;
             }
             else if (LabelSheetName.Equals("A4ST65"))
             {
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line1Font = font;
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line1Color = color;
+                A4ST65Settings.Default.Line1Font = font;
+                A4ST65Settings.Default.Line1Color = color;
             }
             else if (LabelSheetName.Equals("A4ST84"))
             {
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line1Font = font;
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line1Color = color;
+                A4ST84Settings.Default.Line1Font = font;
+                A4ST84Settings.Default.Line1Color = color;
             }
             else if (LabelSheetName.Equals("Avery"))
             {
-                LabelManagerProject.Properties.AverySettings.Default.Line1Font = font;
-                LabelManagerProject.Properties.AverySettings.Default.Line1Color = color;
+                AverySettings.Default.Line1Font = font;
+                AverySettings.Default.Line1Color = color;
             }
         }
 
@@ -3250,103 +3251,103 @@ namespace LabelSettingServiceModule
         {
             if (LabelSheetName.Equals("A4ST1"))
             {
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line2Font = font;
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line2Color = color;
+                A4ST1Settings.Default.Line2Font = font;
+                A4ST1Settings.Default.Line2Color = color;
             }
             else if (LabelSheetName.Equals("A4ST4"))
             {
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line2Font = font;
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line2Color = color;
+                A4ST4Settings.Default.Line2Font = font;
+                A4ST4Settings.Default.Line2Color = color;
             }
             else if (LabelSheetName.Equals("A4ST6"))
             {
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line2Font = font;
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line2Color = color;
+                A4ST6Settings.Default.Line2Font = font;
+                A4ST6Settings.Default.Line2Color = color;
             }
             else if (LabelSheetName.Equals("A4ST8"))
             {
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line2Font = font;
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line2Color = color;
+                A4ST8Settings.Default.Line2Font = font;
+                A4ST8Settings.Default.Line2Color = color;
             }
             else if (LabelSheetName.Equals("A4ST10"))
             {
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line2Font = font;
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line2Color = color;
+                A4ST10Settings.Default.Line2Font = font;
+                A4ST10Settings.Default.Line2Color = color;
             }
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line2Font = font;
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line2Color = color;
+                A4ST10FDSettings.Default.Line2Font = font;
+                A4ST10FDSettings.Default.Line2Color = color;
             }
             else if (LabelSheetName.Equals("A4ST12"))
             {
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line2Font = font;
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line2Color = color;
+                A4ST12Settings.Default.Line2Font = font;
+                A4ST12Settings.Default.Line2Color = color;
             }
             else if (LabelSheetName.Equals("A4ST12A"))
             {
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line2Font = font;
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line2Color = color;
+                A4ST12ASettings.Default.Line2Font = font;
+                A4ST12ASettings.Default.Line2Color = color;
             }
             else if (LabelSheetName.Equals("A4ST14"))
             {
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line2Font = font;
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line2Color = color;
+                A4ST14Settings.Default.Line2Font = font;
+                A4ST14Settings.Default.Line2Color = color;
             }
             else if (LabelSheetName.Equals("A4ST16"))
             {
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line2Font = font;
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line2Color = color;
+                A4ST16Settings.Default.Line2Font = font;
+                A4ST16Settings.Default.Line2Color = color;
             }
             else if (LabelSheetName.Equals("A4ST18"))
             {
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line2Font = font;
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line2Color = color;
+                A4ST18Settings.Default.Line2Font = font;
+                A4ST18Settings.Default.Line2Color = color;
             }
             else if (LabelSheetName.Equals("A4ST18A"))
             {
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line2Font = font;
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line2Color = color;
+                A4ST18ASettings.Default.Line2Font = font;
+                A4ST18ASettings.Default.Line2Color = color;
             }
             else if (LabelSheetName.Equals("A4ST21"))
             {
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line2Font = font;
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line2Color = color;
+                A4ST21Settings.Default.Line2Font = font;
+                A4ST21Settings.Default.Line2Color = color;
             }
             else if (LabelSheetName.Equals("A4ST24"))
             {
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line2Font = font;
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line2Color = color;
+                A4ST24Settings.Default.Line2Font = font;
+                A4ST24Settings.Default.Line2Color = color;
             }
             else if (LabelSheetName.Equals("A4ST36"))
             {
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line2Font = font;
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line2Color = color;
+                A4ST36Settings.Default.Line2Font = font;
+                A4ST36Settings.Default.Line2Color = color;
             }
             else if (LabelSheetName.Equals("A4ST40"))
             {
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line2Font = font;
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line2Color = color;
+                A4ST40Settings.Default.Line2Font = font;
+                A4ST40Settings.Default.Line2Color = color;
             }
             else if (LabelSheetName.Equals("A4ST56"))
             {
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line2Font = font;
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line2Color = color;
+                A4ST56Settings.Default.Line2Font = font;
+                A4ST56Settings.Default.Line2Color = color;
             }
             else if (LabelSheetName.Equals("A4ST65"))
             {
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line2Font = font;
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line2Color = color;
+                A4ST65Settings.Default.Line2Font = font;
+                A4ST65Settings.Default.Line2Color = color;
             }
             else if (LabelSheetName.Equals("A4ST84"))
             {
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line2Font = font;
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line2Color = color;
+                A4ST84Settings.Default.Line2Font = font;
+                A4ST84Settings.Default.Line2Color = color;
             }
             else if (LabelSheetName.Equals("Avery"))
             {
-                LabelManagerProject.Properties.AverySettings.Default.Line2Font = font;
-                LabelManagerProject.Properties.AverySettings.Default.Line2Color = color;
+                AverySettings.Default.Line2Font = font;
+                AverySettings.Default.Line2Color = color;
             }
         }
 
@@ -3358,103 +3359,103 @@ namespace LabelSettingServiceModule
         {
             if (LabelSheetName.Equals("A4ST1"))
             {
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line3Font = font;
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line3Color = color;
+                A4ST1Settings.Default.Line3Font = font;
+                A4ST1Settings.Default.Line3Color = color;
             }
             else if (LabelSheetName.Equals("A4ST4"))
             {
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line3Font = font;
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line3Color = color;
+                A4ST4Settings.Default.Line3Font = font;
+                A4ST4Settings.Default.Line3Color = color;
             }
             else if (LabelSheetName.Equals("A4ST6"))
             {
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line3Font = font;
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line3Color = color;
+                A4ST6Settings.Default.Line3Font = font;
+                A4ST6Settings.Default.Line3Color = color;
             }
             else if (LabelSheetName.Equals("A4ST8"))
             {
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line3Font = font;
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line3Color = color;
+                A4ST8Settings.Default.Line3Font = font;
+                A4ST8Settings.Default.Line3Color = color;
             }
             else if (LabelSheetName.Equals("A4ST10"))
             {
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line3Font = font;
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line3Color = color;
+                A4ST10Settings.Default.Line3Font = font;
+                A4ST10Settings.Default.Line3Color = color;
             }
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line3Font = font;
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line3Color = color;
+                A4ST10FDSettings.Default.Line3Font = font;
+                A4ST10FDSettings.Default.Line3Color = color;
             }
             else if (LabelSheetName.Equals("A4ST12"))
             {
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line3Font = font;
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line3Color = color;
+                A4ST12Settings.Default.Line3Font = font;
+                A4ST12Settings.Default.Line3Color = color;
             }
             else if (LabelSheetName.Equals("A4ST12A"))
             {
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line3Font = font;
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line3Color = color;
+                A4ST12ASettings.Default.Line3Font = font;
+                A4ST12ASettings.Default.Line3Color = color;
             }
             else if (LabelSheetName.Equals("A4ST14"))
             {
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line3Font = font;
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line3Color = color;
+                A4ST14Settings.Default.Line3Font = font;
+                A4ST14Settings.Default.Line3Color = color;
             }
             else if (LabelSheetName.Equals("A4ST16"))
             {
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line3Font = font;
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line3Color = color;
+                A4ST16Settings.Default.Line3Font = font;
+                A4ST16Settings.Default.Line3Color = color;
             }
             else if (LabelSheetName.Equals("A4ST18"))
             {
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line3Font = font;
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line3Color = color;
+                A4ST18Settings.Default.Line3Font = font;
+                A4ST18Settings.Default.Line3Color = color;
             }
             else if (LabelSheetName.Equals("A4ST18A"))
             {
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line3Font = font;
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line3Color = color;
+                A4ST18ASettings.Default.Line3Font = font;
+                A4ST18ASettings.Default.Line3Color = color;
             }
             else if (LabelSheetName.Equals("A4ST21"))
             {
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line3Font = font;
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line3Color = color;
+                A4ST21Settings.Default.Line3Font = font;
+                A4ST21Settings.Default.Line3Color = color;
             }
             else if (LabelSheetName.Equals("A4ST24"))
             {
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line3Font = font;
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line3Color = color;
+                A4ST24Settings.Default.Line3Font = font;
+                A4ST24Settings.Default.Line3Color = color;
             }
             else if (LabelSheetName.Equals("A4ST36"))
             {
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line3Font = font;
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line3Color = color;
+                A4ST36Settings.Default.Line3Font = font;
+                A4ST36Settings.Default.Line3Color = color;
             }
             else if (LabelSheetName.Equals("A4ST40"))
             {
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line3Font = font;
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line3Color = color;
+                A4ST40Settings.Default.Line3Font = font;
+                A4ST40Settings.Default.Line3Color = color;
             }
             else if (LabelSheetName.Equals("A4ST56"))
             {
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line3Font = font;
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line3Color = color;
+                A4ST56Settings.Default.Line3Font = font;
+                A4ST56Settings.Default.Line3Color = color;
             }
             else if (LabelSheetName.Equals("A4ST65"))
             {
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line3Font = font;
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line3Color = color;
+                A4ST65Settings.Default.Line3Font = font;
+                A4ST65Settings.Default.Line3Color = color;
             }
             else if (LabelSheetName.Equals("A4ST84"))
             {
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line3Font = font;
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line3Color = color;
+                A4ST84Settings.Default.Line3Font = font;
+                A4ST84Settings.Default.Line3Color = color;
             }
             else if (LabelSheetName.Equals("Avery"))
             {
-                LabelManagerProject.Properties.AverySettings.Default.Line3Font = font;
-                LabelManagerProject.Properties.AverySettings.Default.Line3Color = color;
+                AverySettings.Default.Line3Font = font;
+                AverySettings.Default.Line3Color = color;
             }
         }
 
@@ -3466,103 +3467,103 @@ namespace LabelSettingServiceModule
         {
             if (LabelSheetName.Equals("A4ST1"))
             {
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line4Font = font;
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line4Color = color;
+                A4ST1Settings.Default.Line4Font = font;
+                A4ST1Settings.Default.Line4Color = color;
             }
             else if (LabelSheetName.Equals("A4ST4"))
             {
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line4Font = font;
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line4Color = color;
+                A4ST4Settings.Default.Line4Font = font;
+                A4ST4Settings.Default.Line4Color = color;
             }
             else if (LabelSheetName.Equals("A4ST6"))
             {
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line4Font = font;
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line4Color = color;
+                A4ST6Settings.Default.Line4Font = font;
+                A4ST6Settings.Default.Line4Color = color;
             }
             else if (LabelSheetName.Equals("A4ST8"))
             {
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line4Font = font;
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line4Color = color;
+                A4ST8Settings.Default.Line4Font = font;
+                A4ST8Settings.Default.Line4Color = color;
             }
             else if (LabelSheetName.Equals("A4ST10"))
             {
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line4Font = font;
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line4Color = color;
+                A4ST10Settings.Default.Line4Font = font;
+                A4ST10Settings.Default.Line4Color = color;
             }
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line4Font = font;
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line4Color = color;
+                A4ST10FDSettings.Default.Line4Font = font;
+                A4ST10FDSettings.Default.Line4Color = color;
             }
             else if (LabelSheetName.Equals("A4ST12"))
             {
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line4Font = font;
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line4Color = color;
+                A4ST12Settings.Default.Line4Font = font;
+                A4ST12Settings.Default.Line4Color = color;
             }
             else if (LabelSheetName.Equals("A4ST12A"))
             {
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line4Font = font;
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line4Color = color;
+                A4ST12ASettings.Default.Line4Font = font;
+                A4ST12ASettings.Default.Line4Color = color;
             }
             else if (LabelSheetName.Equals("A4ST14"))
             {
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line4Font = font;
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line4Color = color;
+                A4ST14Settings.Default.Line4Font = font;
+                A4ST14Settings.Default.Line4Color = color;
             }
             else if (LabelSheetName.Equals("A4ST16"))
             {
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line4Font = font;
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line4Color = color;
+                A4ST16Settings.Default.Line4Font = font;
+                A4ST16Settings.Default.Line4Color = color;
             }
             else if (LabelSheetName.Equals("A4ST18"))
             {
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line4Font = font;
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line4Color = color;
+                A4ST18Settings.Default.Line4Font = font;
+                A4ST18Settings.Default.Line4Color = color;
             }
             else if (LabelSheetName.Equals("A4ST18A"))
             {
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line4Font = font;
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line4Color = color;
+                A4ST18ASettings.Default.Line4Font = font;
+                A4ST18ASettings.Default.Line4Color = color;
             }
             else if (LabelSheetName.Equals("A4ST21"))
             {
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line4Font = font;
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line4Color = color;
+                A4ST21Settings.Default.Line4Font = font;
+                A4ST21Settings.Default.Line4Color = color;
             }
             else if (LabelSheetName.Equals("A4ST24"))
             {
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line4Font = font;
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line4Color = color;
+                A4ST24Settings.Default.Line4Font = font;
+                A4ST24Settings.Default.Line4Color = color;
             }
             else if (LabelSheetName.Equals("A4ST36"))
             {
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line4Font = font;
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line4Color = color;
+                A4ST36Settings.Default.Line4Font = font;
+                A4ST36Settings.Default.Line4Color = color;
             }
             else if (LabelSheetName.Equals("A4ST40"))
             {
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line4Font = font;
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line4Color = color;
+                A4ST40Settings.Default.Line4Font = font;
+                A4ST40Settings.Default.Line4Color = color;
             }
             else if (LabelSheetName.Equals("A4ST56"))
             {
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line4Font = font;
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line4Color = color;
+                A4ST56Settings.Default.Line4Font = font;
+                A4ST56Settings.Default.Line4Color = color;
             }
             else if (LabelSheetName.Equals("A4ST65"))
             {
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line4Font = font;
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line4Color = color;
+                A4ST65Settings.Default.Line4Font = font;
+                A4ST65Settings.Default.Line4Color = color;
             }
             else if (LabelSheetName.Equals("A4ST84"))
             {
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line4Font = font;
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line4Color = color;
+                A4ST84Settings.Default.Line4Font = font;
+                A4ST84Settings.Default.Line4Color = color;
             }
             else if (LabelSheetName.Equals("Avery"))
             {
-                LabelManagerProject.Properties.AverySettings.Default.Line4Font = font;
-                LabelManagerProject.Properties.AverySettings.Default.Line4Color = color;
+                AverySettings.Default.Line4Font = font;
+                AverySettings.Default.Line4Color = color;
             }
         }
 
@@ -3574,103 +3575,103 @@ namespace LabelSettingServiceModule
         {
             if (LabelSheetName.Equals("A4ST1"))
             {
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line5Font = font;
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line5Color = color;
+                A4ST1Settings.Default.Line5Font = font;
+                A4ST1Settings.Default.Line5Color = color;
             }
             else if (LabelSheetName.Equals("A4ST4"))
             {
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line5Font = font;
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line5Color = color;
+                A4ST4Settings.Default.Line5Font = font;
+                A4ST4Settings.Default.Line5Color = color;
             }
             else if (LabelSheetName.Equals("A4ST6"))
             {
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line5Font = font;
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line5Color = color;
+                A4ST6Settings.Default.Line5Font = font;
+                A4ST6Settings.Default.Line5Color = color;
             }
             else if (LabelSheetName.Equals("A4ST8"))
             {
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line5Font = font;
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line5Color = color;
+                A4ST8Settings.Default.Line5Font = font;
+                A4ST8Settings.Default.Line5Color = color;
             }
             else if (LabelSheetName.Equals("A4ST10"))
             {
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line5Font = font;
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line5Color = color;
+                A4ST10Settings.Default.Line5Font = font;
+                A4ST10Settings.Default.Line5Color = color;
             }
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line5Font = font;
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line5Color = color;
+                A4ST10FDSettings.Default.Line5Font = font;
+                A4ST10FDSettings.Default.Line5Color = color;
             }
             else if (LabelSheetName.Equals("A4ST12"))
             {
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line5Font = font;
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line5Color = color;
+                A4ST12Settings.Default.Line5Font = font;
+                A4ST12Settings.Default.Line5Color = color;
             }
             else if (LabelSheetName.Equals("A4ST12A"))
             {
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line5Font = font;
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line5Color = color;
+                A4ST12ASettings.Default.Line5Font = font;
+                A4ST12ASettings.Default.Line5Color = color;
             }
             else if (LabelSheetName.Equals("A4ST14"))
             {
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line5Font = font;
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line5Color = color;
+                A4ST14Settings.Default.Line5Font = font;
+                A4ST14Settings.Default.Line5Color = color;
             }
             else if (LabelSheetName.Equals("A4ST16"))
             {
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line5Font = font;
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line5Color = color;
+                A4ST16Settings.Default.Line5Font = font;
+                A4ST16Settings.Default.Line5Color = color;
             }
             else if (LabelSheetName.Equals("A4ST18"))
             {
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line5Font = font;
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line5Color = color;
+                A4ST18Settings.Default.Line5Font = font;
+                A4ST18Settings.Default.Line5Color = color;
             }
             else if (LabelSheetName.Equals("A4ST18A"))
             {
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line5Font = font;
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line5Color = color;
+                A4ST18ASettings.Default.Line5Font = font;
+                A4ST18ASettings.Default.Line5Color = color;
             }
             else if (LabelSheetName.Equals("A4ST21"))
             {
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line5Font = font;
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line5Color = color;
+                A4ST21Settings.Default.Line5Font = font;
+                A4ST21Settings.Default.Line5Color = color;
             }
             else if (LabelSheetName.Equals("A4ST24"))
             {
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line5Font = font;
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line5Color = color;
+                A4ST24Settings.Default.Line5Font = font;
+                A4ST24Settings.Default.Line5Color = color;
             }
             else if (LabelSheetName.Equals("A4ST36"))
             {
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line5Font = font;
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line5Color = color;
+                A4ST36Settings.Default.Line5Font = font;
+                A4ST36Settings.Default.Line5Color = color;
             }
             else if (LabelSheetName.Equals("A4ST40"))
             {
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line5Font = font;
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line5Color = color;
+                A4ST40Settings.Default.Line5Font = font;
+                A4ST40Settings.Default.Line5Color = color;
             }
             else if (LabelSheetName.Equals("A4ST56"))
             {
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line5Font = font;
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line5Color = color;
+                A4ST56Settings.Default.Line5Font = font;
+                A4ST56Settings.Default.Line5Color = color;
             }
             else if (LabelSheetName.Equals("A4ST65"))
             {
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line5Font = font;
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line5Color = color;
+                A4ST65Settings.Default.Line5Font = font;
+                A4ST65Settings.Default.Line5Color = color;
             }
             else if (LabelSheetName.Equals("A4ST84"))
             {
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line5Font = font;
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line5Color = color;
+                A4ST84Settings.Default.Line5Font = font;
+                A4ST84Settings.Default.Line5Color = color;
             }
             else if (LabelSheetName.Equals("Avery"))
             {
-                LabelManagerProject.Properties.AverySettings.Default.Line5Font = font;
-                LabelManagerProject.Properties.AverySettings.Default.Line5Color = color;
+                AverySettings.Default.Line5Font = font;
+                AverySettings.Default.Line5Color = color;
             }
         }
 
@@ -3682,103 +3683,103 @@ namespace LabelSettingServiceModule
         {
             if (LabelSheetName.Equals("A4ST1"))
             {
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line6Font = font;
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line6Color = color;
+                A4ST1Settings.Default.Line6Font = font;
+                A4ST1Settings.Default.Line6Color = color;
             }
             else if (LabelSheetName.Equals("A4ST4"))
             {
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line6Font = font;
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line6Color = color;
+                A4ST4Settings.Default.Line6Font = font;
+                A4ST4Settings.Default.Line6Color = color;
             }
             else if (LabelSheetName.Equals("A4ST6"))
             {
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line6Font = font;
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line6Color = color;
+                A4ST6Settings.Default.Line6Font = font;
+                A4ST6Settings.Default.Line6Color = color;
             }
             else if (LabelSheetName.Equals("A4ST8"))
             {
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line6Font = font;
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line6Color = color;
+                A4ST8Settings.Default.Line6Font = font;
+                A4ST8Settings.Default.Line6Color = color;
             }
             else if (LabelSheetName.Equals("A4ST10"))
             {
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line6Font = font;
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line6Color = color;
+                A4ST10Settings.Default.Line6Font = font;
+                A4ST10Settings.Default.Line6Color = color;
             }
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line6Font = font;
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line6Color = color;
+                A4ST10FDSettings.Default.Line6Font = font;
+                A4ST10FDSettings.Default.Line6Color = color;
             }
             else if (LabelSheetName.Equals("A4ST12"))
             {
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line6Font = font;
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line6Color = color;
+                A4ST12Settings.Default.Line6Font = font;
+                A4ST12Settings.Default.Line6Color = color;
             }
             else if (LabelSheetName.Equals("A4ST12A"))
             {
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line6Font = font;
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line6Color = color;
+                A4ST12ASettings.Default.Line6Font = font;
+                A4ST12ASettings.Default.Line6Color = color;
             }
             else if (LabelSheetName.Equals("A4ST14"))
             {
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line6Font = font;
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line6Color = color;
+                A4ST14Settings.Default.Line6Font = font;
+                A4ST14Settings.Default.Line6Color = color;
             }
             else if (LabelSheetName.Equals("A4ST16"))
             {
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line6Font = font;
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line6Color = color;
+                A4ST16Settings.Default.Line6Font = font;
+                A4ST16Settings.Default.Line6Color = color;
             }
             else if (LabelSheetName.Equals("A4ST18"))
             {
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line6Font = font;
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line6Color = color;
+                A4ST18Settings.Default.Line6Font = font;
+                A4ST18Settings.Default.Line6Color = color;
             }
             else if (LabelSheetName.Equals("A4ST18A"))
             {
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line6Font = font;
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line6Color = color;
+                A4ST18ASettings.Default.Line6Font = font;
+                A4ST18ASettings.Default.Line6Color = color;
             }
             else if (LabelSheetName.Equals("A4ST21"))
             {
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line6Font = font;
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line6Color = color;
+                A4ST21Settings.Default.Line6Font = font;
+                A4ST21Settings.Default.Line6Color = color;
             }
             else if (LabelSheetName.Equals("A4ST24"))
             {
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line6Font = font;
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line6Color = color;
+                A4ST24Settings.Default.Line6Font = font;
+                A4ST24Settings.Default.Line6Color = color;
             }
             else if (LabelSheetName.Equals("A4ST36"))
             {
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line6Font = font;
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line6Color = color;
+                A4ST36Settings.Default.Line6Font = font;
+                A4ST36Settings.Default.Line6Color = color;
             }
             else if (LabelSheetName.Equals("A4ST40"))
             {
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line6Font = font;
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line6Color = color;
+                A4ST40Settings.Default.Line6Font = font;
+                A4ST40Settings.Default.Line6Color = color;
             }
             else if (LabelSheetName.Equals("A4ST56"))
             {
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line6Font = font;
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line6Color = color;
+                A4ST56Settings.Default.Line6Font = font;
+                A4ST56Settings.Default.Line6Color = color;
             }
             else if (LabelSheetName.Equals("A4ST65"))
             {
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line6Font = font;
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line6Color = color;
+                A4ST65Settings.Default.Line6Font = font;
+                A4ST65Settings.Default.Line6Color = color;
             }
             else if (LabelSheetName.Equals("A4ST84"))
             {
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line6Font = font;
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line6Color = color;
+                A4ST84Settings.Default.Line6Font = font;
+                A4ST84Settings.Default.Line6Color = color;
             }
             else if (LabelSheetName.Equals("Avery"))
             {
-                LabelManagerProject.Properties.AverySettings.Default.Line6Font = font;
-                LabelManagerProject.Properties.AverySettings.Default.Line6Color = color;
+                AverySettings.Default.Line6Font = font;
+                AverySettings.Default.Line6Color = color;
             }
         }
 
@@ -3790,103 +3791,103 @@ namespace LabelSettingServiceModule
         {
             if (LabelSheetName.Equals("A4ST1"))
             {
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line7Font = font;
-                LabelManagerProject.Properties.A4ST1Settings.Default.Line7Color = color;
+                A4ST1Settings.Default.Line7Font = font;
+                A4ST1Settings.Default.Line7Color = color;
             }
             else if (LabelSheetName.Equals("A4ST4"))
             {
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line7Font = font;
-                LabelManagerProject.Properties.A4ST4Settings.Default.Line7Color = color;
+                A4ST4Settings.Default.Line7Font = font;
+                A4ST4Settings.Default.Line7Color = color;
             }
             else if (LabelSheetName.Equals("A4ST6"))
             {
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line7Font = font;
-                LabelManagerProject.Properties.A4ST6Settings.Default.Line7Color = color;
+                A4ST6Settings.Default.Line7Font = font;
+                A4ST6Settings.Default.Line7Color = color;
             }
             else if (LabelSheetName.Equals("A4ST8"))
             {
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line7Font = font;
-                LabelManagerProject.Properties.A4ST8Settings.Default.Line7Color = color;
+                A4ST8Settings.Default.Line7Font = font;
+                A4ST8Settings.Default.Line7Color = color;
             }
             else if (LabelSheetName.Equals("A4ST10"))
             {
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line7Font = font;
-                LabelManagerProject.Properties.A4ST10Settings.Default.Line7Color = color;
+                A4ST10Settings.Default.Line7Font = font;
+                A4ST10Settings.Default.Line7Color = color;
             }
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line7Font = font;
-                LabelManagerProject.Properties.A4ST10FDSettings.Default.Line7Color = color;
+                A4ST10FDSettings.Default.Line7Font = font;
+                A4ST10FDSettings.Default.Line7Color = color;
             }
             else if (LabelSheetName.Equals("A4ST12"))
             {
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line7Font = font;
-                LabelManagerProject.Properties.A4ST12Settings.Default.Line7Color = color;
+                A4ST12Settings.Default.Line7Font = font;
+                A4ST12Settings.Default.Line7Color = color;
             }
             else if (LabelSheetName.Equals("A4ST12A"))
             {
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line7Font = font;
-                LabelManagerProject.Properties.A4ST12ASettings.Default.Line7Color = color;
+                A4ST12ASettings.Default.Line7Font = font;
+                A4ST12ASettings.Default.Line7Color = color;
             }
             else if (LabelSheetName.Equals("A4ST14"))
             {
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line7Font = font;
-                LabelManagerProject.Properties.A4ST14Settings.Default.Line7Color = color;
+                A4ST14Settings.Default.Line7Font = font;
+                A4ST14Settings.Default.Line7Color = color;
             }
             else if (LabelSheetName.Equals("A4ST16"))
             {
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line7Font = font;
-                LabelManagerProject.Properties.A4ST16Settings.Default.Line7Color = color;
+                A4ST16Settings.Default.Line7Font = font;
+                A4ST16Settings.Default.Line7Color = color;
             }
             else if (LabelSheetName.Equals("A4ST18"))
             {
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line7Font = font;
-                LabelManagerProject.Properties.A4ST18Settings.Default.Line7Color = color;
+                A4ST18Settings.Default.Line7Font = font;
+                A4ST18Settings.Default.Line7Color = color;
             }
             else if (LabelSheetName.Equals("A4ST18A"))
             {
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line7Font = font;
-                LabelManagerProject.Properties.A4ST18ASettings.Default.Line7Color = color;
+                A4ST18ASettings.Default.Line7Font = font;
+                A4ST18ASettings.Default.Line7Color = color;
             }
             else if (LabelSheetName.Equals("A4ST21"))
             {
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line7Font = font;
-                LabelManagerProject.Properties.A4ST21Settings.Default.Line7Color = color;
+                A4ST21Settings.Default.Line7Font = font;
+                A4ST21Settings.Default.Line7Color = color;
             }
             else if (LabelSheetName.Equals("A4ST24"))
             {
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line7Font = font;
-                LabelManagerProject.Properties.A4ST24Settings.Default.Line7Color = color;
+                A4ST24Settings.Default.Line7Font = font;
+                A4ST24Settings.Default.Line7Color = color;
             }
             else if (LabelSheetName.Equals("A4ST36"))
             {
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line7Font = font;
-                LabelManagerProject.Properties.A4ST36Settings.Default.Line7Color = color;
+                A4ST36Settings.Default.Line7Font = font;
+                A4ST36Settings.Default.Line7Color = color;
             }
             else if (LabelSheetName.Equals("A4ST40"))
             {
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line7Font = font;
-                LabelManagerProject.Properties.A4ST40Settings.Default.Line7Color = color;
+                A4ST40Settings.Default.Line7Font = font;
+                A4ST40Settings.Default.Line7Color = color;
             }
             else if (LabelSheetName.Equals("A4ST56"))
             {
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line7Font = font;
-                LabelManagerProject.Properties.A4ST56Settings.Default.Line7Color = color;
+                A4ST56Settings.Default.Line7Font = font;
+                A4ST56Settings.Default.Line7Color = color;
             }
             else if (LabelSheetName.Equals("A4ST65"))
             {
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line7Font = font;
-                LabelManagerProject.Properties.A4ST65Settings.Default.Line7Color = color;
+                A4ST65Settings.Default.Line7Font = font;
+                A4ST65Settings.Default.Line7Color = color;
             }
             else if (LabelSheetName.Equals("A4ST84"))
             {
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line7Font = font;
-                LabelManagerProject.Properties.A4ST84Settings.Default.Line7Color = color;
+                A4ST84Settings.Default.Line7Font = font;
+                A4ST84Settings.Default.Line7Color = color;
             }
             else if (LabelSheetName.Equals("Avery"))
             {
-                LabelManagerProject.Properties.AverySettings.Default.Line7Font = font;
-                LabelManagerProject.Properties.AverySettings.Default.Line7Color = color;
+                AverySettings.Default.Line7Font = font;
+                AverySettings.Default.Line7Color = color;
             }
         }
 

@@ -1,6 +1,6 @@
 using Microsoft.Practices.Prism.Logging;
 using Microsoft.Practices.Prism.Modularity;
-using Microsoft.Practices.Unity;
+using Unity;
 
 using InterfaceProject;
 using System.Windows;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.Practices.Prism.Logging;
-using Microsoft.Practices.Unity;
+using Unity;
 using InterfaceProject;
 using System.IO;
 using System.Web;
@@ -352,10 +352,14 @@ namespace SMSServiceModule
         }
 
         /// <summary>
-        /// This Function Sends the Balance Request to the Httpweb Request
+        /// This Function Sends the Balance Request to the Httpweb Request. The balance API given
+        /// takes the place of the template from the settings and gets the account values filled
+        /// in; a null or empty one leaves the settings' one in use.
         /// </summary>
-        public String CheckBalance()
+        public String CheckBalance(String BalanceAPI)
         {
+            BalanceAPIWithVariables = BalanceAPI;
+            ConstructAPI();
             if (IsConnectedToInternet())
             {
                 try

@@ -6,7 +6,7 @@ using InterfaceProject;
 using System.Net;
 using System.IO;
 using System.Windows.Forms;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Web;
 using System.Net.NetworkInformation;
 using LoggerService;
@@ -280,10 +280,13 @@ namespace SMSServiceModule
         #region CheckBalance
         /// <summary>
         /// Returns the provider's response text with a prefix, or an empty string when the request
-        /// fails.
+        /// fails. The balance API given takes the place of the template from the settings and gets
+        /// the account values filled in; a null or empty one leaves the settings' one in use.
         /// </summary>
-        public string CheckBalance()
+        public string CheckBalance(string BalanceAPI)
         {
+            BalanceAPIWithVariables = BalanceAPI;
+            ConstructAPI();
             if (IsConnectedToInternet())
             {
                 try
@@ -414,9 +417,9 @@ namespace SMSServiceModule
             // onto the temp folder path.
             logger.FileName = System.IO.Path.Combine(System.IO.Path.GetTempPath() + "Contact Manager XmlText Log File");
             
-            SMSAPIWithVariables = SMSServiceModule.Properties.Settings.Default.BusinessSMSServiceSMSAPI;
-            BalanceAPIWithVariables = SMSServiceModule.Properties.Settings.Default.BusinessSMSServiceBalanceAPI;
-            ScheduleAPIWithVariables = SMSServiceModule.Properties.Settings.Default.BusinessSMSServiceScheduleAPI;
+            SMSAPIWithVariables = global::SMSServiceModule.Properties.Settings.Default.BusinessSMSServiceSMSAPI;
+            BalanceAPIWithVariables = global::SMSServiceModule.Properties.Settings.Default.BusinessSMSServiceBalanceAPI;
+            ScheduleAPIWithVariables = global::SMSServiceModule.Properties.Settings.Default.BusinessSMSServiceScheduleAPI;
 
             // Must run after the templates are loaded above, because it builds the value URLs from
             // them.

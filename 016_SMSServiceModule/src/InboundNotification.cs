@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using org.smslib;
-using org.smslib.helper;
 
 namespace SMSServiceModule
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using InterfaceProject;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Practices.Prism.Logging;
 using LoggerService;
 using System.IO;

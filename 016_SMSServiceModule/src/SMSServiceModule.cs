@@ -1,5 +1,5 @@
 using Microsoft.Practices.Prism.Modularity;
-using Microsoft.Practices.Unity;
+using Unity;
 using InterfaceProject;
 using LoggerService;
 using System.IO;
@@ -50,6 +50,7 @@ namespace SMSServiceModule
             // constructor, which reloads settings.
             container.RegisterType<ISMSService, BusinessSMSService>(SMSServiceNames.BusinessSMSService);
             container.RegisterType<ISMSService, ArgosSMSService>(SMSServiceNames.ArgosSMSService);
+            container.RegisterType<ISMSService, WebAPISMSService>(SMSServiceNames.WebAPISMSService);
             // Created once here and registered as an instance, so every resolve returns this same
             // object.
             SIMCARDSMSService obj = new SIMCARDSMSService(this.container);

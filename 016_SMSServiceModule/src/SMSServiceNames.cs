@@ -18,6 +18,11 @@ namespace SMSServiceModule
         public const String ArgosSMSService = "ArgosSMS";
 
         /// <summary>
+        /// Gets the name to resolve the Web API SMS
+        /// </summary>
+        public const String WebAPISMSService = "WebAPISMS";
+
+        /// <summary>
         /// Gets the name to resolve the SIM/CARD SMS
         /// </summary>
         public const String SIMCARDSMSService = "SIMCARDSMS";

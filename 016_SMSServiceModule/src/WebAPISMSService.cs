@@ -5,7 +5,7 @@ using Microsoft.Practices.Prism.Logging;
 using System.Net.NetworkInformation;
 using System.Net;
 using SMSServiceModule.Properties;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;

@@ -1,3 +1,5 @@
+using System.Net.Mail;
+
 namespace InterfaceProject
 {
     /// <summary>
@@ -5,5 +7,6 @@ namespace InterfaceProject
     /// </summary>
     public interface IEmailService
     {
+        void SendEmail(MailMessage mailMessage);
     }
 }

@@ -9,6 +9,8 @@ namespace InterfaceProject
     {
         string FilePath { get; set; }
         DataTable DataTable { get; set; }
+        string Version { get; set; }
         void Export();
+        void Import();
     }
 }

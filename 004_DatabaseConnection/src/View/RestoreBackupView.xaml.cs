@@ -10,8 +10,7 @@ namespace DatabaseConnection.View
     public partial class RestoreBackupView : MetroWindow
     {
         /// <summary>
-        /// The window is empty; its content and data context are expected to be supplied by whoever
-        /// creates it.
+        /// The data context, a RestoreBackupViewModel, is supplied by whoever creates the window.
         /// </summary>
         public RestoreBackupView()
         {

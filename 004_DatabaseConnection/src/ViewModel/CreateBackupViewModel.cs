@@ -1,5 +1,6 @@
 using Infrastructure;
-using Microsoft.Practices.Unity;
+using Infrastructure.Command;
+using Unity;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

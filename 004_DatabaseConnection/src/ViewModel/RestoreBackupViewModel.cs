@@ -2,11 +2,13 @@ using System;
 using System.Linq;
 using System.Windows.Input;
 using System.IO;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Infrastructure.Model.Repositories;
 using System.Data.SqlServerCe;
+using Infrastructure;
+using Infrastructure.Command;
 
 namespace DatabaseConnection.ViewModel
 {

@@ -17,7 +17,7 @@ using Infrastructure.Model;
 using Infrastructure.Model.Repositories;
 using InterfaceProject;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Application = System.Windows.Application;
 using DataFormats = System.Windows.Forms.DataFormats;
 using Settings = EmailServiceModule.Properties.Settings;

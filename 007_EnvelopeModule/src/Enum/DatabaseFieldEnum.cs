@@ -7,6 +7,6 @@ namespace EnvelopeModule.Enum
         /// <summary>
         /// Order fixes the underlying values, so an insertion shifts every later field.
         /// </summary>
-        To, ContactName, CompanyName, Address1, Address2, Address3, City, Mobile, Telephone, Fax, Email, Website, JobTitle
+        _None, _Name, _CompanyName, _HomeAddress1, _HomeAddress2, _HomeAddress3, _HomeCity, _HomeMobile, _HomeTelephone, _HomeFax, _HomeEmail, _Website, _JobTitle
     }
 }

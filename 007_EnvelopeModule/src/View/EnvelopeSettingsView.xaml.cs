@@ -112,6 +112,20 @@ namespace EnvelopeModule.View
             }
         }
 
+        /// <summary>
+        /// Runs before SaveCommand: hands the return address to the view model as RTF, the form
+        /// the constructor loads back.
+        /// </summary>
+        private void SaveButton_Click(object sender, RoutedEventArgs e)
+        {
+            var range = new TextRange(FromRichTextBox.Document.ContentStart, FromRichTextBox.Document.ContentEnd);
+            using (var stream = new MemoryStream())
+            {
+                range.Save(stream, DataFormats.Rtf);
+                envelopeSettingViewModel.FromRichText = Encoding.ASCII.GetString(stream.ToArray());
+            }
+        }
+
         private void ColorPicker_SelectedColorChanged(object sender, RoutedPropertyChangedEventArgs<Color> e)
         {
             if (envelopeSettingViewModel != null)

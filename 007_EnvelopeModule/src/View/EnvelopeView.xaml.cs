@@ -39,11 +39,8 @@ namespace EnvelopeModule.View
                 envelopeViewModel.SelectedEnvelopeSize =
                     EnvelopeSizeCombobox.ItemsSource.Cast<EnvelopeSize>().Where(w => w.Envelopesize.Equals(Settings.Default.EnvelopeSize)).SingleOrDefault();
 
-            // A saved unit of "cm" selects index 1. Any other saved unit selects index 0.
-            if (Settings.Default.Unit.Equals(UnitEnum.cm.ToString()))
-                UnitCombobox.SelectedIndex = 1;
-            else
-                UnitCombobox.SelectedIndex = 0;
+            // The saved unit selects its own entry; the list holds UnitEnum's names in its order.
+            UnitCombobox.SelectedIndex = (int)System.Enum.Parse(typeof(UnitEnum), Settings.Default.Unit);
 
             if (Settings.Default.IsFromAddSaved)
             {

@@ -9,7 +9,7 @@ using Infrastructure.EventClass;
 using Infrastructure.Model;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Logging;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Windows;
 using System.Printing;
 using System.Windows.Media;
@@ -307,11 +307,6 @@ namespace EnvelopeModule.ViewModel
             this.container = container;
             this.eventAggregator = eventAggregator;
             _loggerService = loggerService;
-            SelectedContactEvent selectedContactEvent = eventAggregator.GetEvent<SelectedContactEvent>();
-            // The token is always null in a freshly constructed instance, so this unsubscribe
-            // never runs here.
-            if (this.subscriptionToken != null) selectedContactEvent.Unsubscribe(this.subscriptionToken);
-            this.subscriptionToken = selectedContactEvent.Subscribe(SelectedContactEventHandler, ThreadOption.UIThread);
         }
 
         void EnvelopeViewModel_SaveFromAddressEvent(object sender, EventArgs e)
@@ -374,48 +369,24 @@ namespace EnvelopeModule.ViewModel
                 {
                     _loggerService.Log(ToString() + " :- Print document.", Category.Info, Priority.High);
                     
-                    if (EnvelopeSize.Unit.Equals(UnitEnum.inch.ToString()))
-                    {
-                        // WPF device-independent units are 1/96 inch, so a 4.125 in width becomes
-                        // 396 px. The rounding to 10 places drops floating-point noise before the
-                        // thresholds below compare against it.
-                        EnvelopeHeight = Math.Round((EnvelopeSize.Height) * 96, 10);
+                    EnvelopeHeight = EnvelopeSize.PixelHeight;
 
-                        EnvelopeWidth = Math.Round((EnvelopeSize.Width) * 96, 10);
-                    }
-                    else if (EnvelopeSize.Unit.Equals(UnitEnum.cm.ToString()))
-                    {
-                        EnvelopeHeight = Math.Round((EnvelopeSize.Height / 2.54) * 96, 10);
+                    EnvelopeWidth = EnvelopeSize.PixelWidth;
 
-                        EnvelopeWidth = Math.Round((EnvelopeSize.Width / 2.54) * 96, 10);
-                    }
-                    else
+                    PaperSize = EnvelopeSize.PaperSize;
+                    if (PaperSize == "A3+")
                     {
-                        EnvelopeHeight = Math.Round((EnvelopeSize.Height / 25.4) * 96, 10);
-
-                        EnvelopeWidth = Math.Round((EnvelopeSize.Width / 25.4) * 96, 10);
-                    }
-
-                    // Thresholds are the landscape A3 and A4 sizes in 96 DPI pixels:
-                    // 1122.519685039 is 29.7 cm and 793.7007874016 is 21.0 cm. An envelope wider
-                    // than 1584 px (16.5 in) or taller than A3's short side needs the larger
-                    // sheet.
-                    if ((EnvelopeWidth > 1584.0) || (EnvelopeHeight > 1122.519685039))
-                    {
-                        PaperSize = "A3+";
                         PageHeight = CentimeterToPixel(33.02);
                         PageWidth = CentimeterToPixel(48.26);
                     }
-                    else if ((EnvelopeWidth > 1122.5196850394) || (EnvelopeHeight > 793.7007874016))
+                    else if (PaperSize == "A3")
                     {
-                        PaperSize = "A3";
                         PageHeight = CentimeterToPixel(29.7);
                         PageWidth = CentimeterToPixel(41.91);
 
                     }
                     else
                     {
-                        PaperSize = "A4";
                         PageHeight = CentimeterToPixel(21.0);
                         PageWidth = CentimeterToPixel(29.7);
                     }
@@ -735,11 +706,15 @@ namespace EnvelopeModule.ViewModel
 
         #region EventHandlers
 
-        public void SelectedContactEventHandler(Contact contact)
+        /// <summary>
+        /// Takes the return address and one paragraph per recipient, as the envelope opener hands
+        /// them over.
+        /// </summary>
+        public void SetAddresses(string fromAddress, List<Paragraph> toAddressList)
         {
             
-            FromAddress = contact.FromAddress;
-            _toAddressList = contact.ToAddress;
+            FromAddress = fromAddress;
+            _toAddressList = toAddressList;
             // Collapses blank lines and strips surrounding whitespace. A null or blank address
             // becomes empty.
             if (!string.IsNullOrWhiteSpace(FromAddress))

@@ -14,7 +14,7 @@ using LabelSettingServiceModule;
 using LabelSettingServiceModule.Enum;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Logging;
-using Microsoft.Practices.Unity;
+using Unity;
 using Application = System.Windows.Forms.Application;
 using Cursor = System.Windows.Input.Cursor;
 using Cursors = System.Windows.Input.Cursors;
@@ -1388,6 +1388,10 @@ namespace LabelSettingModule.ViewModel
         }
         private void Save(object param)
         {
+            // Alignment, direction and margins are written under the same key the getters read:
+            // the sheet name for Lanridex, "Avery" for every other company.
+            string SelectedLabelSheet = SelectedCompany.Equals(LabelCompanyEnum.Lanridex.ToString()) ? this.SelectedLabelSheet : "Avery";
+
             // The checks run in a fixed priority order and the first flag that is true wins.
             // GetAlignment never clears flags, so more than one can be true. If none is true, no
             // alignment is written and the stored value stays as it was.
@@ -1413,11 +1417,11 @@ namespace LabelSettingModule.ViewModel
             // Text direction follows the same rule: the first true flag wins, and if none is true
             // nothing is written.
             if (IsTopToBottomRightToLeftSelected == true)
-                labelSettingService.ChangeTextDirection(SelectedLabelSheet, LabelSettingServiceModule.Enum.LabelTextDirectionEnum.VerticalTopToBottomRightToLeft.ToString());
+                labelSettingService.ChangeTextDirection(SelectedLabelSheet, LabelSettingServiceModule.Enum.LabelTextDirectionEnum.TopToBottomRightToLeft.ToString());
             else if (IsLeftToRightTopToBottomSelected == true)
-                labelSettingService.ChangeTextDirection(SelectedLabelSheet, LabelSettingServiceModule.Enum.LabelTextDirectionEnum.HorizontalLeftToRightTopToBottom.ToString());
+                labelSettingService.ChangeTextDirection(SelectedLabelSheet, LabelSettingServiceModule.Enum.LabelTextDirectionEnum.LeftToRightTopToBottom.ToString());
             else if (IsBottomToTopLeftToRightSelected == true)
-                labelSettingService.ChangeTextDirection(SelectedLabelSheet, LabelSettingServiceModule.Enum.LabelTextDirectionEnum.VerticalBottomToTopLeftToRight.ToString());
+                labelSettingService.ChangeTextDirection(SelectedLabelSheet, LabelSettingServiceModule.Enum.LabelTextDirectionEnum.BottomToTopLeftToRight.ToString());
 
             // Margins are stored as culture-formatted strings, and GetMargins parses them back
             // with the current culture. For example, 2.5 is written as "2,5" under a comma-decimal
@@ -1883,11 +1887,11 @@ namespace LabelSettingModule.ViewModel
             else
                 _selectedTextDirection = LanridexLabel.GetTextDirection("Avery");
 
-            if (_selectedTextDirection == LabelTextDirectionEnum.HorizontalLeftToRightTopToBottom.ToString())
+            if (_selectedTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                 IsLeftToRightTopToBottomSelected = true;
-            else if (_selectedTextDirection == LabelTextDirectionEnum.VerticalBottomToTopLeftToRight.ToString())
+            else if (_selectedTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                 IsBottomToTopLeftToRightSelected = true;
-            else if (_selectedTextDirection == LabelTextDirectionEnum.VerticalTopToBottomRightToLeft.ToString())
+            else if (_selectedTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                 IsTopToBottomRightToLeftSelected = true;
         }
 

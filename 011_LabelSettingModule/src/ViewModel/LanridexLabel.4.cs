@@ -2,9 +2,7 @@ using InterfaceProject;
 using System;
 using System.Drawing;
 using System.Windows.Media;
-using Microsoft.Practices.Unity;
-using LabelSettingServiceModule.Services;
-using LabelSettingServiceModule.Model;
+using Unity;
 using LabelSettingServiceModule;
 
 

@@ -493,6 +493,252 @@ namespace LabelSettingModule.ViewModel
             else
                 return null;
         }
+
+        /// <summary>
+        /// Returns the sheet's LabelTextDirection setting as stored, a LabelTextDirectionEnum member
+        /// name, or null for an unknown sheet, as GetAlignment does.
+        /// </summary>
+        public static string GetTextDirection(string LabelSheetName)
+        {
+            if (LabelSheetName.Equals("A4ST1"))
+                return LabelSettingServiceModule.A4ST1Settings.Default.LabelTextDirection;
+            else if (LabelSheetName.Equals("A4ST4"))
+                return LabelSettingServiceModule.A4ST4Settings.Default.LabelTextDirection;
+            else if (LabelSheetName.Equals("A4ST6"))
+                return LabelSettingServiceModule.A4ST6Settings.Default.LabelTextDirection;
+            else if (LabelSheetName.Equals("A4ST8"))
+                return LabelSettingServiceModule.A4ST8Settings.Default.LabelTextDirection;
+            else if (LabelSheetName.Equals("A4ST10"))
+                return LabelSettingServiceModule.A4ST10Settings.Default.LabelTextDirection;
+            else if (LabelSheetName.Equals("A4ST10FD"))
+                return LabelSettingServiceModule.A4ST10FDSettings.Default.LabelTextDirection;
+            else if (LabelSheetName.Equals("A4ST12"))
+                return LabelSettingServiceModule.A4ST12Settings.Default.LabelTextDirection;
+            else if (LabelSheetName.Equals("A4ST12A"))
+                return LabelSettingServiceModule.A4ST12ASettings.Default.LabelTextDirection;
+            else if (LabelSheetName.Equals("A4ST14"))
+                return LabelSettingServiceModule.A4ST14Settings.Default.LabelTextDirection;
+            else if (LabelSheetName.Equals("A4ST16"))
+                return LabelSettingServiceModule.A4ST16Settings.Default.LabelTextDirection;
+            else if (LabelSheetName.Equals("A4ST18"))
+                return LabelSettingServiceModule.A4ST18Settings.Default.LabelTextDirection;
+            else if (LabelSheetName.Equals("A4ST18A"))
+                return LabelSettingServiceModule.A4ST18ASettings.Default.LabelTextDirection;
+            else if (LabelSheetName.Equals("A4ST21"))
+                return LabelSettingServiceModule.A4ST21Settings.Default.LabelTextDirection;
+            else if (LabelSheetName.Equals("A4ST24"))
+                return LabelSettingServiceModule.A4ST24Settings.Default.LabelTextDirection;
+            else if (LabelSheetName.Equals("A4ST36"))
+                return LabelSettingServiceModule.A4ST36Settings.Default.LabelTextDirection;
+            else if (LabelSheetName.Equals("A4ST40"))
+                return LabelSettingServiceModule.A4ST40Settings.Default.LabelTextDirection;
+            else if (LabelSheetName.Equals("A4ST56"))
+                return LabelSettingServiceModule.A4ST56Settings.Default.LabelTextDirection;
+            else if (LabelSheetName.Equals("A4ST65"))
+                return LabelSettingServiceModule.A4ST65Settings.Default.LabelTextDirection;
+            else if (LabelSheetName.Equals("A4ST84"))
+                return LabelSettingServiceModule.A4ST84Settings.Default.LabelTextDirection;
+            else if (LabelSheetName.Equals("Avery"))
+                return LabelSettingServiceModule.AverySettings.Default.LabelTextDirection;
+            else
+                return null;
+        }
+
+        /// <summary>
+        /// Returns the sheet's CellLeftMargin setting as stored, or null for an unknown sheet.
+        /// </summary>
+        public static string GetLeftMargin(string LabelSheetName)
+        {
+            if (LabelSheetName.Equals("A4ST1"))
+                return LabelSettingServiceModule.A4ST1Settings.Default.CellLeftMargin;
+            else if (LabelSheetName.Equals("A4ST4"))
+                return LabelSettingServiceModule.A4ST4Settings.Default.CellLeftMargin;
+            else if (LabelSheetName.Equals("A4ST6"))
+                return LabelSettingServiceModule.A4ST6Settings.Default.CellLeftMargin;
+            else if (LabelSheetName.Equals("A4ST8"))
+                return LabelSettingServiceModule.A4ST8Settings.Default.CellLeftMargin;
+            else if (LabelSheetName.Equals("A4ST10"))
+                return LabelSettingServiceModule.A4ST10Settings.Default.CellLeftMargin;
+            else if (LabelSheetName.Equals("A4ST10FD"))
+                return LabelSettingServiceModule.A4ST10FDSettings.Default.CellLeftMargin;
+            else if (LabelSheetName.Equals("A4ST12"))
+                return LabelSettingServiceModule.A4ST12Settings.Default.CellLeftMargin;
+            else if (LabelSheetName.Equals("A4ST12A"))
+                return LabelSettingServiceModule.A4ST12ASettings.Default.CellLeftMargin;
+            else if (LabelSheetName.Equals("A4ST14"))
+                return LabelSettingServiceModule.A4ST14Settings.Default.CellLeftMargin;
+            else if (LabelSheetName.Equals("A4ST16"))
+                return LabelSettingServiceModule.A4ST16Settings.Default.CellLeftMargin;
+            else if (LabelSheetName.Equals("A4ST18"))
+                return LabelSettingServiceModule.A4ST18Settings.Default.CellLeftMargin;
+            else if (LabelSheetName.Equals("A4ST18A"))
+                return LabelSettingServiceModule.A4ST18ASettings.Default.CellLeftMargin;
+            else if (LabelSheetName.Equals("A4ST21"))
+                return LabelSettingServiceModule.A4ST21Settings.Default.CellLeftMargin;
+            else if (LabelSheetName.Equals("A4ST24"))
+                return LabelSettingServiceModule.A4ST24Settings.Default.CellLeftMargin;
+            else if (LabelSheetName.Equals("A4ST36"))
+                return LabelSettingServiceModule.A4ST36Settings.Default.CellLeftMargin;
+            else if (LabelSheetName.Equals("A4ST40"))
+                return LabelSettingServiceModule.A4ST40Settings.Default.CellLeftMargin;
+            else if (LabelSheetName.Equals("A4ST56"))
+                return LabelSettingServiceModule.A4ST56Settings.Default.CellLeftMargin;
+            else if (LabelSheetName.Equals("A4ST65"))
+                return LabelSettingServiceModule.A4ST65Settings.Default.CellLeftMargin;
+            else if (LabelSheetName.Equals("A4ST84"))
+                return LabelSettingServiceModule.A4ST84Settings.Default.CellLeftMargin;
+            else if (LabelSheetName.Equals("Avery"))
+                return LabelSettingServiceModule.AverySettings.Default.CellLeftMargin;
+            else
+                return null;
+        }
+
+        /// <summary>
+        /// Returns the sheet's CellRightMargin setting as stored, or null for an unknown sheet.
+        /// </summary>
+        public static string GetRightMargin(string LabelSheetName)
+        {
+            if (LabelSheetName.Equals("A4ST1"))
+                return LabelSettingServiceModule.A4ST1Settings.Default.CellRightMargin;
+            else if (LabelSheetName.Equals("A4ST4"))
+                return LabelSettingServiceModule.A4ST4Settings.Default.CellRightMargin;
+            else if (LabelSheetName.Equals("A4ST6"))
+                return LabelSettingServiceModule.A4ST6Settings.Default.CellRightMargin;
+            else if (LabelSheetName.Equals("A4ST8"))
+                return LabelSettingServiceModule.A4ST8Settings.Default.CellRightMargin;
+            else if (LabelSheetName.Equals("A4ST10"))
+                return LabelSettingServiceModule.A4ST10Settings.Default.CellRightMargin;
+            else if (LabelSheetName.Equals("A4ST10FD"))
+                return LabelSettingServiceModule.A4ST10FDSettings.Default.CellRightMargin;
+            else if (LabelSheetName.Equals("A4ST12"))
+                return LabelSettingServiceModule.A4ST12Settings.Default.CellRightMargin;
+            else if (LabelSheetName.Equals("A4ST12A"))
+                return LabelSettingServiceModule.A4ST12ASettings.Default.CellRightMargin;
+            else if (LabelSheetName.Equals("A4ST14"))
+                return LabelSettingServiceModule.A4ST14Settings.Default.CellRightMargin;
+            else if (LabelSheetName.Equals("A4ST16"))
+                return LabelSettingServiceModule.A4ST16Settings.Default.CellRightMargin;
+            else if (LabelSheetName.Equals("A4ST18"))
+                return LabelSettingServiceModule.A4ST18Settings.Default.CellRightMargin;
+            else if (LabelSheetName.Equals("A4ST18A"))
+                return LabelSettingServiceModule.A4ST18ASettings.Default.CellRightMargin;
+            else if (LabelSheetName.Equals("A4ST21"))
+                return LabelSettingServiceModule.A4ST21Settings.Default.CellRightMargin;
+            else if (LabelSheetName.Equals("A4ST24"))
+                return LabelSettingServiceModule.A4ST24Settings.Default.CellRightMargin;
+            else if (LabelSheetName.Equals("A4ST36"))
+                return LabelSettingServiceModule.A4ST36Settings.Default.CellRightMargin;
+            else if (LabelSheetName.Equals("A4ST40"))
+                return LabelSettingServiceModule.A4ST40Settings.Default.CellRightMargin;
+            else if (LabelSheetName.Equals("A4ST56"))
+                return LabelSettingServiceModule.A4ST56Settings.Default.CellRightMargin;
+            else if (LabelSheetName.Equals("A4ST65"))
+                return LabelSettingServiceModule.A4ST65Settings.Default.CellRightMargin;
+            else if (LabelSheetName.Equals("A4ST84"))
+                return LabelSettingServiceModule.A4ST84Settings.Default.CellRightMargin;
+            else if (LabelSheetName.Equals("Avery"))
+                return LabelSettingServiceModule.AverySettings.Default.CellRightMargin;
+            else
+                return null;
+        }
+
+        /// <summary>
+        /// Returns the sheet's CellTopMargin setting as stored, or null for an unknown sheet.
+        /// </summary>
+        public static string GetTopMargin(string LabelSheetName)
+        {
+            if (LabelSheetName.Equals("A4ST1"))
+                return LabelSettingServiceModule.A4ST1Settings.Default.CellTopMargin;
+            else if (LabelSheetName.Equals("A4ST4"))
+                return LabelSettingServiceModule.A4ST4Settings.Default.CellTopMargin;
+            else if (LabelSheetName.Equals("A4ST6"))
+                return LabelSettingServiceModule.A4ST6Settings.Default.CellTopMargin;
+            else if (LabelSheetName.Equals("A4ST8"))
+                return LabelSettingServiceModule.A4ST8Settings.Default.CellTopMargin;
+            else if (LabelSheetName.Equals("A4ST10"))
+                return LabelSettingServiceModule.A4ST10Settings.Default.CellTopMargin;
+            else if (LabelSheetName.Equals("A4ST10FD"))
+                return LabelSettingServiceModule.A4ST10FDSettings.Default.CellTopMargin;
+            else if (LabelSheetName.Equals("A4ST12"))
+                return LabelSettingServiceModule.A4ST12Settings.Default.CellTopMargin;
+            else if (LabelSheetName.Equals("A4ST12A"))
+                return LabelSettingServiceModule.A4ST12ASettings.Default.CellTopMargin;
+            else if (LabelSheetName.Equals("A4ST14"))
+                return LabelSettingServiceModule.A4ST14Settings.Default.CellTopMargin;
+            else if (LabelSheetName.Equals("A4ST16"))
+                return LabelSettingServiceModule.A4ST16Settings.Default.CellTopMargin;
+            else if (LabelSheetName.Equals("A4ST18"))
+                return LabelSettingServiceModule.A4ST18Settings.Default.CellTopMargin;
+            else if (LabelSheetName.Equals("A4ST18A"))
+                return LabelSettingServiceModule.A4ST18ASettings.Default.CellTopMargin;
+            else if (LabelSheetName.Equals("A4ST21"))
+                return LabelSettingServiceModule.A4ST21Settings.Default.CellTopMargin;
+            else if (LabelSheetName.Equals("A4ST24"))
+                return LabelSettingServiceModule.A4ST24Settings.Default.CellTopMargin;
+            else if (LabelSheetName.Equals("A4ST36"))
+                return LabelSettingServiceModule.A4ST36Settings.Default.CellTopMargin;
+            else if (LabelSheetName.Equals("A4ST40"))
+                return LabelSettingServiceModule.A4ST40Settings.Default.CellTopMargin;
+            else if (LabelSheetName.Equals("A4ST56"))
+                return LabelSettingServiceModule.A4ST56Settings.Default.CellTopMargin;
+            else if (LabelSheetName.Equals("A4ST65"))
+                return LabelSettingServiceModule.A4ST65Settings.Default.CellTopMargin;
+            else if (LabelSheetName.Equals("A4ST84"))
+                return LabelSettingServiceModule.A4ST84Settings.Default.CellTopMargin;
+            else if (LabelSheetName.Equals("Avery"))
+                return LabelSettingServiceModule.AverySettings.Default.CellTopMargin;
+            else
+                return null;
+        }
+
+        /// <summary>
+        /// Returns the sheet's CellBottomMargin setting as stored, or null for an unknown sheet.
+        /// </summary>
+        public static string GetBottomMargin(string LabelSheetName)
+        {
+            if (LabelSheetName.Equals("A4ST1"))
+                return LabelSettingServiceModule.A4ST1Settings.Default.CellBottomMargin;
+            else if (LabelSheetName.Equals("A4ST4"))
+                return LabelSettingServiceModule.A4ST4Settings.Default.CellBottomMargin;
+            else if (LabelSheetName.Equals("A4ST6"))
+                return LabelSettingServiceModule.A4ST6Settings.Default.CellBottomMargin;
+            else if (LabelSheetName.Equals("A4ST8"))
+                return LabelSettingServiceModule.A4ST8Settings.Default.CellBottomMargin;
+            else if (LabelSheetName.Equals("A4ST10"))
+                return LabelSettingServiceModule.A4ST10Settings.Default.CellBottomMargin;
+            else if (LabelSheetName.Equals("A4ST10FD"))
+                return LabelSettingServiceModule.A4ST10FDSettings.Default.CellBottomMargin;
+            else if (LabelSheetName.Equals("A4ST12"))
+                return LabelSettingServiceModule.A4ST12Settings.Default.CellBottomMargin;
+            else if (LabelSheetName.Equals("A4ST12A"))
+                return LabelSettingServiceModule.A4ST12ASettings.Default.CellBottomMargin;
+            else if (LabelSheetName.Equals("A4ST14"))
+                return LabelSettingServiceModule.A4ST14Settings.Default.CellBottomMargin;
+            else if (LabelSheetName.Equals("A4ST16"))
+                return LabelSettingServiceModule.A4ST16Settings.Default.CellBottomMargin;
+            else if (LabelSheetName.Equals("A4ST18"))
+                return LabelSettingServiceModule.A4ST18Settings.Default.CellBottomMargin;
+            else if (LabelSheetName.Equals("A4ST18A"))
+                return LabelSettingServiceModule.A4ST18ASettings.Default.CellBottomMargin;
+            else if (LabelSheetName.Equals("A4ST21"))
+                return LabelSettingServiceModule.A4ST21Settings.Default.CellBottomMargin;
+            else if (LabelSheetName.Equals("A4ST24"))
+                return LabelSettingServiceModule.A4ST24Settings.Default.CellBottomMargin;
+            else if (LabelSheetName.Equals("A4ST36"))
+                return LabelSettingServiceModule.A4ST36Settings.Default.CellBottomMargin;
+            else if (LabelSheetName.Equals("A4ST40"))
+                return LabelSettingServiceModule.A4ST40Settings.Default.CellBottomMargin;
+            else if (LabelSheetName.Equals("A4ST56"))
+                return LabelSettingServiceModule.A4ST56Settings.Default.CellBottomMargin;
+            else if (LabelSheetName.Equals("A4ST65"))
+                return LabelSettingServiceModule.A4ST65Settings.Default.CellBottomMargin;
+            else if (LabelSheetName.Equals("A4ST84"))
+                return LabelSettingServiceModule.A4ST84Settings.Default.CellBottomMargin;
+            else if (LabelSheetName.Equals("Avery"))
+                return LabelSettingServiceModule.AverySettings.Default.CellBottomMargin;
+            else
+                return null;
+        }
         #endregion
     }
 }

@@ -11,7 +11,7 @@ using Infrastructure.Model;
 using Infrastructure.Model.Repositories;
 using InterfaceProject;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using SMSModule.Views;
 using SMSServiceModule.Properties;
 using System.Windows.Input;
@@ -437,7 +437,7 @@ namespace SMSModule.ViewModel
                 if (!string.IsNullOrWhiteSpace(SelectedSMSService.BalanceAPI))
                 {
                     var returnval = SMSService.CheckBalance(SelectedSMSService.BalanceAPI);
-                    eventAggregator.GetEvent<CheckSMSBalanceEvent>().Publish(returnval);
+                    eventAggregator.GetEvent<CheckSMSBalanceEvent>().Publish(new CheckSMSBalance { SMSBalance = returnval });
                 }
             }
             else

@@ -103,7 +103,7 @@ namespace UserModule.ViewModel
         /// </summary>
         private bool CanDelete(object param)
         {
-            return true;
+            return param != null;
         }
 
         /// <summary>
@@ -188,6 +188,16 @@ namespace UserModule.ViewModel
         private bool CanPasswordMatch(object param)
         {
             return true;
+        }
+
+        /// <summary>
+        /// Hands on to the row's own rule, which compares its password with the confirmation.
+        /// </summary>
+        private void PasswordMatch(object param)
+        {
+            UserViewModel user = param as UserViewModel;
+            if (user != null)
+                user.PasswordMatchCommand.Execute(param);
         }
         #endregion Commands
 

@@ -1,9 +1,8 @@
-using EnvelopeModule.ViewModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 
-namespace EnvelopeModule
+namespace Infrastructure
 {
     /// <summary>
     /// Provides services for Color Selection and Font Selection

@@ -1,0 +1,29 @@
+using DatabaseConnection.ViewModel;
+using Xunit;
+
+namespace ContactManager.Tests
+{
+    public class BackupTests
+    {
+        [Fact]
+        public void BackupFileNameTakesTheDateAndTimeWhereChosen()
+        {
+            var vm = new CreateBackupViewModel(null) { SaveAsPath = "Contacts" };
+            Assert.Equal("Contacts", vm.SaveAsPath);
+            vm.IsIncludeDate = true;
+            vm.IsSuffixDate = true;
+            Assert.Equal("Contacts " + vm.IncludeDateString, vm.SaveAsPath);
+            vm.IsPrefixDate = true;
+            Assert.Equal(vm.IncludeDateString + " Contacts", vm.SaveAsPath);
+            vm.IsIncludeTime = true;
+            vm.IsSuffixTime = true;
+            Assert.Equal(vm.IncludeDateString + " Contacts " + vm.IncludeTimeString, vm.SaveAsPath);
+            vm.IsPrefixTime = true;
+            Assert.Equal(vm.IncludeDateString + " " + vm.IncludeTimeString + " Contacts", vm.SaveAsPath);
+            vm.IsIncludeDate = false;
+            Assert.Equal(vm.IncludeTimeString + " Contacts", vm.SaveAsPath);
+            vm.IsIncludeTime = false;
+            Assert.Equal("Contacts", vm.SaveAsPath);
+        }
+    }
+}

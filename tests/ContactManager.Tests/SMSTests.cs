@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Infrastructure.Model;
+using InterfaceProject;
+using LoggerService;
+using Microsoft.Practices.Prism.Logging;
+using SMSModule.ViewModel;
+using SMSServiceModule;
+using SMSServiceModule.Properties;
+using Unity;
+using Xunit;
+
+namespace ContactManager.Tests
+{
+    /// <summary>
+    /// The senders against a gateway on 127.0.0.1 (an HttpListener), built as the module builds
+    /// them. Every send ends in a message box with the result; Mono has no display, so the box
+    /// throws (TypeInitializationException) instead of waiting, and the tests read what the
+    /// gateway received.
+    /// </summary>
+    public class SMSTests : IDisposable
+    {
+        readonly HttpListener gateway = new HttpListener();
+        readonly List<NameValueCollection> requests = new List<NameValueCollection>();
+        readonly string url;
+        string reply = "OK [1]";
+
+        public SMSTests()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+            probe.Stop();
+            gateway.Prefixes.Add(url);
+            gateway.Start();
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    HttpListenerContext context;
+                    try { context = gateway.GetContext(); }
+                    catch (Exception) { return; }
+                    lock (requests) requests.Add(context.Request.QueryString);
+                    byte[] body = Encoding.UTF8.GetBytes(reply);
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+            }) { IsBackground = true }.Start();
+            Settings.Default.WebAPISMSNumbersLimit = 2;
+            Settings.Default.UserName = "me";
+            Settings.Default.ArgosSMSServiceSMSAPI = Settings.Default.BusinessSMSServiceSMSAPI = url + "send?user=%Username%&to=%Numbers%&text=%Message%";
+        }
+
+        static IUnityContainer Container()
+        {
+            var container = new UnityContainer();
+            container.RegisterInstance<ILoggerFacade>(new XmlTextLoggerService());
+            new SMSServiceModule.SMSServiceModule(container).Initialize();
+            return container;
+        }
+
+        ISMSService Sender(string name)
+        {
+            ISMSService sender = Container().Resolve<ISMSService>(name);
+            // The web sender takes the configured service's URL from the send screen.
+            if (name == SMSServiceNames.WebAPISMSService)
+                sender.SMSAPIWithValues = url + "send?user=me&to=%Numbers%&text=%Message%";
+            return sender;
+        }
+
+        static void Send(Action send)
+        {
+            try { send(); }
+            catch (TypeInitializationException) { }
+        }
+
+        [Theory]
+        [InlineData(SMSServiceNames.ArgosSMSService)]
+        [InlineData(SMSServiceNames.BusinessSMSService)]
+        [InlineData(SMSServiceNames.WebAPISMSService)]
+        public void GatewayGetsTheNumbersAndTheMessageInRequestsOfAtMostTheLimit(string name)
+        {
+            Send(() => Sender(name).SendWebAPISMS("9000000001", "Happy birthday"));
+            Send(() => Sender(name).SendWebAPISMS("9000000001,9000000002,9000000003", "Happy birthday"));
+
+            Assert.Equal(new[] { "9000000001", "9000000001,9000000002", "9000000003" }, requests.Select(r => r["to"]));
+            Assert.All(requests, r => Assert.Equal("Happy birthday", r["text"]));
+            Assert.All(requests, r => Assert.Equal("me", r["user"]));
+        }
+
+        [Theory]
+        [InlineData(SMSServiceNames.ArgosSMSService)]
+        [InlineData(SMSServiceNames.BusinessSMSService)]
+        [InlineData(SMSServiceNames.WebAPISMSService)]
+        public void AReplyOtherThanOKIsAFailureAndTheRemainingBatchesAreNotSent(string name)
+        {
+            reply = "ERROR: no credit";
+            Send(() => Sender(name).SendWebAPISMS("9000000001,9000000002,9000000003", "Happy birthday"));
+
+            Assert.Equal("9000000001,9000000002", requests.Single()["to"]);
+        }
+
+        [Theory]
+        [InlineData(SMSServiceNames.ArgosSMSService)]
+        [InlineData(SMSServiceNames.BusinessSMSService)]
+        [InlineData(SMSServiceNames.WebAPISMSService)]
+        public void CheckBalanceReturnsTheGatewaysAnswer(string name)
+        {
+            reply = "150";
+            Assert.Equal("SMS Balance: 150", Sender(name).CheckBalance(url + "balance?user=me"));
+            Assert.Equal("me", requests.Single()["user"]);
+        }
+
+        [Fact]
+        public void SendScreenSendsATemplateThroughTheConfiguredService()
+        {
+            using (var db = new Database())
+            {
+                var service = new SMSService { SMSServiceName = "Gateway", SMSAPI = url + "send?to=%Numbers%&text=%Message%" };
+                db.Uow.SMSServices.Add(service);
+                db.Uow.Templates.Add(new Template { Name = "Birthday", Message = "Happy birthday" });
+                db.Uow.Save();
+                Settings.Default.IsConfigured = true;
+                Settings.Default.ConfiguredSMSServiceID = service.SMSServiceID;
+
+                var sms = new SMSViewModel(Container(), db.Uow) { Numbers = "9000000001" };
+                Assert.False(sms.SendCommand.CanExecute(null));
+                sms.SelectedTemplate = sms.AllTemplates.Single();
+                Send(() => sms.SendCommand.Execute(null));
+
+                Assert.Equal("9000000001", requests.Single()["to"]);
+                Assert.Equal("Happy birthday", requests.Single()["text"]);
+            }
+        }
+
+        [Fact]
+        public void SMSServiceViewModelWantsANameAndSavesNewAndEditedServices()
+        {
+            using (var db = new Database())
+            {
+                var vm = new SMSServiceViewModel(db.Uow.SMSServices.CreateNewSMSService(), db.Uow) { SMSServiceName = " " };
+                Assert.Empty(vm.AllSMSServices); // the window's list, loaded when it opens
+                Assert.Equal("Enter Name.", ((IDataErrorInfo)vm)["SMSServiceName"]);
+                Assert.False(vm.SaveCommand.CanExecute(null));
+                vm.SMSServiceName = "Gateway";
+                vm.SaveCommand.Execute(null);
+                Assert.Null(vm.SMSServiceName);
+
+                bool closed = false;
+                vm.RequestClose += (s, e) => closed = true;
+                vm.EditCommand.Execute(vm.AllSMSServices.Single());
+                vm.SMSAPI = url + "send";
+                vm.SaveCommand.Execute(null);
+
+                Assert.True(closed);
+                using (var other = db.Open())
+                    Assert.Equal(url + "send", other.GetTable<SMSService>().Single(s => s.SMSServiceName == "Gateway").SMSAPI);
+            }
+        }
+
+        [Fact]
+        public void TemplateViewModelWantsANameAndSavesNewAndEditedTemplates()
+        {
+            using (var db = new Database())
+            {
+                var vm = new TemplateViewModel(db.Uow.Templates.CreateNewTemplate(), db.Uow) { TemplateName = "" };
+                Assert.Empty(vm.AllTemplates); // the window's list, loaded when it opens
+                Assert.Equal("Enter Name.", ((IDataErrorInfo)vm)["TemplateName"]);
+                Assert.False(vm.SaveCommand.CanExecute(null));
+                vm.TemplateName = "birthday WISH";
+                vm.Message = "Happy birthday";
+                vm.SaveCommand.Execute(null);
+                Assert.Null(vm.TemplateName);
+
+                bool closed = false;
+                vm.RequestClose += (s, e) => closed = true;
+                vm.EditCommand.Execute(vm.AllTemplates.Single());
+                Assert.Equal("Birthday Wish", vm.TemplateName);
+                vm.Message = "Many happy returns";
+                vm.SaveCommand.Execute(null);
+
+                Assert.True(closed);
+                using (var other = db.Open())
+                    Assert.Equal("Many happy returns", other.GetTable<Template>().Single().Message);
+            }
+        }
+
+        public void Dispose()
+        {
+            gateway.Close();
+            Settings.Default.Reload();
+        }
+    }
+}

@@ -1,0 +1,267 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.Data.Linq;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Security;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Threading.Tasks;
+using Contact_Manager_Windows_Service;
+using Contact_Manager_Windows_Service.Properties;
+using Infrastructure.Model;
+using Xunit;
+
+namespace ContactManager.Tests
+{
+    public class ServiceTests
+    {
+        const string OwnerMobile = "9876543210", OwnerEmail = "me@example.org";
+
+        sealed class Service : ContactManagerService
+        {
+            public Service()
+            {
+                // The constructor starts the one-minute timer; the test runs the passes itself.
+                ((System.Timers.Timer)typeof(ContactManagerService).GetField("timer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this)).Stop();
+            }
+
+            public void Pass()
+            {
+                OnStart(new string[0]);
+            }
+        }
+
+        /// <summary>
+        /// A temporary database holding the owner, a reminder due today and contacts whose birthday and
+        /// anniversary are today; `account` adds an SMS service or e-mail account and switches its
+        /// settings on. The service's settings point at that database: the pass's rewrite of the
+        /// connection string and its saves are cancelled. The pass copies the database from the program
+        /// folder (under the test host, the SDK's) to the common application data folder when none is
+        /// there, so the test puts the built one there first, as the README's start command does.
+        /// </summary>
+        static void Run(Action<DataContext, Settings> account, Action<Service, Func<DataContext>> test)
+        {
+            var settings = Settings.Default;
+            string common = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Contact_Manager_Database");
+            bool copied = !File.Exists(Path.Combine(common, "ContactManager.sdf"));
+            if (copied)
+            {
+                Directory.CreateDirectory(common);
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ContactManager.sdf"), Path.Combine(common, "ContactManager.sdf"));
+            }
+            SettingChangingEventHandler keep = (s, e) => e.Cancel = e.SettingName == "ConnectionString";
+            SettingsSavingEventHandler noSave = (s, e) => e.Cancel = true;
+            using (var db = new Database())
+            using (var service = new Service())
+            {
+                try
+                {
+                    using (var dc = db.Open())
+                    {
+                        var owner = dc.GetTable<Contact>().Single(c => c.ContactID == 1);
+                        owner.WorkMobile1 = OwnerMobile;
+                        owner.WorkEmail = OwnerEmail;
+                        dc.GetTable<Reminder>().InsertOnSubmit(new Reminder { ReminderName = "Call Bob", ReminderDate = DateTime.Today, AlertDate = DateTime.Today });
+                        dc.GetTable<Contact>().InsertOnSubmit(new Contact { ContactName = "Bob", Birthday = DateTime.Today.AddYears(-28) });
+                        dc.GetTable<Contact>().InsertOnSubmit(new Contact { ContactName = "Ann", Anniversary = DateTime.Today.AddYears(-8) });
+                        dc.SubmitChanges();
+                        settings.Reload();
+                        account(dc, settings);
+                    }
+                    settings.ConnectionString = "Data Source=" + db.Path;
+                    settings.SettingChanging += keep;
+                    settings.SettingsSaving += noSave;
+                    test(service, db.Open);
+                }
+                finally
+                {
+                    settings.SettingChanging -= keep;
+                    settings.SettingsSaving -= noSave;
+                    settings.Reload();
+                    if (copied)
+                        File.Delete(Path.Combine(common, "ContactManager.sdf"));
+                }
+            }
+        }
+
+        [Fact]
+        public void PassTextsTodaysReminderBirthdayAndAnniversaryToTheOwnerOnce()
+        {
+            var texts = new List<NameValueCollection>();
+            using (var gateway = new HttpListener())
+            {
+                var port = new TcpListener(IPAddress.Loopback, 0);
+                port.Start();
+                string prefix = "http://127.0.0.1:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
+                port.Stop();
+                gateway.Prefixes.Add(prefix);
+                gateway.Start();
+                Task.Run(() =>
+                {
+                    try
+                    {
+                        while (true)
+                        {
+                            var context = gateway.GetContext();
+                            lock (texts)
+                                texts.Add(context.Request.QueryString);
+                            using (var reply = new StreamWriter(context.Response.OutputStream))
+                                reply.Write("OK");
+                        }
+                    }
+                    catch (Exception) { } // the gateway was closed
+                });
+
+                Run((dc, settings) =>
+                {
+                    var sms = new SMSService { SMSServiceName = "Gateway", SMSAPI = prefix + "send?to=%Numbers%&text=%Message%" };
+                    dc.GetTable<SMSService>().InsertOnSubmit(sms);
+                    dc.SubmitChanges();
+                    settings.SMSServiceID = sms.SMSServiceID;
+                    settings.SendReminderSMS = settings.SendBirthdaySMS = settings.SendAnniversarySMS = true;
+                }, (service, open) =>
+                {
+                    service.Pass();
+                    Assert.All(texts, t => Assert.Equal(OwnerMobile, t["to"]));
+                    var sent = texts.Select(t => t["text"]).ToList();
+                    Assert.Equal(3, sent.Count);
+                    Assert.Contains(sent, t => t.StartsWith("Reminder: Call Bob"));
+                    Assert.Contains(sent, t => t.StartsWith("Birthday: Bob"));
+                    Assert.Contains(sent, t => t.StartsWith("Anniversary: Ann"));
+                    using (var dc = open())
+                    {
+                        Assert.True(dc.GetTable<Reminder>().Single().IsSMSSent);
+                        Assert.True(dc.GetTable<Contact>().Single(c => c.ContactName == "Bob").IsBirthdaySMSSent);
+                        Assert.True(dc.GetTable<Contact>().Single(c => c.ContactName == "Ann").IsAnniversarySMSSent);
+                    }
+
+                    service.Pass();
+                    Assert.Equal(3, texts.Count);
+                });
+            }
+        }
+
+        [Fact]
+        public void PassMailsTodaysReminderBirthdayAndAnniversaryToTheOwnerOverStartTlsOnce()
+        {
+            var cert = SelfSigned();
+            var mails = new List<string>();
+            var smtp = new TcpListener(IPAddress.Loopback, 0);
+            smtp.Start();
+            Task.Run(() => Serve(smtp, cert, mails));
+            var validation = ServicePointManager.ServerCertificateValidationCallback;
+            ServicePointManager.ServerCertificateValidationCallback = (s, c, chain, errors) => c.GetCertHashString() == cert.GetCertHashString();
+            try
+            {
+                Run((dc, settings) =>
+                {
+                    var account = new EmailAccount { EmailAccountName = "Mail", EmailAddress = "service@example.org", EmailPassword = "secret", SMTPServer = "127.0.0.1", SMTPPort = ((IPEndPoint)smtp.LocalEndpoint).Port };
+                    dc.GetTable<EmailAccount>().InsertOnSubmit(account);
+                    dc.SubmitChanges();
+                    settings.EmailAccountID = account.EmailAccountID;
+                    settings.SendReminderEmail = settings.SendBirthdayEmail = settings.SendAnniversaryEmail = true;
+                }, (service, open) =>
+                {
+                    service.Pass();
+                    string to = "<" + OwnerEmail + "> Subject: ";
+                    Assert.Equal(new[] { to + "Anniversary: Ann", to + "Birthday: Bob", to + "Reminder: Call Bob" }, mails.OrderBy(m => m));
+                    using (var dc = open())
+                    {
+                        Assert.True(dc.GetTable<Reminder>().Single().IsEmailSent);
+                        Assert.True(dc.GetTable<Contact>().Single(c => c.ContactName == "Bob").IsBirthdayEmailSent);
+                        Assert.True(dc.GetTable<Contact>().Single(c => c.ContactName == "Ann").IsAnniversaryEmailSent);
+                    }
+
+                    service.Pass();
+                    Assert.Equal(3, mails.Count);
+                });
+            }
+            finally
+            {
+                ServicePointManager.ServerCertificateValidationCallback = validation;
+                smtp.Stop();
+            }
+        }
+
+        /// <summary>
+        /// An SMTP server that offers STARTTLS with the certificate and records, for each message
+        /// received over TLS, its recipient and subject.
+        /// </summary>
+        static void Serve(TcpListener listener, X509Certificate2 cert, List<string> mails)
+        {
+            try
+            {
+                while (true)
+                    using (var client = listener.AcceptTcpClient())
+                    {
+                        Stream stream = client.GetStream();
+                        var reader = new StreamReader(stream);
+                        var writer = new StreamWriter(stream) { AutoFlush = true, NewLine = "\r\n" };
+                        writer.WriteLine("220 test");
+                        string line, to = null, subject = null;
+                        while ((line = reader.ReadLine()) != null && line != "QUIT")
+                        {
+                            if (line.StartsWith("EHLO"))
+                                writer.WriteLine(stream is SslStream ? "250 test" : "250-test\r\n250 STARTTLS");
+                            else if (line == "STARTTLS")
+                            {
+                                writer.WriteLine("220 go");
+                                var tls = new SslStream(stream);
+                                tls.AuthenticateAsServer(cert);
+                                stream = tls;
+                                reader = new StreamReader(stream);
+                                writer = new StreamWriter(stream) { AutoFlush = true, NewLine = "\r\n" };
+                            }
+                            else if (line == "DATA")
+                            {
+                                writer.WriteLine("354 go");
+                                while ((line = reader.ReadLine()) != ".")
+                                    if (line.StartsWith("Subject: "))
+                                        subject = line;
+                                if (stream is SslStream)
+                                    lock (mails)
+                                        mails.Add(to + " " + subject);
+                                writer.WriteLine("250 ok");
+                            }
+                            else
+                            {
+                                if (line.StartsWith("RCPT TO:"))
+                                    to = line.Substring(8);
+                                writer.WriteLine("250 ok");
+                            }
+                        }
+                        writer.WriteLine("221 bye");
+                    }
+            }
+            catch (Exception) { } // the listener was stopped
+        }
+
+        /// <summary>
+        /// A self-signed certificate for 127.0.0.1 with its private key, made with Mono's own X.509
+        /// and PKCS#12 builders (the framework's CertificateRequest is not supported on Mono).
+        /// </summary>
+        static X509Certificate2 SelfSigned()
+        {
+            var key = new RSACryptoServiceProvider(2048);
+            var builder = new Mono.Security.X509.X509CertificateBuilder(3)
+            {
+                SerialNumber = new byte[] { 1 },
+                IssuerName = "CN=127.0.0.1",
+                SubjectName = "CN=127.0.0.1",
+                NotBefore = DateTime.Today.AddDays(-1),
+                NotAfter = DateTime.Today.AddDays(2),
+                SubjectPublicKey = key
+            };
+            var pfx = new Mono.Security.X509.PKCS12 { Password = "test" };
+            pfx.AddCertificate(new Mono.Security.X509.X509Certificate(builder.Sign(key)));
+            pfx.AddPkcs8ShroudedKeyBag(key);
+            return new X509Certificate2(pfx.GetBytes(), "test");
+        }
+    }
+}
