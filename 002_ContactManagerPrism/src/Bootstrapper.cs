@@ -35,13 +35,15 @@ namespace ContactManagerPrism
             moduleCatalog.AddModule(typeof(DatabaseConnection.DatabaseConnectionModule));
             moduleCatalog.AddModule(typeof(UserModule.UserModule));
             moduleCatalog.AddModule(typeof(LabelSettingServiceModule.LabelSettingServiceModule));
+            moduleCatalog.AddModule(typeof(ImportExportService.ImportExportServiceModule));
+            moduleCatalog.AddModule(typeof(EmailServiceModule.EmailServiceModule));
+            moduleCatalog.AddModule(typeof(SMSServiceModule.SMSServiceModule));
+            moduleCatalog.AddModule(typeof(ContactManager.ContactManagerModule));
             moduleCatalog.AddModule(typeof(LabelSettingModule.LabelSettingModule));
             moduleCatalog.AddModule(typeof(EnvelopeModule.EnvelopeModule));
-            moduleCatalog.AddModule(typeof(EmailServiceModule.EmailServiceModule));
             moduleCatalog.AddModule(typeof(EmailModule.EmailModule));
-            moduleCatalog.AddModule(typeof(SMSServiceModule.SMSServiceModule));
             moduleCatalog.AddModule(typeof(SMSModule.SMSModule));
-            moduleCatalog.AddModule(typeof(ImportExportService.ImportExportServiceModule));
+            moduleCatalog.AddModule(typeof(ReminderModule.ReminderModule));
         }
 
         /// <summary>

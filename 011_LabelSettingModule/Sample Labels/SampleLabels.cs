@@ -1,13 +1,19 @@
 // Writes the sample documents the label settings preview opens: Sample Labels\Sample<sheet>.docx,
 // one per Lanridex sheet, each an A4 page holding one table with the sheet's labels across and
 // down (cell widths and row heights set to the label's size), every label filled with the seven
-// sample lines. The build runs it as an MSBuild task (see LabelSettingModule.csproj), so it needs
-// nothing beyond the .NET SDK. A .docx is a zip of XML parts; only the three parts a word
-// processor needs are written.
+// sample lines. Given a TemplateDirectory it also writes the blank templates the print fills
+// (PrintLabelViewModel): Lanridex Labels\<sheet>.docx for the same sheets and
+// Avery A4-A5 AddressLabels\<code>.docx for every member of AveryLabelSizeEnum (AveryEnumFile), its
+// label size read from the member's Description, as many labels across and down as fit an A4 page;
+// each label an empty paragraph. The build runs it as an MSBuild task (see
+// LabelSettingModule.csproj), so it needs nothing beyond the .NET SDK. A .docx is a zip of XML
+// parts; only the three parts a word processor needs are written.
 using System;
 using System.IO;
 using System.IO.Compression;
+using System.Globalization;
 using System.Text;
+using System.Text.RegularExpressions;
 using Microsoft.Build.Framework;
 using Microsoft.Build.Utilities;
 
@@ -15,6 +21,10 @@ public class WriteSampleLabels : Task
 {
     [Required]
     public string OutputDirectory { get; set; }
+
+    public string TemplateDirectory { get; set; }
+
+    public string AveryEnumFile { get; set; }
 
     // Sheet name, labels across, labels down, label width and height in millimetres (the sizes
     // LanridexLabelSizeEnum gives).
@@ -52,6 +62,24 @@ public class WriteSampleLabels : Task
         foreach (object[] sheet in Sheets)
             WriteLabelSheet(Path.Combine(OutputDirectory, "Sample" + sheet[0] + ".docx"),
                 (int)sheet[1], (int)sheet[2], (double)sheet[3], (double)sheet[4], SampleLines);
+        if (TemplateDirectory == null)
+            return true;
+
+        string lanridex = Path.Combine(TemplateDirectory, "Lanridex Labels");
+        Directory.CreateDirectory(lanridex);
+        foreach (object[] sheet in Sheets)
+            WriteLabelSheet(Path.Combine(lanridex, sheet[0] + ".docx"),
+                (int)sheet[1], (int)sheet[2], (double)sheet[3], (double)sheet[4], new string[0]);
+
+        string avery = Path.Combine(TemplateDirectory, "Avery A4-A5 AddressLabels");
+        Directory.CreateDirectory(avery);
+        foreach (Match member in Regex.Matches(File.ReadAllText(AveryEnumFile), @"\[Description\(""\(([\d.]+) x ([\d.]+)\)mm""\)\]\s*(\w+)"))
+        {
+            double width = double.Parse(member.Groups[1].Value, CultureInfo.InvariantCulture);
+            double height = double.Parse(member.Groups[2].Value, CultureInfo.InvariantCulture);
+            WriteLabelSheet(Path.Combine(avery, member.Groups[3].Value + ".docx"),
+                Math.Max(1, (int)(210 / width)), Math.Max(1, (int)(297 / height)), width, height, new string[0]);
+        }
         return true;
     }
 
@@ -62,7 +90,8 @@ public class WriteSampleLabels : Task
 
     /// <summary>
     /// An A4 document with one table of across x down labels of width x height millimetres,
-    /// centred on the page, each label holding the lines (the first bold, the second italic).
+    /// centred on the page, each label holding the lines (the first bold, the second italic), or
+    /// one empty paragraph when there are none.
     /// </summary>
     public static void WriteLabelSheet(string path, int across, int down, double width, double height, string[] lines)
     {
@@ -77,6 +106,8 @@ public class WriteSampleLabels : Task
             cell.Append("<w:p><w:pPr><w:spacing w:before=\"0\" w:after=\"0\"/><w:ind w:left=\"85\"/></w:pPr><w:r><w:rPr><w:rFonts w:ascii=\"Segoe UI\" w:hAnsi=\"Segoe UI\"/>"
                 + (i == 0 ? "<w:b/>" : i == 1 ? "<w:i/>" : "")
                 + "<w:sz w:val=\"" + size + "\"/></w:rPr><w:t>" + lines[i] + "</w:t></w:r></w:p>");
+        if (lines.Length == 0)
+            cell.Append("<w:p/>");
         cell.Append("</w:tc>");
 
         var row = new StringBuilder("<w:tr><w:trPr><w:trHeight w:val=\"" + Twips(height) + "\" w:hRule=\"exact\"/></w:trPr>");
@@ -95,7 +126,7 @@ public class WriteSampleLabels : Task
         for (int r = 0; r < down; r++)
             document.Append(row);
         document.Append("</w:tbl><w:sectPr><w:pgSz w:w=\"11906\" w:h=\"16838\"/>"
-            + "<w:pgMar w:top=\"" + top + "\" w:right=\"0\" w:bottom=\"0\" w:left=\"" + left + "\" w:header=\"0\" w:footer=\"0\" w:gutter=\"0\"/>"
+            + "<w:pgMar w:top=\"" + top + "\" w:right=\"" + left + "\" w:bottom=\"0\" w:left=\"" + left + "\" w:header=\"0\" w:footer=\"0\" w:gutter=\"0\"/>"
             + "</w:sectPr></w:body></w:document>");
 
         using (var zip = new ZipArchive(File.Create(path), ZipArchiveMode.Create))

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Microsoft.Practices.Prism.Modularity;
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 using ReminderModule.View;
 using Microsoft.Practices.Prism.Logging;
 

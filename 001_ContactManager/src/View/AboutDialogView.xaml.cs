@@ -3,11 +3,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using MahApps.Metro.Controls;
-using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
-using Infrastructure.Service;
 using System.IO.Ports;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Runtime.InteropServices;
 using System.Windows.Interop;
 

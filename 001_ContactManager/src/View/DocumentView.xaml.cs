@@ -9,7 +9,8 @@ namespace ContactManager.View
     public partial class DocumentView : MahApps.Metro.Controls.MetroWindow
     {
         /// <summary>
-        /// This window defines no content or logic of its own beyond what its XAML contains.
+        /// The document editor of the documents catalogue (DocumentModule); the caller sets its
+        /// DataContext to a DocumentViewModel.
         /// </summary>
         public DocumentView()
         {

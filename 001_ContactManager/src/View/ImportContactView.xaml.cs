@@ -2,9 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using MahApps.Metro.Controls;
-using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
-using Infrastructure.Service;
 using ContactManager.ViewModel;
 
 namespace ContactManager.View

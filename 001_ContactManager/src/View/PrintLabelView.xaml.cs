@@ -2,9 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using MahApps.Metro.Controls;
-using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
-using Infrastructure.Service;
 
 namespace ContactManager.View
 {
@@ -19,17 +17,29 @@ namespace ContactManager.View
         public PrintLabelView(ViewModel.PrintLabelViewModel printLabelViewModel)
         {
             this.InitializeComponent();
-            this.DataContext = printLabelViewModel;
+            // The field first: the company box's SelectionChanged comes as soon as the bindings
+            // take the DataContext.
             this.printLabelViewModel = printLabelViewModel;
+            this.DataContext = printLabelViewModel;
         }
 
         /// <summary>
-        /// Each new sheet choice passes the combo box itself, so the view model can swap items to
-        /// fit that sheet.
+        /// Each new company choice passes the sheet combo box itself, so the view model can swap
+        /// its items to that company's sheets; the saved sheet is chosen again (after a change of
+        /// company it is not in the list, and one must be chosen).
         /// </summary>
         private void ComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            if (CompanyCombobox.SelectedItem == null)
+                return;
+
+            // The event comes before the combo box's text follows the new item, so the company is
+            // taken from the item.
+            printLabelViewModel.SelectedCompany = CompanyCombobox.SelectedItem.ToString();
+
+            string labelSheet = printLabelViewModel.SelectedLabelSheet;
             printLabelViewModel.ChangeItemsource(LabelSheetCombobox);
+            LabelSheetCombobox.Text = labelSheet;
         }
     }
 }

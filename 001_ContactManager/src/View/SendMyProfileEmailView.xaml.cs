@@ -4,13 +4,9 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
-using Infrastructure.Service;
 using ContactManager.ViewModel;
-using ContactManager.Service;
 using Infrastructure;
-using Infrastructure.Communication;
-using Infrastructure.ViewModel;
-using Microsoft.Practices.Unity;
+using Unity;
 using MahApps.Metro.Controls;
 
 namespace ContactManager.View

@@ -10,7 +10,7 @@ namespace ContactManager.ViewModel
     {
         private string _propertyName;
         private bool _isIncludeInExport;
-        public ExportExcel(string propertyName, bool isIncludeInExport)
+        public ExportExcel(string propertyName, bool isIncludeInExport = false)
         {
             PropertyName = propertyName;
             // Set through the properties so the change notification fires even during

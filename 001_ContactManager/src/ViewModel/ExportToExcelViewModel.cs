@@ -8,7 +8,6 @@ using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using ContactManager.BusinessLogic;
 using Infrastructure;
 using Infrastructure.Command;
 using Infrastructure.Model.Repositories;
@@ -16,7 +15,7 @@ using Microsoft.Practices.Prism.Logging;
 using InterfaceProject;
 using Microsoft.Office.Interop.Excel;
 using System.Reflection;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Drawing;
 
 namespace ContactManager.ViewModel

@@ -6,10 +6,8 @@ using System.Linq;
 using System.Data.Linq;
 using System.Windows.Forms;
 using System.Windows.Input;
-using ContactManager.Common;
 using Infrastructure;
 using Infrastructure.Model;
-using Infrastructure.UserControl;
 using Infrastructure.Command;
 using Infrastructure.Model.Repositories;
 using System.Collections.ObjectModel;
@@ -55,9 +53,7 @@ namespace ContactManager.ViewModel
                     _group.GroupName = System.Threading.Thread.CurrentThread.CurrentCulture.TextInfo.ToTitleCase(value);
                 else
                     _group.GroupName = value;
-                    // Only the else branch includes this call, so setting a non-null name raises
-                    // no GroupName change notification.
-                    RaisePropertyChanged("GroupName");
+                RaisePropertyChanged("GroupName");
 
                    
             }

@@ -1,5 +1,3 @@
-using ContactManager.SelectColumnService;
-
 namespace ContactManager.ViewModel
 {
     /// <summary>

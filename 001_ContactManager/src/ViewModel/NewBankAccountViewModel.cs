@@ -103,15 +103,15 @@ namespace ContactManager.ViewModel
             get { return _uow.Branches.GetAll().ToList(); }
         }
         /// <summary>
-        /// Loaded once and sorted by payee name. After that, adds and deletes change this
-        /// collection directly instead of reloading it.
+        /// The contact's accounts, loaded once and sorted by payee name. After that, adds and
+        /// deletes change this collection directly instead of reloading it.
         /// </summary>
         public ObservableCollection<BankAccount> AllBankAccounts
         {
             get
             {
                 if (_bankAccounts == null)
-                    _bankAccounts = new ObservableCollection<BankAccount>(_uow.BankAccounts.GetAll().OrderBy(o => o.PayeeName));
+                    _bankAccounts = new ObservableCollection<BankAccount>(_uow.BankAccounts.GetAll().Where(w => w.ContactID == Contact.ContactID).OrderBy(o => o.PayeeName));
                 return _bankAccounts;
             }
         }

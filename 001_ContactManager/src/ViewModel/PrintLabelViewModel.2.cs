@@ -13,7 +13,7 @@ using System.Diagnostics;
 using System.Data;
 using Microsoft.Win32;
 using Infrastructure;
-using Microsoft.Practices.Unity;
+using Unity;
 using DocumentFormat.OpenXml.Wordprocessing;
 
 namespace ContactManager.ViewModel
@@ -34,6 +34,26 @@ namespace ContactManager.ViewModel
             // This is needed for the Showing of waitcursor
             // Otherwise waitcursor will not show
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            string filePath = MakeLabelDocument();
+
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+            
+            // We are opening the word document here with its default application.
+             System.Diagnostics.Process.Start(new ProcessStartInfo(filePath) { CreateNoWindow = true, WindowStyle = ProcessWindowStyle.Hidden, UseShellExecute = true });
+            
+            // The counters are reset so the next print starts from zero labels and a single copy.
+            NoOfPrintedLabels = 0;
+            NoofLabelsCopy = 1;
+        }
+
+        /// <summary>
+        /// Makes the document PrintLabel opens: the labels already used left blank, then each
+        /// selected contact's lines once per copy, in a copy of the chosen sheet's template in the
+        /// temporary folder. Returns the copy's path.
+        /// </summary>
+        public string MakeLabelDocument()
+        {
             // First we are forming the dataset that we need to print to ms word file.
 
             ContactManagerDataSet Cntdataset = new ContactManagerDataSet();
@@ -124,10 +144,10 @@ namespace ContactManager.ViewModel
             TableRow tableRow = table.Elements<TableRow>().First();
 
             // We are fixing the tables from center
-            TableProperties tableProperties = table.AppendChild<TableProperties>(new TableProperties());
+            TableProperties tableProperties = table.GetFirstChild<TableProperties>();
             TableJustification tableJustification = new TableJustification();
             tableJustification.Val = TableRowAlignmentValues.Center;
-            tableProperties.AppendChild<TableJustification>(tableJustification);
+            tableProperties.TableJustification = tableJustification;
 
             // The last template row is the one cloned for every label row in the same-height
             // branches. Which template row is the last one therefore matters.
@@ -224,9 +244,9 @@ namespace ContactManager.ViewModel
                             // We are Figuring which type of label, we need to print whether Avery or Lanridex
                             string company = "";
 
-                            // When the configured company is Avery, the sheet name is passed on as
-                            // the formatting key. Any other company falls back to "Avery".
-                            if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Avery.ToString()))
+                            // The formatting key, as the settings screen writes it: the sheet name
+                            // for a Lanridex sheet, "Avery" for every Avery sheet.
+                            if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Lanridex.ToString()))
                                 company = LabelSettingServiceModule.Properties.Settings.Default.LabelSheetName;
                             else
                                 company = "Avery";
@@ -243,7 +263,7 @@ namespace ContactManager.ViewModel
                                 // We are Figuring which type of label, we need to print whether Avery or Lanridex
                                 string company1 = "";
 
-                                if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Avery.ToString()))
+                                if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Lanridex.ToString()))
                                     company1 = LabelSettingServiceModule.Properties.Settings.Default.LabelSheetName;
                                 else
                                     company1 = "Avery";
@@ -278,7 +298,7 @@ namespace ContactManager.ViewModel
                             // We are Figuring which type of label, we need to print whether Avery or Lanridex
                             string company = "";
 
-                            if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Avery.ToString()))
+                            if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Lanridex.ToString()))
                                 company = LabelSettingServiceModule.Properties.Settings.Default.LabelSheetName;
                             else
                                 company = "Avery";
@@ -292,7 +312,7 @@ namespace ContactManager.ViewModel
                                 // We are Figuring which type of label, we need to print whether Avery or Lanridex
                                 string company1 = "";
 
-                                if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Avery.ToString()))
+                                if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Lanridex.ToString()))
                                     company1 = LabelSettingServiceModule.Properties.Settings.Default.LabelSheetName;
                                 else
                                     company1 = "Avery";
@@ -324,10 +344,8 @@ namespace ContactManager.ViewModel
                     //// Adding the first Row
                     int lastrowno = Cntdataset.Tables["LabelReportTable"].Rows.Count % (NoOfCelllsofSingleRow - (NoOfCelllsofSingleRow / 2));
 
-                    // The extra -1 in this bound changes how many full rows are emitted compared
-                    // with the equal-width branch. The last-row loop below is sized to match it,
-                    // so both need to change together.
-                    while (InitialValue < (Cntdataset.Tables["LabelReportTable"].Rows.Count - lastrowno-1))
+                    // Whole rows take every label but the lastrowno left for the last row.
+                    while (InitialValue < (Cntdataset.Tables["LabelReportTable"].Rows.Count - lastrowno))
                     {
                         TableRow tr = (TableRow)tableRowTooPrint.CloneNode(true);
 
@@ -337,7 +355,7 @@ namespace ContactManager.ViewModel
                             DataRow row = Cntdataset.Tables["LabelReportTable"].Rows[InitialValue];
                             string company = "";
 
-                            if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Avery.ToString()))
+                            if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Lanridex.ToString()))
                                 company = LabelSettingServiceModule.Properties.Settings.Default.LabelSheetName;
                             else
                                 company = "Avery";
@@ -349,7 +367,7 @@ namespace ContactManager.ViewModel
                                 Run run1 = record.AppendChild(new Run());
                                 string company1 = "";
 
-                                if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Avery.ToString()))
+                                if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Lanridex.ToString()))
                                     company1 = LabelSettingServiceModule.Properties.Settings.Default.LabelSheetName;
                                 else
                                     company1 = "Avery";
@@ -377,16 +395,16 @@ namespace ContactManager.ViewModel
                     {
                         TableRow tr = (TableRow)tableRowTooPrint.CloneNode(true);
 
-                        // This bound covers the label cells plus the skipped spacer cells. For
-                        // example, with lastrowno = 2 the bound is 2 + 1 + 1 = 4, which writes to
-                        // cells 0 and 2.
-                        for (int tstNo = 0; tstNo < lastrowno + (lastrowno / 2) + 1; tstNo++)
+                        // This bound covers the label cells plus the skipped spacer cells between
+                        // them. For example, with lastrowno = 3 the bound is 5, which writes to
+                        // cells 0, 2 and 4.
+                        for (int tstNo = 0; tstNo < 2 * lastrowno - 1; tstNo++)
                         {
                             var record = tr.Descendants<TableCell>().ElementAt(tstNo).Elements<Paragraph>().First();
                             DataRow row = Cntdataset.Tables["LabelReportTable"].Rows[InitialValue];
                             string company = "";
 
-                            if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Avery.ToString()))
+                            if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Lanridex.ToString()))
                                 company = LabelSettingServiceModule.Properties.Settings.Default.LabelSheetName;
                             else
                                 company = "Avery";
@@ -398,7 +416,7 @@ namespace ContactManager.ViewModel
                                 Run run1 = record.AppendChild(new Run());
                                 string company1 = "";
 
-                                if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Avery.ToString()))
+                                if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Lanridex.ToString()))
                                     company1 = LabelSettingServiceModule.Properties.Settings.Default.LabelSheetName;
                                 else
                                     company1 = "Avery";
@@ -433,12 +451,13 @@ namespace ContactManager.ViewModel
                     // With a separate body row, when there are fewer labels than label cells,
                     // every label lands in the final partial row. In that case lastrowno is the
                     // whole count instead of the remainder.
-                    if (Cntdataset.Tables["LabelReportTable"].Rows.Count > (NoOfCelllsofSingleRow - (NoOfCelllsofSingleRow / 2)))
-                        lastrowno = Cntdataset.Tables["LabelReportTable"].Rows.Count % (NoOfCelllsofSingleRow - (NoOfCelllsofSingleRow / 2));
+                    // Every cell of these rows is a label.
+                    if (Cntdataset.Tables["LabelReportTable"].Rows.Count > NoOfCelllsofSingleRow)
+                        lastrowno = Cntdataset.Tables["LabelReportTable"].Rows.Count % NoOfCelllsofSingleRow;
                     else
                         lastrowno = Cntdataset.Tables["LabelReportTable"].Rows.Count;
 
-                    while (InitialValue < (Cntdataset.Tables["LabelReportTable"].Rows.Count - lastrowno-1))
+                    while (InitialValue < (Cntdataset.Tables["LabelReportTable"].Rows.Count - lastrowno))
                     {
                         TableRow tr = (TableRow)Toprow.CloneNode(true);
 
@@ -448,7 +467,7 @@ namespace ContactManager.ViewModel
                             DataRow row = Cntdataset.Tables["LabelReportTable"].Rows[InitialValue];
                             string company = "";
 
-                            if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Avery.ToString()))
+                            if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Lanridex.ToString()))
                                 company = LabelSettingServiceModule.Properties.Settings.Default.LabelSheetName;
                             else
                                 company = "Avery";
@@ -461,7 +480,7 @@ namespace ContactManager.ViewModel
                                 Run run1 = record.AppendChild(new Run());
                                 string company1 = "";
 
-                                if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Avery.ToString()))
+                                if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Lanridex.ToString()))
                                     company1 = LabelSettingServiceModule.Properties.Settings.Default.LabelSheetName;
                                 else
                                     company1 = "Avery";
@@ -497,7 +516,7 @@ namespace ContactManager.ViewModel
                             DataRow row = Cntdataset.Tables["LabelReportTable"].Rows[InitialValue];
                             string company = "";
 
-                            if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Avery.ToString()))
+                            if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Lanridex.ToString()))
                                 company = LabelSettingServiceModule.Properties.Settings.Default.LabelSheetName;
                             else
                                 company = "Avery"; 
@@ -509,7 +528,7 @@ namespace ContactManager.ViewModel
                                 Run run1 = record.AppendChild(new Run());
                                 string company1 = "";
 
-                                if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Avery.ToString()))
+                                if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Lanridex.ToString()))
                                     company1 = LabelSettingServiceModule.Properties.Settings.Default.LabelSheetName;
                                 else
                                     company1 = "Avery";
@@ -539,7 +558,7 @@ namespace ContactManager.ViewModel
                     //// Adding the first Row
                     int lastrowno = Cntdataset.Tables["LabelReportTable"].Rows.Count % (NoOfCelllsofSingleRow - (NoOfCelllsofSingleRow / 2));
 
-                    while (InitialValue < (Cntdataset.Tables["LabelReportTable"].Rows.Count - lastrowno-1))
+                    while (InitialValue < (Cntdataset.Tables["LabelReportTable"].Rows.Count - lastrowno))
                     {
                         TableRow tr = (TableRow)Toprow.CloneNode(true);
 
@@ -549,7 +568,7 @@ namespace ContactManager.ViewModel
                             DataRow row = Cntdataset.Tables["LabelReportTable"].Rows[InitialValue];
                             string company = "";
 
-                            if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Avery.ToString()))
+                            if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Lanridex.ToString()))
                                 company = LabelSettingServiceModule.Properties.Settings.Default.LabelSheetName;
                             else
                                 company = "Avery";
@@ -561,7 +580,7 @@ namespace ContactManager.ViewModel
                                 Run run1 = record.AppendChild(new Run());
                                 string company1 = "";
 
-                                if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Avery.ToString()))
+                                if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Lanridex.ToString()))
                                     company1 = LabelSettingServiceModule.Properties.Settings.Default.LabelSheetName;
                                 else
                                     company1 = "Avery";
@@ -588,15 +607,15 @@ namespace ContactManager.ViewModel
                     {
                         TableRow tr = (TableRow)Toprow.CloneNode(true);
 
-                        // This bound has no +1, unlike the same-height spacer branch. For example,
-                        // with lastrowno = 2 the bound is 3, so cells 0 and 2 are written.
-                        for (int tstNo = 0; tstNo < lastrowno + (lastrowno / 2); tstNo++)
+                        // Label cells and the spacer cells between them, as in the same-height
+                        // spacer branch.
+                        for (int tstNo = 0; tstNo < 2 * lastrowno - 1; tstNo++)
                         {
                             var record = tr.Descendants<TableCell>().ElementAt(tstNo).Elements<Paragraph>().First();
                             DataRow row = Cntdataset.Tables["LabelReportTable"].Rows[InitialValue];
                             string company = "";
 
-                            if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Avery.ToString()))
+                            if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Lanridex.ToString()))
                                 company = LabelSettingServiceModule.Properties.Settings.Default.LabelSheetName;
                             else
                                 company = "Avery";
@@ -608,7 +627,7 @@ namespace ContactManager.ViewModel
                                 Run run1 = record.AppendChild(new Run());
                                 string company1 = "";
 
-                                if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Avery.ToString()))
+                                if (LabelSettingServiceModule.Properties.Settings.Default.LabelCompanyName.Equals(LabelSettingModule.Enum.LabelCompanyEnum.Lanridex.ToString()))
                                     company1 = LabelSettingServiceModule.Properties.Settings.Default.LabelSheetName;
                                 else
                                     company1 = "Avery";
@@ -644,14 +663,7 @@ namespace ContactManager.ViewModel
 
             wordDocument.Close();
 
-            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
-            
-            // We are opening the word document here with its default application.
-             System.Diagnostics.Process.Start(new ProcessStartInfo(filePath) { CreateNoWindow = true, WindowStyle = ProcessWindowStyle.Hidden, UseShellExecute = true });
-            
-            // The counters are reset so the next print starts from zero labels and a single copy.
-            NoOfPrintedLabels = 0;
-            NoofLabelsCopy = 1;
+            return filePath;
         }
 
 

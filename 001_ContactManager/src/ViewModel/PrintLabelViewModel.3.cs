@@ -156,7 +156,7 @@ namespace ContactManager.ViewModel
                         }
                     }
                 }
-                else if (dbfield.Equals(LabelSettingModule.Enum.DatabaseFieldEnum.ContactPersonName.ToString()))
+                else if (dbfield.Equals(LabelSettingModule.Enum.DatabaseFieldEnum.ContactName.ToString()))
                 {
                     foreach (ContactViewModel contact in AllContacts)
                     {
@@ -212,7 +212,7 @@ namespace ContactManager.ViewModel
                         }
                     }
                 }
-                else if (dbfield.Equals(LabelSettingModule.Enum.DatabaseFieldEnum.HomeContactCity.ToString()))
+                else if (dbfield.Equals(LabelSettingModule.Enum.DatabaseFieldEnum.HomeCity.ToString()))
                 {
                     foreach (ContactViewModel contact in AllContacts)
                     {
@@ -340,7 +340,7 @@ namespace ContactManager.ViewModel
                         }
                     }
                 }
-                else if (dbfield.Equals(LabelSettingModule.Enum.DatabaseFieldEnum.WorkContactCity.ToString()))
+                else if (dbfield.Equals(LabelSettingModule.Enum.DatabaseFieldEnum.WorkCity.ToString()))
                 {
                     foreach (ContactViewModel contact in AllContacts)
                     {
@@ -440,7 +440,7 @@ namespace ContactManager.ViewModel
                         }
                     }
                 }                
-                else if (dbfield.Equals(LabelSettingModule.Enum.DatabaseFieldEnum.ContactJobTitle.ToString()))
+                else if (dbfield.Equals(LabelSettingModule.Enum.DatabaseFieldEnum.JobTitle.ToString()))
                 {
                     foreach (ContactViewModel contact in AllContacts)
                     {
@@ -573,8 +573,8 @@ namespace ContactManager.ViewModel
 
         /// <summary>
         /// Copies the Lanridex template whose file name matches labelName to the path f. The
-        /// templates are read from Labels\Lanridex Labels under the application's startup folder, so
-        /// they must ship next to the executable.
+        /// templates are read from Labels\Lanridex Labels under the application's base folder (the
+        /// program's folder), so they must ship next to the executable.
         /// </summary>
         private void GetLanridexLabel(String labelName,String f)
         {
@@ -586,61 +586,61 @@ namespace ContactManager.ViewModel
                 case "A4ST1":
                      // This File.Copy overload does not overwrite, so it throws if f already
                      // exists. It also throws if the template file is missing.
-                     File.Copy(Application.StartupPath + "\\Labels\\Lanridex Labels\\A4ST1.docx",f);
+                     File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Labels\\Lanridex Labels\\A4ST1.docx"),f);
                     break;
                 case "A4ST4":
-                    File.Copy(Application.StartupPath + "\\Labels\\Lanridex Labels\\A4ST4.docx", f);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Labels\\Lanridex Labels\\A4ST4.docx"), f);
                     break;
                 case "A4ST6":
-                    File.Copy(Application.StartupPath + "\\Labels\\Lanridex Labels\\A4ST6.docx", f);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Labels\\Lanridex Labels\\A4ST6.docx"), f);
                     break;
                 case "A4ST8":
-                    File.Copy(Application.StartupPath + "\\Labels\\Lanridex Labels\\A4ST8.docx", f);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Labels\\Lanridex Labels\\A4ST8.docx"), f);
                     break;
                 case "A4ST10":
-                    File.Copy(Application.StartupPath + "\\Labels\\Lanridex Labels\\A4ST10.docx", f);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Labels\\Lanridex Labels\\A4ST10.docx"), f);
                     break;
                 case "A4ST10FD":
-                    File.Copy(Application.StartupPath + "\\Labels\\Lanridex Labels\\A4ST10FD.docx", f);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Labels\\Lanridex Labels\\A4ST10FD.docx"), f);
                     break;
                 case "A4ST12":
-                    File.Copy(Application.StartupPath + "\\Labels\\Lanridex Labels\\A4ST12.docx", f);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Labels\\Lanridex Labels\\A4ST12.docx"), f);
                     break;
                 case "A4ST12A":
-                    File.Copy(Application.StartupPath + "\\Labels\\Lanridex Labels\\A4ST12A.docx", f);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Labels\\Lanridex Labels\\A4ST12A.docx"), f);
                     break;
                 case "A4ST14":
-                    File.Copy(Application.StartupPath + "\\Labels\\Lanridex Labels\\A4ST14.docx", f);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Labels\\Lanridex Labels\\A4ST14.docx"), f);
                     break;
                 case "A4ST16":
-                    File.Copy(Application.StartupPath + "\\Labels\\Lanridex Labels\\A4ST16.docx", f);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Labels\\Lanridex Labels\\A4ST16.docx"), f);
                     break;
                 case "A4ST18":
-                    File.Copy(Application.StartupPath + "\\Labels\\Lanridex Labels\\A4ST18.docx", f);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Labels\\Lanridex Labels\\A4ST18.docx"), f);
                     break;
                 case "A4ST18A":
-                    File.Copy(Application.StartupPath + "\\Labels\\Lanridex Labels\\A4ST18A.docx", f);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Labels\\Lanridex Labels\\A4ST18A.docx"), f);
                     break;
                 case "A4ST21":
-                    File.Copy(Application.StartupPath + "\\Labels\\Lanridex Labels\\A4ST21.docx", f);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Labels\\Lanridex Labels\\A4ST21.docx"), f);
                     break;
                 case "A4ST24":
-                    File.Copy(Application.StartupPath + "\\Labels\\Lanridex Labels\\A4ST24.docx", f);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Labels\\Lanridex Labels\\A4ST24.docx"), f);
                     break;
                 case "A4ST36":
-                    File.Copy(Application.StartupPath + "\\Labels\\Lanridex Labels\\A4ST36.docx", f);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Labels\\Lanridex Labels\\A4ST36.docx"), f);
                     break;
                 case "A4ST40":
-                    File.Copy(Application.StartupPath + "\\Labels\\Lanridex Labels\\A4ST40.docx", f);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Labels\\Lanridex Labels\\A4ST40.docx"), f);
                     break;
                 case "A4ST56":
-                    File.Copy(Application.StartupPath + "\\Labels\\Lanridex Labels\\A4ST56.docx", f);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Labels\\Lanridex Labels\\A4ST56.docx"), f);
                     break;
                 case "A4ST65":
-                    File.Copy(Application.StartupPath + "\\Labels\\Lanridex Labels\\A4ST65.docx", f);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Labels\\Lanridex Labels\\A4ST65.docx"), f);
                     break;
                 case "A4ST84":
-                    File.Copy(Application.StartupPath + "\\Labels\\Lanridex Labels\\A4ST84.docx", f);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Labels\\Lanridex Labels\\A4ST84.docx"), f);
                     break;
             }
             

@@ -11,9 +11,9 @@ namespace ContactManager.ViewModel
     {
         /// <summary>
         /// Builds cell properties (margins, text direction, vertical alignment) and paragraph
-        /// properties (justification) for one label and appends both to paragraph. The values come
-        /// from the saved settings of the sheet named by LabelSheetName, and each sheet name reads
-        /// only its own settings class. The mapping code is repeated for every sheet, so a change
+        /// properties (justification) for one label and sets them on paragraph's cell and on
+        /// paragraph. The values come from the saved settings of the sheet named by
+        /// LabelSheetName, and each sheet name reads only its own settings class. The mapping code is repeated for every sheet, so a change
         /// to how one setting maps must be made in every branch to keep the sheets alike.
         /// </summary>
         private void SetAlignmentAndTextDirectionAndIndentation(Paragraph paragraph, string LabelSheetName)
@@ -48,72 +48,73 @@ namespace ContactManager.ViewModel
             if (LabelSheetName.Equals("A4ST1"))
             {
                 //A4ST1 START......................
-                if (A4ST1Settings.Default.LabelAlignment == LabelAlignmentEnum.TL.ToString())
+                if (A4ST1Settings.Default.LabelAlignment == LabelAlignmentEnum.TopLeft.ToString())
                 {
-                    // Alignment codes are two letters. The first picks the vertical position in
-                    // the cell (T top, C center, B bottom) and the second picks the horizontal
-                    // justification (L left, C center, R right). The nine codes cover every
-                    // combination and are mutually exclusive, so the order of these checks does
-                    // not change the result. A stored value that is none of the nine, or null,
+                    // The nine alignment names (TopLeft, CenterTop, Center, BottomRight, ...) give
+                    // the vertical position in the cell and the horizontal justification. They
+                    // cover every combination and are mutually exclusive, so the order of these
+                    // checks does not change the result. A stored value that is none of the nine, or null,
                     // leaves both Val properties unset without throwing, since string == accepts
                     // null.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST1Settings.Default.LabelAlignment == LabelAlignmentEnum.TR.ToString())
+                else if (A4ST1Settings.Default.LabelAlignment == LabelAlignmentEnum.TopRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST1Settings.Default.LabelAlignment == LabelAlignmentEnum.TC.ToString())
+                else if (A4ST1Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterTop.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST1Settings.Default.LabelAlignment == LabelAlignmentEnum.BC.ToString())
+                else if (A4ST1Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterBottom.ToString())
                 {
-                    // BC is checked before CC, CR and CL, out of top-center-bottom order. The
-                    // codes are exclusive, so this order has no effect on which branch wins.
+                    // CenterBottom is checked before Center, CenterRight and CenterLeft, out of
+                    // top-center-bottom order. The names are exclusive, so this order has no
+                    // effect on which branch wins.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST1Settings.Default.LabelAlignment == LabelAlignmentEnum.CC.ToString())
+                else if (A4ST1Settings.Default.LabelAlignment == LabelAlignmentEnum.Center.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST1Settings.Default.LabelAlignment == LabelAlignmentEnum.CR.ToString())
+                else if (A4ST1Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST1Settings.Default.LabelAlignment == LabelAlignmentEnum.CL.ToString())
+                else if (A4ST1Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST1Settings.Default.LabelAlignment == LabelAlignmentEnum.BL.ToString())
+                else if (A4ST1Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST1Settings.Default.LabelAlignment == LabelAlignmentEnum.BR.ToString())
+                else if (A4ST1Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Right;
                 }
 
                 // Text direction is matched against the enum names as exact, case-sensitive
-                // strings. VerticalTTB maps to TopToBottomRightToLeftRotated, Horizontal maps to
-                // LefToRightTopToBottom and VerticalBTT maps to BottomToTopLeftToRight. LefToRight
+                // strings. TopToBottomRightToLeft maps to TopToBottomRightToLeftRotated,
+                // LeftToRightTopToBottom maps to LefToRightTopToBottom and BottomToTopLeftToRight
+                // maps to BottomToTopLeftToRight. LefToRight
                 // is the SDK's own spelling of that member. Any other value, including null,
                 // leaves Val unset, and the TextDirection element is still appended without a
                 // value.
-                if (A4ST1Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalTTB.ToString())
+                if (A4ST1Settings.Default.LabelTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                     textDirection1.Val = TextDirectionValues.TopToBottomRightToLeftRotated;
-                else if (A4ST1Settings.Default.LabelTextDirection == LabelTextDirectionEnum.Horizontal.ToString())
+                else if (A4ST1Settings.Default.LabelTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                     textDirection1.Val = TextDirectionValues.LefToRightTopToBottom;
-                else if (A4ST1Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalBTT.ToString())
+                else if (A4ST1Settings.Default.LabelTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
@@ -135,49 +136,49 @@ namespace ContactManager.ViewModel
             else if (LabelSheetName.Equals("A4ST4"))
             {
                 //A4ST4 START......................
-                if (A4ST4Settings.Default.LabelAlignment == LabelAlignmentEnum.TL.ToString())
+                if (A4ST4Settings.Default.LabelAlignment == LabelAlignmentEnum.TopLeft.ToString())
                 {
                     // From here to the end of this branch only A4ST4Settings is read. Alignment
-                    // codes follow the same two-letter scheme as for A4ST1.
+                    // names are the same nine as for A4ST1.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST4Settings.Default.LabelAlignment == LabelAlignmentEnum.TR.ToString())
+                else if (A4ST4Settings.Default.LabelAlignment == LabelAlignmentEnum.TopRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST4Settings.Default.LabelAlignment == LabelAlignmentEnum.TC.ToString())
+                else if (A4ST4Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterTop.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST4Settings.Default.LabelAlignment == LabelAlignmentEnum.BC.ToString())
+                else if (A4ST4Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterBottom.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST4Settings.Default.LabelAlignment == LabelAlignmentEnum.CC.ToString())
+                else if (A4ST4Settings.Default.LabelAlignment == LabelAlignmentEnum.Center.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST4Settings.Default.LabelAlignment == LabelAlignmentEnum.CR.ToString())
+                else if (A4ST4Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST4Settings.Default.LabelAlignment == LabelAlignmentEnum.CL.ToString())
+                else if (A4ST4Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST4Settings.Default.LabelAlignment == LabelAlignmentEnum.BL.ToString())
+                else if (A4ST4Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST4Settings.Default.LabelAlignment == LabelAlignmentEnum.BR.ToString())
+                else if (A4ST4Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Right;
@@ -186,11 +187,11 @@ namespace ContactManager.ViewModel
                 // Reads only A4ST4Settings, so a text direction saved for another sheet has no
                 // effect here. The three direction names are compared as exact strings, as for
                 // A4ST1.
-                if (A4ST4Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalTTB.ToString())
+                if (A4ST4Settings.Default.LabelTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                     textDirection1.Val = TextDirectionValues.TopToBottomRightToLeftRotated;
-                else if (A4ST4Settings.Default.LabelTextDirection == LabelTextDirectionEnum.Horizontal.ToString())
+                else if (A4ST4Settings.Default.LabelTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                     textDirection1.Val = TextDirectionValues.LefToRightTopToBottom;
-                else if (A4ST4Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalBTT.ToString())
+                else if (A4ST4Settings.Default.LabelTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
@@ -205,49 +206,49 @@ namespace ContactManager.ViewModel
             else if (LabelSheetName.Equals("A4ST6"))
             {
                 //A4ST6 START....................
-                if (A4ST6Settings.Default.LabelAlignment == LabelAlignmentEnum.TL.ToString())
+                if (A4ST6Settings.Default.LabelAlignment == LabelAlignmentEnum.TopLeft.ToString())
                 {
                     // A4ST6 alignment: a null or unrecognised code leaves both vertical alignment
                     // and justification unset, and neither element is skipped.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST6Settings.Default.LabelAlignment == LabelAlignmentEnum.TR.ToString())
+                else if (A4ST6Settings.Default.LabelAlignment == LabelAlignmentEnum.TopRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST6Settings.Default.LabelAlignment == LabelAlignmentEnum.TC.ToString())
+                else if (A4ST6Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterTop.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST6Settings.Default.LabelAlignment == LabelAlignmentEnum.BC.ToString())
+                else if (A4ST6Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterBottom.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST6Settings.Default.LabelAlignment == LabelAlignmentEnum.CC.ToString())
+                else if (A4ST6Settings.Default.LabelAlignment == LabelAlignmentEnum.Center.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST6Settings.Default.LabelAlignment == LabelAlignmentEnum.CR.ToString())
+                else if (A4ST6Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST6Settings.Default.LabelAlignment == LabelAlignmentEnum.CL.ToString())
+                else if (A4ST6Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST6Settings.Default.LabelAlignment == LabelAlignmentEnum.BL.ToString())
+                else if (A4ST6Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST6Settings.Default.LabelAlignment == LabelAlignmentEnum.BR.ToString())
+                else if (A4ST6Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Right;
@@ -255,11 +256,11 @@ namespace ContactManager.ViewModel
 
                 // A null LabelTextDirection for A4ST6 compares unequal to all three names without
                 // throwing, and the direction is left unset.
-                if (A4ST6Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalTTB.ToString())
+                if (A4ST6Settings.Default.LabelTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                     textDirection1.Val = TextDirectionValues.TopToBottomRightToLeftRotated;
-                else if (A4ST6Settings.Default.LabelTextDirection == LabelTextDirectionEnum.Horizontal.ToString())
+                else if (A4ST6Settings.Default.LabelTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                     textDirection1.Val = TextDirectionValues.LefToRightTopToBottom;
-                else if (A4ST6Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalBTT.ToString())
+                else if (A4ST6Settings.Default.LabelTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
@@ -274,49 +275,49 @@ namespace ContactManager.ViewModel
             else if (LabelSheetName.Equals("A4ST8"))
             {
                 //A4ST8 START......................
-                if (A4ST8Settings.Default.LabelAlignment == LabelAlignmentEnum.TL.ToString())
+                if (A4ST8Settings.Default.LabelAlignment == LabelAlignmentEnum.TopLeft.ToString())
                 {
                     // A4ST8 alignment uses the same nine codes. Both properties are set together
                     // in every case, so a recognised code always fixes both axes.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST8Settings.Default.LabelAlignment == LabelAlignmentEnum.TR.ToString())
+                else if (A4ST8Settings.Default.LabelAlignment == LabelAlignmentEnum.TopRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST8Settings.Default.LabelAlignment == LabelAlignmentEnum.TC.ToString())
+                else if (A4ST8Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterTop.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST8Settings.Default.LabelAlignment == LabelAlignmentEnum.BC.ToString())
+                else if (A4ST8Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterBottom.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST8Settings.Default.LabelAlignment == LabelAlignmentEnum.CC.ToString())
+                else if (A4ST8Settings.Default.LabelAlignment == LabelAlignmentEnum.Center.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST8Settings.Default.LabelAlignment == LabelAlignmentEnum.CR.ToString())
+                else if (A4ST8Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST8Settings.Default.LabelAlignment == LabelAlignmentEnum.CL.ToString())
+                else if (A4ST8Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST8Settings.Default.LabelAlignment == LabelAlignmentEnum.BL.ToString())
+                else if (A4ST8Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST8Settings.Default.LabelAlignment == LabelAlignmentEnum.BR.ToString())
+                else if (A4ST8Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Right;
@@ -324,11 +325,11 @@ namespace ContactManager.ViewModel
 
                 // Only the three exact enum names are recognised. A value stored in different
                 // case, such as "horizontal", leaves the direction for A4ST8 unset.
-                if (A4ST8Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalTTB.ToString())
+                if (A4ST8Settings.Default.LabelTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                     textDirection1.Val = TextDirectionValues.TopToBottomRightToLeftRotated;
-                else if (A4ST8Settings.Default.LabelTextDirection == LabelTextDirectionEnum.Horizontal.ToString())
+                else if (A4ST8Settings.Default.LabelTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                     textDirection1.Val = TextDirectionValues.LefToRightTopToBottom;
-                else if (A4ST8Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalBTT.ToString())
+                else if (A4ST8Settings.Default.LabelTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
@@ -345,61 +346,61 @@ namespace ContactManager.ViewModel
             else if (LabelSheetName.Equals("A4ST10"))
             {
                 //A4ST10 START......................
-                if (A4ST10Settings.Default.LabelAlignment == LabelAlignmentEnum.TL.ToString())
+                if (A4ST10Settings.Default.LabelAlignment == LabelAlignmentEnum.TopLeft.ToString())
                 {
                     // A4ST10 alignment is read from A4ST10Settings, never from A4ST10FDSettings.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST10Settings.Default.LabelAlignment == LabelAlignmentEnum.TR.ToString())
+                else if (A4ST10Settings.Default.LabelAlignment == LabelAlignmentEnum.TopRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST10Settings.Default.LabelAlignment == LabelAlignmentEnum.TC.ToString())
+                else if (A4ST10Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterTop.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST10Settings.Default.LabelAlignment == LabelAlignmentEnum.BC.ToString())
+                else if (A4ST10Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterBottom.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST10Settings.Default.LabelAlignment == LabelAlignmentEnum.CC.ToString())
+                else if (A4ST10Settings.Default.LabelAlignment == LabelAlignmentEnum.Center.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST10Settings.Default.LabelAlignment == LabelAlignmentEnum.CR.ToString())
+                else if (A4ST10Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST10Settings.Default.LabelAlignment == LabelAlignmentEnum.CL.ToString())
+                else if (A4ST10Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST10Settings.Default.LabelAlignment == LabelAlignmentEnum.BL.ToString())
+                else if (A4ST10Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST10Settings.Default.LabelAlignment == LabelAlignmentEnum.BR.ToString())
+                else if (A4ST10Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Right;
                 }
 
-                // VerticalTTB maps to the rotated top-to-bottom direction and VerticalBTT maps to
-                // bottom-to-top. Swapping these two mappings would turn A4ST10 label text the
+                // TopToBottomRightToLeft maps to the rotated top-to-bottom direction and
+                // BottomToTopLeftToRight maps to bottom-to-top. Swapping these two mappings would turn A4ST10 label text the
                 // other way round.
-                if (A4ST10Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalTTB.ToString())
+                if (A4ST10Settings.Default.LabelTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                     textDirection1.Val = TextDirectionValues.TopToBottomRightToLeftRotated;
-                else if (A4ST10Settings.Default.LabelTextDirection == LabelTextDirectionEnum.Horizontal.ToString())
+                else if (A4ST10Settings.Default.LabelTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                     textDirection1.Val = TextDirectionValues.LefToRightTopToBottom;
-                else if (A4ST10Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalBTT.ToString())
+                else if (A4ST10Settings.Default.LabelTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
@@ -415,48 +416,48 @@ namespace ContactManager.ViewModel
             else if (LabelSheetName.Equals("A4ST10FD"))
             {
                 //A4ST10FD START......................
-                if (A4ST10FDSettings.Default.LabelAlignment == LabelAlignmentEnum.TL.ToString())
+                if (A4ST10FDSettings.Default.LabelAlignment == LabelAlignmentEnum.TopLeft.ToString())
                 {
                     // A4ST10FD alignment is read from its own settings class.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST10FDSettings.Default.LabelAlignment == LabelAlignmentEnum.TR.ToString())
+                else if (A4ST10FDSettings.Default.LabelAlignment == LabelAlignmentEnum.TopRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST10FDSettings.Default.LabelAlignment == LabelAlignmentEnum.TC.ToString())
+                else if (A4ST10FDSettings.Default.LabelAlignment == LabelAlignmentEnum.CenterTop.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST10FDSettings.Default.LabelAlignment == LabelAlignmentEnum.BC.ToString())
+                else if (A4ST10FDSettings.Default.LabelAlignment == LabelAlignmentEnum.CenterBottom.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST10FDSettings.Default.LabelAlignment == LabelAlignmentEnum.CC.ToString())
+                else if (A4ST10FDSettings.Default.LabelAlignment == LabelAlignmentEnum.Center.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST10FDSettings.Default.LabelAlignment == LabelAlignmentEnum.CR.ToString())
+                else if (A4ST10FDSettings.Default.LabelAlignment == LabelAlignmentEnum.CenterRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST10FDSettings.Default.LabelAlignment == LabelAlignmentEnum.CL.ToString())
+                else if (A4ST10FDSettings.Default.LabelAlignment == LabelAlignmentEnum.CenterLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST10FDSettings.Default.LabelAlignment == LabelAlignmentEnum.BL.ToString())
+                else if (A4ST10FDSettings.Default.LabelAlignment == LabelAlignmentEnum.BottomLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST10FDSettings.Default.LabelAlignment == LabelAlignmentEnum.BR.ToString())
+                else if (A4ST10FDSettings.Default.LabelAlignment == LabelAlignmentEnum.BottomRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Right;
@@ -464,11 +465,11 @@ namespace ContactManager.ViewModel
 
                 // A4ST10FD takes its direction from A4ST10FDSettings only, never from
                 // A4ST10Settings, even though the sheet names share a prefix.
-                if (A4ST10FDSettings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalTTB.ToString())
+                if (A4ST10FDSettings.Default.LabelTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                     textDirection1.Val = TextDirectionValues.TopToBottomRightToLeftRotated;
-                else if (A4ST10FDSettings.Default.LabelTextDirection == LabelTextDirectionEnum.Horizontal.ToString())
+                else if (A4ST10FDSettings.Default.LabelTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                     textDirection1.Val = TextDirectionValues.LefToRightTopToBottom;
-                else if (A4ST10FDSettings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalBTT.ToString())
+                else if (A4ST10FDSettings.Default.LabelTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
@@ -483,49 +484,49 @@ namespace ContactManager.ViewModel
             else if (LabelSheetName.Equals("A4ST12"))
             {
                 //A4ST12 START......................
-                if (A4ST12Settings.Default.LabelAlignment == LabelAlignmentEnum.TL.ToString())
+                if (A4ST12Settings.Default.LabelAlignment == LabelAlignmentEnum.TopLeft.ToString())
                 {
-                    // A4ST12 alignment: TL puts the text at the top of the cell and justifies it
-                    // left.
+                    // A4ST12 alignment: TopLeft puts the text at the top of the cell and justifies
+                    // it left.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST12Settings.Default.LabelAlignment == LabelAlignmentEnum.TR.ToString())
+                else if (A4ST12Settings.Default.LabelAlignment == LabelAlignmentEnum.TopRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST12Settings.Default.LabelAlignment == LabelAlignmentEnum.TC.ToString())
+                else if (A4ST12Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterTop.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST12Settings.Default.LabelAlignment == LabelAlignmentEnum.BC.ToString())
+                else if (A4ST12Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterBottom.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST12Settings.Default.LabelAlignment == LabelAlignmentEnum.CC.ToString())
+                else if (A4ST12Settings.Default.LabelAlignment == LabelAlignmentEnum.Center.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST12Settings.Default.LabelAlignment == LabelAlignmentEnum.CR.ToString())
+                else if (A4ST12Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST12Settings.Default.LabelAlignment == LabelAlignmentEnum.CL.ToString())
+                else if (A4ST12Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST12Settings.Default.LabelAlignment == LabelAlignmentEnum.BL.ToString())
+                else if (A4ST12Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST12Settings.Default.LabelAlignment == LabelAlignmentEnum.BR.ToString())
+                else if (A4ST12Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Right;
@@ -533,11 +534,11 @@ namespace ContactManager.ViewModel
 
                 // A4ST12 direction is read from A4ST12Settings. When the stored string matches
                 // none of the names, the direction element is still appended, without a value.
-                if (A4ST12Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalTTB.ToString())
+                if (A4ST12Settings.Default.LabelTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                     textDirection1.Val = TextDirectionValues.TopToBottomRightToLeftRotated;
-                else if (A4ST12Settings.Default.LabelTextDirection == LabelTextDirectionEnum.Horizontal.ToString())
+                else if (A4ST12Settings.Default.LabelTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                     textDirection1.Val = TextDirectionValues.LefToRightTopToBottom;
-                else if (A4ST12Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalBTT.ToString())
+                else if (A4ST12Settings.Default.LabelTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
@@ -552,59 +553,59 @@ namespace ContactManager.ViewModel
             else if (LabelSheetName.Equals("A4ST12A"))
             {
                 //A4ST12A START......................
-                if (A4ST12ASettings.Default.LabelAlignment == LabelAlignmentEnum.TL.ToString())
+                if (A4ST12ASettings.Default.LabelAlignment == LabelAlignmentEnum.TopLeft.ToString())
                 {
                     // A4ST12A alignment is independent of A4ST12.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST12ASettings.Default.LabelAlignment == LabelAlignmentEnum.TR.ToString())
+                else if (A4ST12ASettings.Default.LabelAlignment == LabelAlignmentEnum.TopRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST12ASettings.Default.LabelAlignment == LabelAlignmentEnum.TC.ToString())
+                else if (A4ST12ASettings.Default.LabelAlignment == LabelAlignmentEnum.CenterTop.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST12ASettings.Default.LabelAlignment == LabelAlignmentEnum.BC.ToString())
+                else if (A4ST12ASettings.Default.LabelAlignment == LabelAlignmentEnum.CenterBottom.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST12ASettings.Default.LabelAlignment == LabelAlignmentEnum.CC.ToString())
+                else if (A4ST12ASettings.Default.LabelAlignment == LabelAlignmentEnum.Center.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST12ASettings.Default.LabelAlignment == LabelAlignmentEnum.CR.ToString())
+                else if (A4ST12ASettings.Default.LabelAlignment == LabelAlignmentEnum.CenterRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST12ASettings.Default.LabelAlignment == LabelAlignmentEnum.CL.ToString())
+                else if (A4ST12ASettings.Default.LabelAlignment == LabelAlignmentEnum.CenterLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST12ASettings.Default.LabelAlignment == LabelAlignmentEnum.BL.ToString())
+                else if (A4ST12ASettings.Default.LabelAlignment == LabelAlignmentEnum.BottomLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST12ASettings.Default.LabelAlignment == LabelAlignmentEnum.BR.ToString())
+                else if (A4ST12ASettings.Default.LabelAlignment == LabelAlignmentEnum.BottomRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Right;
                 }
 
                 // A4ST12A has its own direction setting in A4ST12ASettings, independent of A4ST12.
-                if (A4ST12ASettings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalTTB.ToString())
+                if (A4ST12ASettings.Default.LabelTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                     textDirection1.Val = TextDirectionValues.TopToBottomRightToLeftRotated;
-                else if (A4ST12ASettings.Default.LabelTextDirection == LabelTextDirectionEnum.Horizontal.ToString())
+                else if (A4ST12ASettings.Default.LabelTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                     textDirection1.Val = TextDirectionValues.LefToRightTopToBottom;
-                else if (A4ST12ASettings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalBTT.ToString())
+                else if (A4ST12ASettings.Default.LabelTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
                 // A4ST12A reads A4ST12ASettings and not A4ST12Settings. The exact match on the
@@ -618,49 +619,49 @@ namespace ContactManager.ViewModel
             else if (LabelSheetName.Equals("A4ST14"))
             {
                 //A4ST14 START......................
-                if (A4ST14Settings.Default.LabelAlignment == LabelAlignmentEnum.TL.ToString())
+                if (A4ST14Settings.Default.LabelAlignment == LabelAlignmentEnum.TopLeft.ToString())
                 {
                     // A4ST14 alignment codes are compared with the enum's ToString, so a stored
-                    // code must equal the member name exactly, in upper case.
+                    // name must equal the member name exactly, in the same case.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST14Settings.Default.LabelAlignment == LabelAlignmentEnum.TR.ToString())
+                else if (A4ST14Settings.Default.LabelAlignment == LabelAlignmentEnum.TopRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST14Settings.Default.LabelAlignment == LabelAlignmentEnum.TC.ToString())
+                else if (A4ST14Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterTop.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST14Settings.Default.LabelAlignment == LabelAlignmentEnum.BC.ToString())
+                else if (A4ST14Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterBottom.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST14Settings.Default.LabelAlignment == LabelAlignmentEnum.CC.ToString())
+                else if (A4ST14Settings.Default.LabelAlignment == LabelAlignmentEnum.Center.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST14Settings.Default.LabelAlignment == LabelAlignmentEnum.CR.ToString())
+                else if (A4ST14Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST14Settings.Default.LabelAlignment == LabelAlignmentEnum.CL.ToString())
+                else if (A4ST14Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST14Settings.Default.LabelAlignment == LabelAlignmentEnum.BL.ToString())
+                else if (A4ST14Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST14Settings.Default.LabelAlignment == LabelAlignmentEnum.BR.ToString())
+                else if (A4ST14Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Right;
@@ -669,11 +670,11 @@ namespace ContactManager.ViewModel
                 // A4ST14 direction follows the shared mapping. Each check re-reads the setting, so
                 // all three comparisons see the same stored string unless it changes between
                 // reads.
-                if (A4ST14Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalTTB.ToString())
+                if (A4ST14Settings.Default.LabelTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                     textDirection1.Val = TextDirectionValues.TopToBottomRightToLeftRotated;
-                else if (A4ST14Settings.Default.LabelTextDirection == LabelTextDirectionEnum.Horizontal.ToString())
+                else if (A4ST14Settings.Default.LabelTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                     textDirection1.Val = TextDirectionValues.LefToRightTopToBottom;
-                else if (A4ST14Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalBTT.ToString())
+                else if (A4ST14Settings.Default.LabelTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
@@ -688,61 +689,61 @@ namespace ContactManager.ViewModel
             else if (LabelSheetName.Equals("A4ST16"))
             {
                 //A4ST16 START......................
-                if (A4ST16Settings.Default.LabelAlignment == LabelAlignmentEnum.TL.ToString())
+                if (A4ST16Settings.Default.LabelAlignment == LabelAlignmentEnum.TopLeft.ToString())
                 {
-                    // A4ST16 alignment follows the two-letter scheme: vertical position first,
-                    // then horizontal.
+                    // A4ST16 alignment follows the same nine names: vertical position and
+                    // horizontal justification.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST16Settings.Default.LabelAlignment == LabelAlignmentEnum.TR.ToString())
+                else if (A4ST16Settings.Default.LabelAlignment == LabelAlignmentEnum.TopRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST16Settings.Default.LabelAlignment == LabelAlignmentEnum.TC.ToString())
+                else if (A4ST16Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterTop.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST16Settings.Default.LabelAlignment == LabelAlignmentEnum.BC.ToString())
+                else if (A4ST16Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterBottom.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST16Settings.Default.LabelAlignment == LabelAlignmentEnum.CC.ToString())
+                else if (A4ST16Settings.Default.LabelAlignment == LabelAlignmentEnum.Center.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST16Settings.Default.LabelAlignment == LabelAlignmentEnum.CR.ToString())
+                else if (A4ST16Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST16Settings.Default.LabelAlignment == LabelAlignmentEnum.CL.ToString())
+                else if (A4ST16Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST16Settings.Default.LabelAlignment == LabelAlignmentEnum.BL.ToString())
+                else if (A4ST16Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST16Settings.Default.LabelAlignment == LabelAlignmentEnum.BR.ToString())
+                else if (A4ST16Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Right;
                 }
 
-                // A4ST16 direction is taken from A4ST16Settings. Horizontal gives left-to-right,
+                // A4ST16 direction is taken from A4ST16Settings. LeftToRightTopToBottom gives left-to-right,
                 // top-to-bottom text, the usual layout for an address.
-                if (A4ST16Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalTTB.ToString())
+                if (A4ST16Settings.Default.LabelTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                     textDirection1.Val = TextDirectionValues.TopToBottomRightToLeftRotated;
-                else if (A4ST16Settings.Default.LabelTextDirection == LabelTextDirectionEnum.Horizontal.ToString())
+                else if (A4ST16Settings.Default.LabelTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                     textDirection1.Val = TextDirectionValues.LefToRightTopToBottom;
-                else if (A4ST16Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalBTT.ToString())
+                else if (A4ST16Settings.Default.LabelTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
@@ -757,48 +758,48 @@ namespace ContactManager.ViewModel
             else if (LabelSheetName.Equals("A4ST18"))
             {
                 //A4ST18 START......................
-                if (A4ST18Settings.Default.LabelAlignment == LabelAlignmentEnum.TL.ToString())
+                if (A4ST18Settings.Default.LabelAlignment == LabelAlignmentEnum.TopLeft.ToString())
                 {
                     // A4ST18 alignment is read from A4ST18Settings.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST18Settings.Default.LabelAlignment == LabelAlignmentEnum.TR.ToString())
+                else if (A4ST18Settings.Default.LabelAlignment == LabelAlignmentEnum.TopRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST18Settings.Default.LabelAlignment == LabelAlignmentEnum.TC.ToString())
+                else if (A4ST18Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterTop.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST18Settings.Default.LabelAlignment == LabelAlignmentEnum.BC.ToString())
+                else if (A4ST18Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterBottom.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST18Settings.Default.LabelAlignment == LabelAlignmentEnum.CC.ToString())
+                else if (A4ST18Settings.Default.LabelAlignment == LabelAlignmentEnum.Center.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST18Settings.Default.LabelAlignment == LabelAlignmentEnum.CR.ToString())
+                else if (A4ST18Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST18Settings.Default.LabelAlignment == LabelAlignmentEnum.CL.ToString())
+                else if (A4ST18Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST18Settings.Default.LabelAlignment == LabelAlignmentEnum.BL.ToString())
+                else if (A4ST18Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST18Settings.Default.LabelAlignment == LabelAlignmentEnum.BR.ToString())
+                else if (A4ST18Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Right;
@@ -806,11 +807,11 @@ namespace ContactManager.ViewModel
 
                 // A4ST18 direction uses the same three exact names. Adding a direction means
                 // adding a comparison here and in every other sheet branch.
-                if (A4ST18Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalTTB.ToString())
+                if (A4ST18Settings.Default.LabelTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                     textDirection1.Val = TextDirectionValues.TopToBottomRightToLeftRotated;
-                else if (A4ST18Settings.Default.LabelTextDirection == LabelTextDirectionEnum.Horizontal.ToString())
+                else if (A4ST18Settings.Default.LabelTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                     textDirection1.Val = TextDirectionValues.LefToRightTopToBottom;
-                else if (A4ST18Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalBTT.ToString())
+                else if (A4ST18Settings.Default.LabelTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
@@ -824,59 +825,59 @@ namespace ContactManager.ViewModel
             else if (LabelSheetName.Equals("A4ST18A"))
             {
                 //A4ST18A START......................
-                if (A4ST18ASettings.Default.LabelAlignment == LabelAlignmentEnum.TL.ToString())
+                if (A4ST18ASettings.Default.LabelAlignment == LabelAlignmentEnum.TopLeft.ToString())
                 {
                     // A4ST18A alignment is read from A4ST18ASettings.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST18ASettings.Default.LabelAlignment == LabelAlignmentEnum.TR.ToString())
+                else if (A4ST18ASettings.Default.LabelAlignment == LabelAlignmentEnum.TopRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST18ASettings.Default.LabelAlignment == LabelAlignmentEnum.TC.ToString())
+                else if (A4ST18ASettings.Default.LabelAlignment == LabelAlignmentEnum.CenterTop.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST18ASettings.Default.LabelAlignment == LabelAlignmentEnum.BC.ToString())
+                else if (A4ST18ASettings.Default.LabelAlignment == LabelAlignmentEnum.CenterBottom.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST18ASettings.Default.LabelAlignment == LabelAlignmentEnum.CC.ToString())
+                else if (A4ST18ASettings.Default.LabelAlignment == LabelAlignmentEnum.Center.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST18ASettings.Default.LabelAlignment == LabelAlignmentEnum.CR.ToString())
+                else if (A4ST18ASettings.Default.LabelAlignment == LabelAlignmentEnum.CenterRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST18ASettings.Default.LabelAlignment == LabelAlignmentEnum.CL.ToString())
+                else if (A4ST18ASettings.Default.LabelAlignment == LabelAlignmentEnum.CenterLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST18ASettings.Default.LabelAlignment == LabelAlignmentEnum.BL.ToString())
+                else if (A4ST18ASettings.Default.LabelAlignment == LabelAlignmentEnum.BottomLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST18ASettings.Default.LabelAlignment == LabelAlignmentEnum.BR.ToString())
+                else if (A4ST18ASettings.Default.LabelAlignment == LabelAlignmentEnum.BottomRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Right;
                 }
 
                 // A4ST18A reads its direction from A4ST18ASettings, not from A4ST18Settings.
-                if (A4ST18ASettings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalTTB.ToString())
+                if (A4ST18ASettings.Default.LabelTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                     textDirection1.Val = TextDirectionValues.TopToBottomRightToLeftRotated;
-                else if (A4ST18ASettings.Default.LabelTextDirection == LabelTextDirectionEnum.Horizontal.ToString())
+                else if (A4ST18ASettings.Default.LabelTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                     textDirection1.Val = TextDirectionValues.LefToRightTopToBottom;
-                else if (A4ST18ASettings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalBTT.ToString())
+                else if (A4ST18ASettings.Default.LabelTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
@@ -891,61 +892,61 @@ namespace ContactManager.ViewModel
             else if (LabelSheetName.Equals("A4ST21"))
             {
                 //A4ST21 START......................
-                if (A4ST21Settings.Default.LabelAlignment == LabelAlignmentEnum.TL.ToString())
+                if (A4ST21Settings.Default.LabelAlignment == LabelAlignmentEnum.TopLeft.ToString())
                 {
-                    // A4ST21 alignment: CC centers the label both vertically and horizontally in
-                    // the cell.
+                    // A4ST21 alignment: Center centers the label both vertically and horizontally
+                    // in the cell.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST21Settings.Default.LabelAlignment == LabelAlignmentEnum.TR.ToString())
+                else if (A4ST21Settings.Default.LabelAlignment == LabelAlignmentEnum.TopRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST21Settings.Default.LabelAlignment == LabelAlignmentEnum.TC.ToString())
+                else if (A4ST21Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterTop.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST21Settings.Default.LabelAlignment == LabelAlignmentEnum.BC.ToString())
+                else if (A4ST21Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterBottom.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST21Settings.Default.LabelAlignment == LabelAlignmentEnum.CC.ToString())
+                else if (A4ST21Settings.Default.LabelAlignment == LabelAlignmentEnum.Center.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST21Settings.Default.LabelAlignment == LabelAlignmentEnum.CR.ToString())
+                else if (A4ST21Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST21Settings.Default.LabelAlignment == LabelAlignmentEnum.CL.ToString())
+                else if (A4ST21Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST21Settings.Default.LabelAlignment == LabelAlignmentEnum.BL.ToString())
+                else if (A4ST21Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST21Settings.Default.LabelAlignment == LabelAlignmentEnum.BR.ToString())
+                else if (A4ST21Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Right;
                 }
 
                 // A4ST21 direction: a value outside the three names leaves the element without a
-                // value rather than falling back to Horizontal.
-                if (A4ST21Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalTTB.ToString())
+                // value rather than falling back to LeftToRightTopToBottom.
+                if (A4ST21Settings.Default.LabelTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                     textDirection1.Val = TextDirectionValues.TopToBottomRightToLeftRotated;
-                else if (A4ST21Settings.Default.LabelTextDirection == LabelTextDirectionEnum.Horizontal.ToString())
+                else if (A4ST21Settings.Default.LabelTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                     textDirection1.Val = TextDirectionValues.LefToRightTopToBottom;
-                else if (A4ST21Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalBTT.ToString())
+                else if (A4ST21Settings.Default.LabelTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
@@ -961,62 +962,62 @@ namespace ContactManager.ViewModel
             else if (LabelSheetName.Equals("A4ST24"))
             {
                 //A4ST24 START......................
-                if (A4ST24Settings.Default.LabelAlignment == LabelAlignmentEnum.TL.ToString())
+                if (A4ST24Settings.Default.LabelAlignment == LabelAlignmentEnum.TopLeft.ToString())
                 {
-                    // A4ST24 alignment: a lower-case code such as "tl" matches nothing and leaves
+                    // A4ST24 alignment: a lower-case name such as "topleft" matches nothing and leaves
                     // alignment unset.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST24Settings.Default.LabelAlignment == LabelAlignmentEnum.TR.ToString())
+                else if (A4ST24Settings.Default.LabelAlignment == LabelAlignmentEnum.TopRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST24Settings.Default.LabelAlignment == LabelAlignmentEnum.TC.ToString())
+                else if (A4ST24Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterTop.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST24Settings.Default.LabelAlignment == LabelAlignmentEnum.BC.ToString())
+                else if (A4ST24Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterBottom.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST24Settings.Default.LabelAlignment == LabelAlignmentEnum.CC.ToString())
+                else if (A4ST24Settings.Default.LabelAlignment == LabelAlignmentEnum.Center.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST24Settings.Default.LabelAlignment == LabelAlignmentEnum.CR.ToString())
+                else if (A4ST24Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST24Settings.Default.LabelAlignment == LabelAlignmentEnum.CL.ToString())
+                else if (A4ST24Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST24Settings.Default.LabelAlignment == LabelAlignmentEnum.BL.ToString())
+                else if (A4ST24Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST24Settings.Default.LabelAlignment == LabelAlignmentEnum.BR.ToString())
+                else if (A4ST24Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Right;
                 }
 
-                // A4ST24 direction is checked in the same order as the other sheets: VerticalTTB,
-                // then Horizontal, then VerticalBTT. The names are exclusive, so the order does
-                // not matter.
-                if (A4ST24Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalTTB.ToString())
+                // A4ST24 direction is checked in the same order as the other sheets:
+                // TopToBottomRightToLeft, then LeftToRightTopToBottom, then BottomToTopLeftToRight.
+                // The names are exclusive, so the order does not matter.
+                if (A4ST24Settings.Default.LabelTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                     textDirection1.Val = TextDirectionValues.TopToBottomRightToLeftRotated;
-                else if (A4ST24Settings.Default.LabelTextDirection == LabelTextDirectionEnum.Horizontal.ToString())
+                else if (A4ST24Settings.Default.LabelTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                     textDirection1.Val = TextDirectionValues.LefToRightTopToBottom;
-                else if (A4ST24Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalBTT.ToString())
+                else if (A4ST24Settings.Default.LabelTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
@@ -1031,48 +1032,48 @@ namespace ContactManager.ViewModel
             else if (LabelSheetName.Equals("A4ST36"))
             {
                 //A4ST36 START......................
-                if (A4ST36Settings.Default.LabelAlignment == LabelAlignmentEnum.TL.ToString())
+                if (A4ST36Settings.Default.LabelAlignment == LabelAlignmentEnum.TopLeft.ToString())
                 {
                     // A4ST36 alignment is read only from A4ST36Settings.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST36Settings.Default.LabelAlignment == LabelAlignmentEnum.TR.ToString())
+                else if (A4ST36Settings.Default.LabelAlignment == LabelAlignmentEnum.TopRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST36Settings.Default.LabelAlignment == LabelAlignmentEnum.TC.ToString())
+                else if (A4ST36Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterTop.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST36Settings.Default.LabelAlignment == LabelAlignmentEnum.BC.ToString())
+                else if (A4ST36Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterBottom.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST36Settings.Default.LabelAlignment == LabelAlignmentEnum.CC.ToString())
+                else if (A4ST36Settings.Default.LabelAlignment == LabelAlignmentEnum.Center.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST36Settings.Default.LabelAlignment == LabelAlignmentEnum.CR.ToString())
+                else if (A4ST36Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST36Settings.Default.LabelAlignment == LabelAlignmentEnum.CL.ToString())
+                else if (A4ST36Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST36Settings.Default.LabelAlignment == LabelAlignmentEnum.BL.ToString())
+                else if (A4ST36Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST36Settings.Default.LabelAlignment == LabelAlignmentEnum.BR.ToString())
+                else if (A4ST36Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Right;
@@ -1080,11 +1081,11 @@ namespace ContactManager.ViewModel
 
                 // A4ST36 direction is read from A4ST36Settings. An empty stored string matches
                 // none of the names and leaves the direction unset.
-                if (A4ST36Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalTTB.ToString())
+                if (A4ST36Settings.Default.LabelTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                     textDirection1.Val = TextDirectionValues.TopToBottomRightToLeftRotated;
-                else if (A4ST36Settings.Default.LabelTextDirection == LabelTextDirectionEnum.Horizontal.ToString())
+                else if (A4ST36Settings.Default.LabelTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                     textDirection1.Val = TextDirectionValues.LefToRightTopToBottom;
-                else if (A4ST36Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalBTT.ToString())
+                else if (A4ST36Settings.Default.LabelTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
@@ -1098,49 +1099,49 @@ namespace ContactManager.ViewModel
             else if (LabelSheetName.Equals("A4ST40"))
             {
                 //A4ST40 START......................
-                if (A4ST40Settings.Default.LabelAlignment == LabelAlignmentEnum.TL.ToString())
+                if (A4ST40Settings.Default.LabelAlignment == LabelAlignmentEnum.TopLeft.ToString())
                 {
                     // A4ST40 alignment: BR places the text at the bottom of the cell and justifies
                     // it right.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST40Settings.Default.LabelAlignment == LabelAlignmentEnum.TR.ToString())
+                else if (A4ST40Settings.Default.LabelAlignment == LabelAlignmentEnum.TopRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST40Settings.Default.LabelAlignment == LabelAlignmentEnum.TC.ToString())
+                else if (A4ST40Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterTop.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST40Settings.Default.LabelAlignment == LabelAlignmentEnum.BC.ToString())
+                else if (A4ST40Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterBottom.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST40Settings.Default.LabelAlignment == LabelAlignmentEnum.CC.ToString())
+                else if (A4ST40Settings.Default.LabelAlignment == LabelAlignmentEnum.Center.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST40Settings.Default.LabelAlignment == LabelAlignmentEnum.CR.ToString())
+                else if (A4ST40Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST40Settings.Default.LabelAlignment == LabelAlignmentEnum.CL.ToString())
+                else if (A4ST40Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST40Settings.Default.LabelAlignment == LabelAlignmentEnum.BL.ToString())
+                else if (A4ST40Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST40Settings.Default.LabelAlignment == LabelAlignmentEnum.BR.ToString())
+                else if (A4ST40Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Right;
@@ -1148,11 +1149,11 @@ namespace ContactManager.ViewModel
 
                 // A4ST40 direction follows the shared mapping from the three enum names to the SDK
                 // text direction values.
-                if (A4ST40Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalTTB.ToString())
+                if (A4ST40Settings.Default.LabelTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                     textDirection1.Val = TextDirectionValues.TopToBottomRightToLeftRotated;
-                else if (A4ST40Settings.Default.LabelTextDirection == LabelTextDirectionEnum.Horizontal.ToString())
+                else if (A4ST40Settings.Default.LabelTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                     textDirection1.Val = TextDirectionValues.LefToRightTopToBottom;
-                else if (A4ST40Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalBTT.ToString())
+                else if (A4ST40Settings.Default.LabelTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
@@ -1166,59 +1167,59 @@ namespace ContactManager.ViewModel
             else if (LabelSheetName.Equals("A4ST56"))
             {
                 // A4ST56 START.........................
-                if (A4ST56Settings.Default.LabelAlignment == LabelAlignmentEnum.TL.ToString())
+                if (A4ST56Settings.Default.LabelAlignment == LabelAlignmentEnum.TopLeft.ToString())
                 {
-                    // A4ST56 alignment follows the shared two-letter scheme.
+                    // A4ST56 alignment follows the shared nine names.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST56Settings.Default.LabelAlignment == LabelAlignmentEnum.TR.ToString())
+                else if (A4ST56Settings.Default.LabelAlignment == LabelAlignmentEnum.TopRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST56Settings.Default.LabelAlignment == LabelAlignmentEnum.TC.ToString())
+                else if (A4ST56Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterTop.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST56Settings.Default.LabelAlignment == LabelAlignmentEnum.BC.ToString())
+                else if (A4ST56Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterBottom.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST56Settings.Default.LabelAlignment == LabelAlignmentEnum.CC.ToString())
+                else if (A4ST56Settings.Default.LabelAlignment == LabelAlignmentEnum.Center.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST56Settings.Default.LabelAlignment == LabelAlignmentEnum.CR.ToString())
+                else if (A4ST56Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST56Settings.Default.LabelAlignment == LabelAlignmentEnum.CL.ToString())
+                else if (A4ST56Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST56Settings.Default.LabelAlignment == LabelAlignmentEnum.BL.ToString())
+                else if (A4ST56Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST56Settings.Default.LabelAlignment == LabelAlignmentEnum.BR.ToString())
+                else if (A4ST56Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Right;
                 }
 
                 // A4ST56 direction is read only from A4ST56Settings.
-                if (A4ST56Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalTTB.ToString())
+                if (A4ST56Settings.Default.LabelTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                     textDirection1.Val = TextDirectionValues.TopToBottomRightToLeftRotated;
-                else if (A4ST56Settings.Default.LabelTextDirection == LabelTextDirectionEnum.Horizontal.ToString())
+                else if (A4ST56Settings.Default.LabelTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                     textDirection1.Val = TextDirectionValues.LefToRightTopToBottom;
-                else if (A4ST56Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalBTT.ToString())
+                else if (A4ST56Settings.Default.LabelTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
@@ -1234,48 +1235,48 @@ namespace ContactManager.ViewModel
             else if (LabelSheetName.Equals("A4ST65"))
             {
                 //A4ST65 START....................................
-                if (A4ST65Settings.Default.LabelAlignment == LabelAlignmentEnum.TL.ToString())
+                if (A4ST65Settings.Default.LabelAlignment == LabelAlignmentEnum.TopLeft.ToString())
                 {
                     // A4ST65 alignment is read from A4ST65Settings.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST65Settings.Default.LabelAlignment == LabelAlignmentEnum.TR.ToString())
+                else if (A4ST65Settings.Default.LabelAlignment == LabelAlignmentEnum.TopRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST65Settings.Default.LabelAlignment == LabelAlignmentEnum.TC.ToString())
+                else if (A4ST65Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterTop.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST65Settings.Default.LabelAlignment == LabelAlignmentEnum.BC.ToString())
+                else if (A4ST65Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterBottom.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST65Settings.Default.LabelAlignment == LabelAlignmentEnum.CC.ToString())
+                else if (A4ST65Settings.Default.LabelAlignment == LabelAlignmentEnum.Center.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST65Settings.Default.LabelAlignment == LabelAlignmentEnum.CR.ToString())
+                else if (A4ST65Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST65Settings.Default.LabelAlignment == LabelAlignmentEnum.CL.ToString())
+                else if (A4ST65Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST65Settings.Default.LabelAlignment == LabelAlignmentEnum.BL.ToString())
+                else if (A4ST65Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST65Settings.Default.LabelAlignment == LabelAlignmentEnum.BR.ToString())
+                else if (A4ST65Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Right;
@@ -1283,11 +1284,11 @@ namespace ContactManager.ViewModel
 
                 // A4ST65 direction uses the same exact, case-sensitive comparison. A stored value
                 // with trailing spaces matches nothing.
-                if (A4ST65Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalTTB.ToString())
+                if (A4ST65Settings.Default.LabelTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                     textDirection1.Val = TextDirectionValues.TopToBottomRightToLeftRotated;
-                else if (A4ST65Settings.Default.LabelTextDirection == LabelTextDirectionEnum.Horizontal.ToString())
+                else if (A4ST65Settings.Default.LabelTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                     textDirection1.Val = TextDirectionValues.LefToRightTopToBottom;
-                else if (A4ST65Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalBTT.ToString())
+                else if (A4ST65Settings.Default.LabelTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
@@ -1303,59 +1304,59 @@ namespace ContactManager.ViewModel
             else if (LabelSheetName.Equals("A4ST84"))
             {
                 //A4ST84 START....................................
-                if (A4ST84Settings.Default.LabelAlignment == LabelAlignmentEnum.TL.ToString())
+                if (A4ST84Settings.Default.LabelAlignment == LabelAlignmentEnum.TopLeft.ToString())
                 {
                     // A4ST84 alignment is read from A4ST84Settings.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST84Settings.Default.LabelAlignment == LabelAlignmentEnum.TR.ToString())
+                else if (A4ST84Settings.Default.LabelAlignment == LabelAlignmentEnum.TopRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST84Settings.Default.LabelAlignment == LabelAlignmentEnum.TC.ToString())
+                else if (A4ST84Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterTop.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST84Settings.Default.LabelAlignment == LabelAlignmentEnum.BC.ToString())
+                else if (A4ST84Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterBottom.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST84Settings.Default.LabelAlignment == LabelAlignmentEnum.CC.ToString())
+                else if (A4ST84Settings.Default.LabelAlignment == LabelAlignmentEnum.Center.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (A4ST84Settings.Default.LabelAlignment == LabelAlignmentEnum.CR.ToString())
+                else if (A4ST84Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (A4ST84Settings.Default.LabelAlignment == LabelAlignmentEnum.CL.ToString())
+                else if (A4ST84Settings.Default.LabelAlignment == LabelAlignmentEnum.CenterLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST84Settings.Default.LabelAlignment == LabelAlignmentEnum.BL.ToString())
+                else if (A4ST84Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (A4ST84Settings.Default.LabelAlignment == LabelAlignmentEnum.BR.ToString())
+                else if (A4ST84Settings.Default.LabelAlignment == LabelAlignmentEnum.BottomRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Right;
                 }
 
                 // A4ST84 direction is taken from A4ST84Settings only.
-                if (A4ST84Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalTTB.ToString())
+                if (A4ST84Settings.Default.LabelTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                     textDirection1.Val = TextDirectionValues.TopToBottomRightToLeftRotated;
-                else if (A4ST84Settings.Default.LabelTextDirection == LabelTextDirectionEnum.Horizontal.ToString())
+                else if (A4ST84Settings.Default.LabelTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                     textDirection1.Val = TextDirectionValues.LefToRightTopToBottom;
-                else if (A4ST84Settings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalBTT.ToString())
+                else if (A4ST84Settings.Default.LabelTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
@@ -1370,48 +1371,48 @@ namespace ContactManager.ViewModel
             else if (LabelSheetName.Equals("Avery"))
             {
                 //Avery START....................................
-                if (AverySettings.Default.LabelAlignment == LabelAlignmentEnum.TL.ToString())
+                if (AverySettings.Default.LabelAlignment == LabelAlignmentEnum.TopLeft.ToString())
                 {
-                    // Avery alignment uses the same nine codes as the A4ST sheets.
+                    // Avery alignment uses the same nine names as the A4ST sheets.
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (AverySettings.Default.LabelAlignment == LabelAlignmentEnum.TR.ToString())
+                else if (AverySettings.Default.LabelAlignment == LabelAlignmentEnum.TopRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (AverySettings.Default.LabelAlignment == LabelAlignmentEnum.TC.ToString())
+                else if (AverySettings.Default.LabelAlignment == LabelAlignmentEnum.CenterTop.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Top;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (AverySettings.Default.LabelAlignment == LabelAlignmentEnum.BC.ToString())
+                else if (AverySettings.Default.LabelAlignment == LabelAlignmentEnum.CenterBottom.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (AverySettings.Default.LabelAlignment == LabelAlignmentEnum.CC.ToString())
+                else if (AverySettings.Default.LabelAlignment == LabelAlignmentEnum.Center.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Center;
                 }
-                else if (AverySettings.Default.LabelAlignment == LabelAlignmentEnum.CR.ToString())
+                else if (AverySettings.Default.LabelAlignment == LabelAlignmentEnum.CenterRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Right;
                 }
-                else if (AverySettings.Default.LabelAlignment == LabelAlignmentEnum.CL.ToString())
+                else if (AverySettings.Default.LabelAlignment == LabelAlignmentEnum.CenterLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Center;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (AverySettings.Default.LabelAlignment == LabelAlignmentEnum.BL.ToString())
+                else if (AverySettings.Default.LabelAlignment == LabelAlignmentEnum.BottomLeft.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Left;
                 }
-                else if (AverySettings.Default.LabelAlignment == LabelAlignmentEnum.BR.ToString())
+                else if (AverySettings.Default.LabelAlignment == LabelAlignmentEnum.BottomRight.ToString())
                 {
                     tableCellVerticalAlignment1.Val = TableVerticalAlignmentValues.Bottom;
                     justification1.Val = JustificationValues.Right;
@@ -1419,11 +1420,11 @@ namespace ContactManager.ViewModel
 
                 // Avery is the only sheet name here without the A4ST prefix. It must match "Avery"
                 // exactly, including the capital A, to reach these settings.
-                if (AverySettings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalTTB.ToString())
+                if (AverySettings.Default.LabelTextDirection == LabelTextDirectionEnum.TopToBottomRightToLeft.ToString())
                     textDirection1.Val = TextDirectionValues.TopToBottomRightToLeftRotated;
-                else if (AverySettings.Default.LabelTextDirection == LabelTextDirectionEnum.Horizontal.ToString())
+                else if (AverySettings.Default.LabelTextDirection == LabelTextDirectionEnum.LeftToRightTopToBottom.ToString())
                     textDirection1.Val = TextDirectionValues.LefToRightTopToBottom;
-                else if (AverySettings.Default.LabelTextDirection == LabelTextDirectionEnum.VerticalBTT.ToString())
+                else if (AverySettings.Default.LabelTextDirection == LabelTextDirectionEnum.BottomToTopLeftToRight.ToString())
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
@@ -1445,23 +1446,62 @@ namespace ContactManager.ViewModel
             tableCellMargin1.BottomMargin = bottomMargin1;
 
 
-            // Add the TableCellMargin, TextDirection and TableCellVerticalAlignment elements to the TableCellProperties object.
-            tableCellProperties1.AppendChild<TableCellMargin>(tableCellMargin1);
-            // The schema for cell properties fixes the order of its children: the margin element
-            // comes before text direction, which comes before vertical alignment. AppendChild
-            // always adds at the end, so these three calls must stay in this order or the cell
-            // properties are written out of schema order.
-            tableCellProperties1.AppendChild<TextDirection>(textDirection1);
-            tableCellProperties1.AppendChild<TableCellVerticalAlignment>(tableCellVerticalAlignment1);
+            // The cell properties are those of the paragraph's cell, which the template gives its
+            // width; a missing one is added. The typed properties put the margin, text direction
+            // and vertical alignment in the schema's order after the width, replacing any earlier
+            // values.
+            TableCellProperties cellProperties = paragraph.Parent.GetFirstChild<TableCellProperties>() ?? paragraph.Parent.PrependChild(tableCellProperties1);
+            cellProperties.TableCellMargin = tableCellMargin1;
+            cellProperties.TextDirection = textDirection1;
+            cellProperties.TableCellVerticalAlignment = tableCellVerticalAlignment1;
             // Justification belongs to the paragraph, not the cell, so it goes into
             // ParagraphProperties while the other three settings go into TableCellProperties.
             paragraphProp1.AppendChild<Justification>(justification1);
 
-            // The cell properties and then the paragraph properties become the last two children
-            // of the given paragraph. Every call builds new elements, so calling this twice on one
-            // paragraph adds a second pair rather than replacing the first.
-            paragraph.AppendChild<TableCellProperties>(tableCellProperties1);
-            paragraph.AppendChild<ParagraphProperties>(paragraphProp1);
+            // The paragraph properties become the paragraph's first child, as the schema wants,
+            // replacing any earlier ones.
+            paragraph.ParagraphProperties = paragraphProp1;
+        }
+
+        /// <summary>
+        /// Gives run the font, size, style and colour of label line line (0 for the first) as the
+        /// label settings keep them under sheetKey: the sheet's name for a Lanridex sheet, "Avery"
+        /// for every Avery sheet. The font comes through LanridexLabel's readers; the colour, which
+        /// LanridexLabel hands out only as a WPF brush, from the same settings class.
+        /// </summary>
+        private void SetLines(int line, Run run, string sheetKey)
+        {
+            System.Drawing.Font font;
+            switch (line)
+            {
+                case 0: font = LabelSettingModule.ViewModel.LanridexLabel.Line1Font(sheetKey); break;
+                case 1: font = LabelSettingModule.ViewModel.LanridexLabel.Line2Font(sheetKey); break;
+                case 2: font = LabelSettingModule.ViewModel.LanridexLabel.Line3Font(sheetKey); break;
+                case 3: font = LabelSettingModule.ViewModel.LanridexLabel.Line4Font(sheetKey); break;
+                case 4: font = LabelSettingModule.ViewModel.LanridexLabel.Line5Font(sheetKey); break;
+                case 5: font = LabelSettingModule.ViewModel.LanridexLabel.Line6Font(sheetKey); break;
+                default: font = LabelSettingModule.ViewModel.LanridexLabel.Line7Font(sheetKey); break;
+            }
+            System.Configuration.SettingsBase settings = (System.Configuration.SettingsBase)typeof(AverySettings).Assembly
+                .GetType("LabelSettingServiceModule." + sheetKey + "Settings").GetProperty("Default").GetValue(null, null);
+            System.Drawing.Color color = (System.Drawing.Color)settings["Line" + (line + 1) + "Color"];
+
+            // Set through the typed properties, which keep the schema's order of the run's
+            // properties.
+            RunProperties runProperties = new RunProperties();
+            runProperties.RunFonts = new RunFonts() { Ascii = font.FontFamily.Name, HighAnsi = font.FontFamily.Name, ComplexScript = font.FontFamily.Name };
+            if (font.Bold)
+                runProperties.Bold = new Bold();
+            if (font.Italic)
+                runProperties.Italic = new Italic();
+            if (font.Strikeout)
+                runProperties.Strike = new Strike();
+            runProperties.Color = new Color() { Val = (color.ToArgb() & 0xFFFFFF).ToString("X6") };
+            // Half-points.
+            runProperties.FontSize = new FontSize() { Val = ((int)Math.Round(font.Size * 2)).ToString() };
+            if (font.Underline)
+                runProperties.Underline = new Underline() { Val = UnderlineValues.Single };
+            run.RunProperties = runProperties;
         }
 
     }

@@ -12,8 +12,6 @@ using DocumentFormat.OpenXml.Wordprocessing;
 using DocumentFormat.OpenXml;
 using Microsoft.Win32;
 using Application = System.Windows.Application;
-using LabelSettingServiceModule.Repository.LabelSettingRepository;
-using LabelSettingServiceModule.Repository;
 using System.Windows;
 
 #endregion

@@ -29,6 +29,7 @@ namespace ContactManagerPrism.ViewModel
         private ICommand _restoreBackupCommand;
         private ICommand _usersCommand;
         private ICommand _newUserCommand;
+        private ICommand _aboutCommand;
 
         public ShellViewModel(IUnityContainer container, IUnitOfWork uow, IEventAggregator eventAggregator)
         {
@@ -93,6 +94,11 @@ namespace ContactManagerPrism.ViewModel
                 return _newUserCommand ?? (_newUserCommand = new RelayCommand(param => OpenNewUser(),
                     param => LoggedInUser != null && LoggedInUser.IsAdmin == true));
             }
+        }
+
+        public ICommand AboutCommand
+        {
+            get { return _aboutCommand ?? (_aboutCommand = new RelayCommand(param => ShowDialog(new ContactManager.View.AboutDialogView()))); }
         }
 
         private void OpenSettings()

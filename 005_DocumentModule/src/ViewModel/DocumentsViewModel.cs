@@ -15,13 +15,13 @@ using Infrastructure.Model.Repositories;
 using System.IO;
 using System.Collections.ObjectModel;
 using System.Windows.Controls;
-using Microsoft.Practices.Unity;
+using Unity;
 using DocumentModule.View;
+using ContactManager.View;
+using ContactManager.ViewModel;
 using System.Net.Mail;
 using DocumentModule.EventArgs;
 using System.ComponentModel.DataAnnotations;
-using Infrastructure.Default;
-using Infrastructure.ValidationAttributes;
 using Microsoft.Practices.Prism.Events;
 using DocumentModule.Enum;
 

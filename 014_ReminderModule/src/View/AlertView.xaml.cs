@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using MahApps.Metro;
 using System.Windows.Media.Animation;
 using Infrastructure;
 

@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using Microsoft.Practices.Unity;
+using System.Linq;
+using Unity;
 using Infrastructure;
 using Infrastructure.Command;
 using Infrastructure.Model;
@@ -348,6 +349,19 @@ namespace ReminderModule.ViewModel
             AlertTimers.Add("1 - hour");
             AlertTimers.Add("4 - hours");
             AlertTimers.Add("1 - day");
+        }
+        #endregion
+
+        #region Due Reminder
+
+        /// <summary>
+        /// The reminder of the user that is due at the given moment: its alert date, at its alert
+        /// time (midnight when it has none), has come and it is not dismissed. Null when none is.
+        /// </summary>
+        public static Reminder GetDueReminder(IUnitOfWork uow, User user, DateTime now)
+        {
+            return uow.Reminders.Query(q => q.User.Equals(user)).FirstOrDefault(r => r.IsReminderDismissed != true && r.AlertDate.HasValue
+                && r.AlertDate.Value.Date + (r.AlertTime.HasValue ? r.AlertTime.Value.TimeOfDay : TimeSpan.Zero) <= now);
         }
         #endregion
 

@@ -77,9 +77,9 @@ namespace ReminderModule.ViewModel
             // program under its entry assembly name for every user.
             RegistryKey rk = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
             Assembly curAssembly = Assembly.GetEntryAssembly();
-            // The Run entry is removed when IsStartWithApplicationStart is true and written
-            // otherwise. IsStartWithComputerStart is stored but never consulted here.
-            if (IsStartWithApplicationStart)
+            // The Run entry is the computer's start: it is written when IsStartWithComputerStart is
+            // true and removed otherwise.
+            if (!IsStartWithComputerStart)
             {
                 // DeleteValue throws when the value is absent, so the lookup comes first.
                 if (rk.GetValue(curAssembly.GetName().Name) != null)

@@ -14,7 +14,7 @@ using Microsoft.Win32;
 using Infrastructure.EventArguments;
 using System.IO;
 using DocumentModule.View;
-using Microsoft.Practices.Unity;
+using Unity;
 using DocumentModule.ViewModel;
 
 namespace ReminderModule.ViewModel
@@ -438,10 +438,9 @@ namespace ReminderModule.ViewModel
         /// </summary>
         private void SaveReminder()
         {
-            // The alert time is replaced by the reminder time unless both its hour and its minute
-            // are at or past the reminder's. For a 10:30 reminder, an alert at 11:15 becomes 10:30
-            // because 15 < 30, and an alert at 09:00 also becomes 10:30.
-            if (this._reminder.ReminderTime != null && !(this._reminder.AlertTime != null && this._reminder.AlertTime.Value.Hour >= this._reminder.ReminderTime.Value.Hour && this._reminder.AlertTime.Value.Minute >= this._reminder.ReminderTime.Value.Minute))
+            // The alert time is replaced by the reminder time when it is empty or earlier in the
+            // day. For a 10:30 reminder, an alert at 11:15 stays and an alert at 09:00 becomes 10:30.
+            if (this._reminder.ReminderTime != null && !(this._reminder.AlertTime != null && this._reminder.AlertTime.Value.TimeOfDay >= this._reminder.ReminderTime.Value.TimeOfDay))
             {
                 this._reminder.AlertTime = this._reminder.ReminderTime;
             }

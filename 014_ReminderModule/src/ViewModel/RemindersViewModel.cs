@@ -7,6 +7,7 @@ using System.Windows;
 using System.Windows.Data;
 using System.Windows.Forms;
 using System.Windows.Input;
+using System.Windows.Threading;
 using Infrastructure;
 using Infrastructure.Command;
 using Infrastructure.EventArguments;
@@ -15,7 +16,7 @@ using Infrastructure.Model;
 using Infrastructure.Model.Repositories;
 using Microsoft.Practices.Prism;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using ReminderModule.View;
 
 namespace ReminderModule.ViewModel
@@ -45,6 +46,7 @@ namespace ReminderModule.ViewModel
         private DateTime _selectedReminderDate;
         private IEventAggregator eventAggregator;
         private SubscriptionToken subscriptionToken;
+        private DispatcherTimer alertTimer;
 
         #endregion
 
@@ -280,6 +282,8 @@ namespace ReminderModule.ViewModel
             // ThreadOption.UIThread makes the handler run on the UI thread. LoadData replaces
             // bound collections and CollectionViewSources, which must be created there.
             subscriptionToken = loggedInUserEvent.Subscribe((user) => LoggedInUserEventHandler(user),ThreadOption.UIThread);
+            // A due reminder comes as GetReminderEvent and is shown in the alert pop-up.
+            this.eventAggregator.GetEvent<GetReminderEvent>().Subscribe(ShowAlert, ThreadOption.UIThread);
 
             // This query uses the static LoggedInUser as it stands at construction time. Until a
             // LoggedInUserEvent has arrived, that may still be null.
@@ -326,7 +330,46 @@ namespace ReminderModule.ViewModel
             LoggedInUser = user;
             if (!Flag)
                 LoadData();
+            // From the login on, the user's reminders are checked every minute while the program
+            // runs.
+            if (alertTimer == null)
+            {
+                alertTimer = new DispatcherTimer();
+                alertTimer.Interval = TimeSpan.FromMinutes(1);
+                alertTimer.Tick += AlertTimer_Tick;
+                alertTimer.Start();
+            }
         }
+
+        #region Alert
+
+        /// <summary>
+        /// Publishes a due, undismissed reminder of the logged-in user as GetReminderEvent.
+        /// </summary>
+        private void AlertTimer_Tick(object sender, System.EventArgs e)
+        {
+            Reminder reminder = AlertViewModel.GetDueReminder(_uow, LoggedInUser, DateTime.Now);
+            if (reminder != null)
+                eventAggregator.GetEvent<GetReminderEvent>().Publish(reminder);
+        }
+
+        /// <summary>
+        /// Shows the reminder in the alert pop-up. The check waits while the pop-up is open, so a
+        /// reminder is not shown twice; snooze or dismiss make it no longer due.
+        /// </summary>
+        private void ShowAlert(Reminder reminder)
+        {
+            alertTimer.Stop();
+            AlertViewModel alertViewModel = new AlertViewModel(_container, _uow, reminder);
+            var alertView = new AlertView();
+            alertView.DataContext = alertViewModel;
+            alertViewModel.RequestClose += (sender, e) => alertView.Close();
+            alertView.ShowDialog();
+            alertTimer.Start();
+        }
+
+        #endregion
+
         /// <summary>
         /// This rebuilds every collection and view from the unit of work for the current
         /// LoggedInUser. Bindings hold the old view objects, so each Searched* property is raised
