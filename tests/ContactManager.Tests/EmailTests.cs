@@ -1,11 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Net.Mail;
-using System.Net.Sockets;
 using System.Text;
-using System.Threading.Tasks;
 using EmailModule.ViewModel;
 using EmailServiceModule;
 using EmailServiceModule.Properties;
@@ -20,11 +17,9 @@ namespace ContactManager.Tests
         // through the service with the message EmailViewModel builds: the recipients as its To
         // line joins them, an HTML body and the handed-over attachment.
         [Fact]
-        public async Task ServiceMailsFromTheChosenAccountToTheRecipientsWithTheAttachment()
+        public void ServiceMailsFromTheChosenAccountToTheRecipientsWithTheAttachment()
         {
-            var smtp = new TcpListener(IPAddress.Loopback, 0);
-            smtp.Start();
-            Task<string> received = Task.Run(() => Receive(smtp));
+            var smtp = new SmtpListener(null);
             string file = Path.GetTempFileName();
             File.WriteAllText(file, "the document");
             try
@@ -32,7 +27,7 @@ namespace ContactManager.Tests
                 using (var db = new Database())
                 {
                     db.Uow.EmailAccounts.Add(new EmailAccount { EmailAccountName = "Other", EmailAddress = "other@example.org", SMTPServer = "smtp.example.org", SMTPPort = 25 });
-                    var account = new EmailAccount { EmailAccountName = "Mail", EmailAddress = "me@example.org", EmailPassword = "secret", SMTPServer = "127.0.0.1", SMTPPort = ((IPEndPoint)smtp.LocalEndpoint).Port, IsSSLEnabled = false };
+                    var account = new EmailAccount { EmailAccountName = "Mail", EmailAddress = "me@example.org", EmailPassword = "secret", SMTPServer = "127.0.0.1", SMTPPort = smtp.Port, IsSSLEnabled = false };
                     db.Uow.EmailAccounts.Add(account);
                     db.Uow.Save();
                     Settings.Default.EmailAccountID = account.EmailAccountID;
@@ -42,7 +37,7 @@ namespace ContactManager.Tests
                     new EmailService(db.Uow).SendEmail(mail);
                     mail.Dispose();
                 }
-                string seen = await received;
+                string seen = smtp.Messages.Take();
                 Assert.Contains("MAIL FROM:<me@example.org>", seen);
                 Assert.Contains("RCPT TO:<ann@example.org>", seen);
                 Assert.Contains("RCPT TO:<bob@example.org>", seen);
@@ -51,36 +46,8 @@ namespace ContactManager.Tests
             }
             finally
             {
-                smtp.Stop();
+                smtp.Dispose();
                 File.Delete(file);
-            }
-        }
-
-        /// <summary>
-        /// One plain SMTP session: everything the client sends, DATA included.
-        /// </summary>
-        static string Receive(TcpListener listener)
-        {
-            using (var client = listener.AcceptTcpClient())
-            {
-                var reader = new StreamReader(client.GetStream());
-                var writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" };
-                var seen = new StringBuilder();
-                writer.WriteLine("220 test");
-                string line;
-                while ((line = reader.ReadLine()) != null && line != "QUIT")
-                {
-                    seen.AppendLine(line);
-                    if (line == "DATA")
-                    {
-                        writer.WriteLine("354 go");
-                        while ((line = reader.ReadLine()) != ".")
-                            seen.AppendLine(line);
-                    }
-                    writer.WriteLine("250 ok");
-                }
-                writer.WriteLine("221 bye");
-                return seen.ToString();
             }
         }
 

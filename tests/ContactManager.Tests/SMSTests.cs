@@ -1,12 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
 using Infrastructure.Model;
 using InterfaceProject;
 using LoggerService;
@@ -27,32 +22,13 @@ namespace ContactManager.Tests
     /// </summary>
     public class SMSTests : IDisposable
     {
-        readonly HttpListener gateway = new HttpListener();
-        readonly List<NameValueCollection> requests = new List<NameValueCollection>();
+        readonly Gateway gateway = new Gateway();
         readonly string url;
-        string reply = "OK [1]";
 
         public SMSTests()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-            probe.Stop();
-            gateway.Prefixes.Add(url);
-            gateway.Start();
-            new Thread(() =>
-            {
-                while (true)
-                {
-                    HttpListenerContext context;
-                    try { context = gateway.GetContext(); }
-                    catch (Exception) { return; }
-                    lock (requests) requests.Add(context.Request.QueryString);
-                    byte[] body = Encoding.UTF8.GetBytes(reply);
-                    context.Response.OutputStream.Write(body, 0, body.Length);
-                    context.Response.Close();
-                }
-            }) { IsBackground = true }.Start();
+            url = gateway.Url;
+            gateway.Reply = "OK [1]";
             Settings.Default.WebAPISMSNumbersLimit = 2;
             Settings.Default.UserName = "me";
             Settings.Default.ArgosSMSServiceSMSAPI = Settings.Default.BusinessSMSServiceSMSAPI = url + "send?user=%Username%&to=%Numbers%&text=%Message%";
@@ -90,9 +66,9 @@ namespace ContactManager.Tests
             Send(() => Sender(name).SendWebAPISMS("9000000001", "Happy birthday"));
             Send(() => Sender(name).SendWebAPISMS("9000000001,9000000002,9000000003", "Happy birthday"));
 
-            Assert.Equal(new[] { "9000000001", "9000000001,9000000002", "9000000003" }, requests.Select(r => r["to"]));
-            Assert.All(requests, r => Assert.Equal("Happy birthday", r["text"]));
-            Assert.All(requests, r => Assert.Equal("me", r["user"]));
+            Assert.Equal(new[] { "9000000001", "9000000001,9000000002", "9000000003" }, gateway.Requests.Select(r => r["to"]));
+            Assert.All(gateway.Requests, r => Assert.Equal("Happy birthday", r["text"]));
+            Assert.All(gateway.Requests, r => Assert.Equal("me", r["user"]));
         }
 
         [Theory]
@@ -101,10 +77,10 @@ namespace ContactManager.Tests
         [InlineData(SMSServiceNames.WebAPISMSService)]
         public void AReplyOtherThanOKIsAFailureAndTheRemainingBatchesAreNotSent(string name)
         {
-            reply = "ERROR: no credit";
+            gateway.Reply = "ERROR: no credit";
             Send(() => Sender(name).SendWebAPISMS("9000000001,9000000002,9000000003", "Happy birthday"));
 
-            Assert.Equal("9000000001,9000000002", requests.Single()["to"]);
+            Assert.Equal("9000000001,9000000002", gateway.Requests.Single()["to"]);
         }
 
         [Theory]
@@ -113,9 +89,9 @@ namespace ContactManager.Tests
         [InlineData(SMSServiceNames.WebAPISMSService)]
         public void CheckBalanceReturnsTheGatewaysAnswer(string name)
         {
-            reply = "150";
+            gateway.Reply = "150";
             Assert.Equal("SMS Balance: 150", Sender(name).CheckBalance(url + "balance?user=me"));
-            Assert.Equal("me", requests.Single()["user"]);
+            Assert.Equal("me", gateway.Requests.Single()["user"]);
         }
 
         [Fact]
@@ -135,8 +111,8 @@ namespace ContactManager.Tests
                 sms.SelectedTemplate = sms.AllTemplates.Single();
                 Send(() => sms.SendCommand.Execute(null));
 
-                Assert.Equal("9000000001", requests.Single()["to"]);
-                Assert.Equal("Happy birthday", requests.Single()["text"]);
+                Assert.Equal("9000000001", gateway.Requests.Single()["to"]);
+                Assert.Equal("Happy birthday", gateway.Requests.Single()["text"]);
             }
         }
 
@@ -194,7 +170,7 @@ namespace ContactManager.Tests
 
         public void Dispose()
         {
-            gateway.Close();
+            gateway.Dispose();
             Settings.Default.Reload();
         }
     }

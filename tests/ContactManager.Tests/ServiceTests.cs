@@ -1,17 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Configuration;
 using System.Data.Linq;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Security;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
-using System.Threading.Tasks;
 using Contact_Manager_Windows_Service;
 using Contact_Manager_Windows_Service.Properties;
 using Infrastructure.Model;
@@ -93,31 +89,10 @@ namespace ContactManager.Tests
         [Fact]
         public void PassTextsTodaysReminderBirthdayAndAnniversaryToTheOwnerOnce()
         {
-            var texts = new List<NameValueCollection>();
-            using (var gateway = new HttpListener())
+            using (var gateway = new Gateway())
             {
-                var port = new TcpListener(IPAddress.Loopback, 0);
-                port.Start();
-                string prefix = "http://127.0.0.1:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
-                port.Stop();
-                gateway.Prefixes.Add(prefix);
-                gateway.Start();
-                Task.Run(() =>
-                {
-                    try
-                    {
-                        while (true)
-                        {
-                            var context = gateway.GetContext();
-                            lock (texts)
-                                texts.Add(context.Request.QueryString);
-                            using (var reply = new StreamWriter(context.Response.OutputStream))
-                                reply.Write("OK");
-                        }
-                    }
-                    catch (Exception) { } // the gateway was closed
-                });
-
+                var texts = gateway.Requests;
+                string prefix = gateway.Url;
                 Run((dc, settings) =>
                 {
                     var sms = new SMSService { SMSServiceName = "Gateway", SMSAPI = prefix + "send?to=%Numbers%&text=%Message%" };
@@ -151,17 +126,17 @@ namespace ContactManager.Tests
         public void PassMailsTodaysReminderBirthdayAndAnniversaryToTheOwnerOverStartTlsOnce()
         {
             var cert = SelfSigned();
-            var mails = new List<string>();
-            var smtp = new TcpListener(IPAddress.Loopback, 0);
-            smtp.Start();
-            Task.Run(() => Serve(smtp, cert, mails));
+            var smtp = new SmtpListener(cert);
+            // Each message as its recipient and subject: "<address> Subject: ...".
+            Func<List<string>> mails = () => smtp.Messages.Select(m => m.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+                .Select(lines => lines.Last(l => l.StartsWith("RCPT TO:")).Substring(8) + " " + lines.First(l => l.StartsWith("Subject: "))).ToList();
             var validation = ServicePointManager.ServerCertificateValidationCallback;
             ServicePointManager.ServerCertificateValidationCallback = (s, c, chain, errors) => c.GetCertHashString() == cert.GetCertHashString();
             try
             {
                 Run((dc, settings) =>
                 {
-                    var account = new EmailAccount { EmailAccountName = "Mail", EmailAddress = "service@example.org", EmailPassword = "secret", SMTPServer = "127.0.0.1", SMTPPort = ((IPEndPoint)smtp.LocalEndpoint).Port };
+                    var account = new EmailAccount { EmailAccountName = "Mail", EmailAddress = "service@example.org", EmailPassword = "secret", SMTPServer = "127.0.0.1", SMTPPort = smtp.Port };
                     dc.GetTable<EmailAccount>().InsertOnSubmit(account);
                     dc.SubmitChanges();
                     settings.EmailAccountID = account.EmailAccountID;
@@ -170,7 +145,7 @@ namespace ContactManager.Tests
                 {
                     service.Pass();
                     string to = "<" + OwnerEmail + "> Subject: ";
-                    Assert.Equal(new[] { to + "Anniversary: Ann", to + "Birthday: Bob", to + "Reminder: Call Bob" }, mails.OrderBy(m => m));
+                    Assert.Equal(new[] { to + "Anniversary: Ann", to + "Birthday: Bob", to + "Reminder: Call Bob" }, mails().OrderBy(m => m));
                     using (var dc = open())
                     {
                         Assert.True(dc.GetTable<Reminder>().Single().IsEmailSent);
@@ -179,67 +154,14 @@ namespace ContactManager.Tests
                     }
 
                     service.Pass();
-                    Assert.Equal(3, mails.Count);
+                    Assert.Equal(3, mails().Count);
                 });
             }
             finally
             {
                 ServicePointManager.ServerCertificateValidationCallback = validation;
-                smtp.Stop();
+                smtp.Dispose();
             }
-        }
-
-        /// <summary>
-        /// An SMTP server that offers STARTTLS with the certificate and records, for each message
-        /// received over TLS, its recipient and subject.
-        /// </summary>
-        static void Serve(TcpListener listener, X509Certificate2 cert, List<string> mails)
-        {
-            try
-            {
-                while (true)
-                    using (var client = listener.AcceptTcpClient())
-                    {
-                        Stream stream = client.GetStream();
-                        var reader = new StreamReader(stream);
-                        var writer = new StreamWriter(stream) { AutoFlush = true, NewLine = "\r\n" };
-                        writer.WriteLine("220 test");
-                        string line, to = null, subject = null;
-                        while ((line = reader.ReadLine()) != null && line != "QUIT")
-                        {
-                            if (line.StartsWith("EHLO"))
-                                writer.WriteLine(stream is SslStream ? "250 test" : "250-test\r\n250 STARTTLS");
-                            else if (line == "STARTTLS")
-                            {
-                                writer.WriteLine("220 go");
-                                var tls = new SslStream(stream);
-                                tls.AuthenticateAsServer(cert);
-                                stream = tls;
-                                reader = new StreamReader(stream);
-                                writer = new StreamWriter(stream) { AutoFlush = true, NewLine = "\r\n" };
-                            }
-                            else if (line == "DATA")
-                            {
-                                writer.WriteLine("354 go");
-                                while ((line = reader.ReadLine()) != ".")
-                                    if (line.StartsWith("Subject: "))
-                                        subject = line;
-                                if (stream is SslStream)
-                                    lock (mails)
-                                        mails.Add(to + " " + subject);
-                                writer.WriteLine("250 ok");
-                            }
-                            else
-                            {
-                                if (line.StartsWith("RCPT TO:"))
-                                    to = line.Substring(8);
-                                writer.WriteLine("250 ok");
-                            }
-                        }
-                        writer.WriteLine("221 bye");
-                    }
-            }
-            catch (Exception) { } // the listener was stopped
         }
 
         /// <summary>
