@@ -601,6 +601,7 @@ namespace Contact_Manager_Windows_Service
                         System.IO.Stream stream = myResponse.GetResponseStream();
                         System.IO.StreamReader sr = new System.IO.StreamReader(stream);
                         string result = sr.ReadToEnd();
+                        myResponse.Close();
 
                         // StartsWith without a comparison type is case-sensitive and uses the
                         // current culture, so a reply of "ok" does not count.
@@ -657,6 +658,7 @@ namespace Contact_Manager_Windows_Service
                         System.IO.Stream stream = myResponse.GetResponseStream();
                         System.IO.StreamReader sr = new System.IO.StreamReader(stream);
                         string result = sr.ReadToEnd();
+                        myResponse.Close();
 
                         if (result.StartsWith("OK"))
                         {
@@ -709,6 +711,7 @@ namespace Contact_Manager_Windows_Service
                         System.IO.Stream stream = myResponse.GetResponseStream();
                         System.IO.StreamReader sr = new System.IO.StreamReader(stream);
                         string result = sr.ReadToEnd();
+                        myResponse.Close();
 
                         if (result.StartsWith("OK"))
                         {

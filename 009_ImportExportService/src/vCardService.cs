@@ -979,6 +979,8 @@ namespace ImportExportService
                     }
                 }
             }
+            else
+                Phones = null;
             //Special case for google
             if (hasGoogle)
             {

@@ -113,6 +113,7 @@ namespace SMSServiceModule
             Stream st = ws.GetResponseStream();
             StreamReader sr = new StreamReader(st);
             strHTML = sr.ReadToEnd();
+            ws.Close();
             // Success is judged only by the reply starting with "OK". strHTML is kept so the
             // caller can show the gateway's reply when the send fails.
             if (strHTML.StartsWith("OK"))

@@ -65,6 +65,7 @@ namespace SMSServiceModule
             Stream objStream = objWebresponse.GetResponseStream(); //gets the output stream
             StreamReader objStreamreader = new StreamReader(objStream); //html is read from the output stream and passed to a StreamReader.
             strHTML = objStreamreader.ReadToEnd(); //reads the entire HTML to the end of the stream.
+            objWebresponse.Close();
             // A send counts as successful only when the response body begins with "OK"; any other
             // body is kept in strHTML and shown to the user.
             if (strHTML.StartsWith("OK"))
@@ -218,9 +219,9 @@ namespace SMSServiceModule
                 try
                 {
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace("%Message%", Message);
-                    // "hh" is the 12-hour clock with no AM/PM mark; the restore below must format
-                    // the time the same way to find it again.
-                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace("%ScheduleTime%", scheduleTime.ToString("yyyy-MM-dd hh:mm:ss"));
+                    // "HH" is the 24-hour clock; the restore below must format the time the same
+                    // way to find it again.
+                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace("%ScheduleTime%", scheduleTime.ToString("yyyy-MM-dd HH:mm:ss"));
                     if (TotalSMSnumbers > Properties.Settings.Default.WebAPISMSNumbersLimit)
                     {
                         foreach (var SMSnumbers in multipleNumbersList)
@@ -253,7 +254,7 @@ namespace SMSServiceModule
                         System.Windows.Forms.MessageBox.Show(strHTML);
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Numbers, "%Numbers%");
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Message, "%Message%");
-                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(scheduleTime.ToString("yyyy-MM-dd hh:mm:ss"), "%ScheduleTime%");
+                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(scheduleTime.ToString("yyyy-MM-dd HH:mm:ss"), "%ScheduleTime%");
                     return (bool)IsSMSSent;
                 }
                 catch (Exception)
@@ -262,7 +263,7 @@ namespace SMSServiceModule
                     logger.SaveLogFile(this.ToString() + " :- ScheduleSMS API:" + ScheduleAPIWithVariables, Category.Exception, Priority.High);
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Numbers, "%Numbers%");
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Message, "%Message%");
-                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(scheduleTime.ToString("yyyy-MM-dd hh:mm:ss"), "%ScheduleTime%");
+                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(scheduleTime.ToString("yyyy-MM-dd HH:mm:ss"), "%ScheduleTime%");
                     return false;
                 }
             }
@@ -271,7 +272,7 @@ namespace SMSServiceModule
                 System.Windows.Forms.MessageBox.Show("Internet Connection Unavailable");
                 ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Numbers, "%Numbers%");
                 ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Message, "%Message%");
-                ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(scheduleTime.ToString("yyyy-MM-dd hh:mm:ss"), "%ScheduleTime%");
+                ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(scheduleTime.ToString("yyyy-MM-dd HH:mm:ss"), "%ScheduleTime%");
                 return false;
             }
         }

@@ -320,15 +320,16 @@ namespace SMSServiceModule
 
                 if (TotalSMSnumbers > SMSNumberLimit)
                 {
+                    IsSMSSent = null;
                     foreach (var sendNumList in numFinal)
                     {
                         string[] tmp = sendNumList.Trim().Split(',');
                         arrayNumbers.Clear();
                         arrayNumbers.AddRange(tmp);
 
-                        // IsSMSSent is an instance field that survives between calls. While it is
-                        // null or true each batch is sent, but once any batch sets it false, every
-                        // later batch is skipped, including on later calls to this method.
+                        // IsSMSSent is reset before the batches. While it is null or true each
+                        // batch is sent, but once any batch sets it false, every later batch of
+                        // this call is skipped.
                         if (IsSMSSent.HasValue && IsSMSSent.Value)
                         {
                             SendSMSWithMultipleNumbers(arrayNumbers, Message);

@@ -157,7 +157,7 @@ namespace SMSServiceModule
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace("%Message%", Message);
                     // The same format string is used again to restore the placeholder, so the two
                     // must stay identical.
-                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace("%ScheduleTime%", ScheduleTime.ToString("yyyy-MM-dd hh:mm:ss"));
+                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace("%ScheduleTime%", ScheduleTime.ToString("yyyy-MM-dd HH:mm:ss"));
                     if (TotalSMSnumbers > Settings.Default.WebAPISMSNumbersLimit)
                     {
                         IsSMSSent = null;
@@ -184,7 +184,7 @@ namespace SMSServiceModule
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Message, "%Message%");
                     // Restoring depends on the formatted time text matching the text inserted
                     // above.
-                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(ScheduleTime.ToString("yyyy-MM-dd hh:mm:ss"), "%ScheduleTime%");
+                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(ScheduleTime.ToString("yyyy-MM-dd HH:mm:ss"), "%ScheduleTime%");
                     return IsSMSSent.Value;
                 }
                 catch (Exception)
@@ -193,7 +193,7 @@ namespace SMSServiceModule
                     _loggerService.Log(ToString() + " :- ScheduleSMS API:" + ScheduleAPIWithValues, Category.Exception, Priority.High);
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Numbers, "%Numbers%");
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Message, "%Message%");
-                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(ScheduleTime.ToString("yyyy-MM-dd hh:mm:ss"), "%ScheduleTime%");
+                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(ScheduleTime.ToString("yyyy-MM-dd HH:mm:ss"), "%ScheduleTime%");
                     return false;
                 }
             }
@@ -202,7 +202,7 @@ namespace SMSServiceModule
                 MessageBox.Show("Internet Connection Unavailable", "Send Schedule SMS", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Numbers, "%Numbers%");
                 ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Message, "%Message%");
-                ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(ScheduleTime.ToString("yyyy-MM-dd hh:mm:ss"), "%ScheduleTime%");
+                ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(ScheduleTime.ToString("yyyy-MM-dd HH:mm:ss"), "%ScheduleTime%");
                 return false;
             }
         }
@@ -290,6 +290,7 @@ namespace SMSServiceModule
             Stream objStream = objWebResponse.GetResponseStream();
             StreamReader objStreamReader = new StreamReader(objStream);
             strHTML = objStreamReader.ReadToEnd();         
+            objWebResponse.Close();
             // The gateway reply counts as success only when it starts with "OK". Any other body is
             // kept in strHTML and shown to the user as the error.
             if (strHTML.StartsWith("OK"))

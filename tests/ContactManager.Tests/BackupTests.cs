@@ -1,3 +1,5 @@
+using System.Globalization;
+using System.Threading;
 using DatabaseConnection.ViewModel;
 using Xunit;
 
@@ -8,22 +10,33 @@ namespace ContactManager.Tests
         [Fact]
         public void BackupFileNameTakesTheDateAndTimeWhereChosen()
         {
-            var vm = new CreateBackupViewModel(null) { SaveAsPath = "Contacts" };
-            Assert.Equal("Contacts", vm.SaveAsPath);
-            vm.IsIncludeDate = true;
-            vm.IsSuffixDate = true;
-            Assert.Equal("Contacts " + vm.IncludeDateString, vm.SaveAsPath);
-            vm.IsPrefixDate = true;
-            Assert.Equal(vm.IncludeDateString + " Contacts", vm.SaveAsPath);
-            vm.IsIncludeTime = true;
-            vm.IsSuffixTime = true;
-            Assert.Equal(vm.IncludeDateString + " Contacts " + vm.IncludeTimeString, vm.SaveAsPath);
-            vm.IsPrefixTime = true;
-            Assert.Equal(vm.IncludeDateString + " " + vm.IncludeTimeString + " Contacts", vm.SaveAsPath);
-            vm.IsIncludeDate = false;
-            Assert.Equal(vm.IncludeTimeString + " Contacts", vm.SaveAsPath);
-            vm.IsIncludeTime = false;
-            Assert.Equal("Contacts", vm.SaveAsPath);
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US"); // a short date with '/'
+            try
+            {
+                var vm = new CreateBackupViewModel(null) { SaveAsPath = "Contacts" };
+                Assert.Equal("Contacts", vm.SaveAsPath);
+                vm.IsIncludeDate = true;
+                vm.IsSuffixDate = true;
+                Assert.Equal("Contacts " + vm.IncludeDateString, vm.SaveAsPath);
+                Assert.DoesNotContain("/", vm.IncludeDateString);
+                vm.IsPrefixDate = true;
+                Assert.DoesNotContain("/", vm.IncludeDateString);
+                Assert.Equal(vm.IncludeDateString + " Contacts", vm.SaveAsPath);
+                vm.IsIncludeTime = true;
+                vm.IsSuffixTime = true;
+                Assert.Equal(vm.IncludeDateString + " Contacts " + vm.IncludeTimeString, vm.SaveAsPath);
+                vm.IsPrefixTime = true;
+                Assert.Equal(vm.IncludeDateString + " " + vm.IncludeTimeString + " Contacts", vm.SaveAsPath);
+                vm.IsIncludeDate = false;
+                Assert.Equal(vm.IncludeTimeString + " Contacts", vm.SaveAsPath);
+                vm.IsIncludeTime = false;
+                Assert.Equal("Contacts", vm.SaveAsPath);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }

@@ -131,6 +131,7 @@ namespace ContactManager.Tests
                     Assert.True(john.IsSetVisible);
                     Assert.Equal("Clerk", other.GetTable<JobTitle>().Single().JobTitleName);
                     Assert.Equal(2, other.GetTable<Contact>().Count(c => c.JobTitle.JobTitleName == "Clerk"));
+                    Assert.Null(other.GetTable<Contact>().Single(c => c.ContactName == "Jane Roe").WorkMobile1);
                 }
             }
         }

@@ -14,7 +14,8 @@ namespace ContactManager.Tests
 {
     /// <summary>
     /// An SMS gateway on a free 127.0.0.1 port (an HttpListener): records each request's query and
-    /// answers Reply.
+    /// answers Reply with its length, so that the connection stays open for the next request, as a
+    /// gateway's does.
     /// </summary>
     sealed class Gateway : IDisposable
     {
@@ -40,6 +41,7 @@ namespace ContactManager.Tests
                     catch (Exception) { return; } // the gateway was closed
                     lock (Requests) Requests.Add(context.Request.QueryString);
                     byte[] body = Encoding.UTF8.GetBytes(Reply);
+                    context.Response.ContentLength64 = body.Length;
                     context.Response.OutputStream.Write(body, 0, body.Length);
                     context.Response.Close();
                 }

@@ -87,6 +87,21 @@ namespace ContactManager.Tests
         [InlineData(SMSServiceNames.ArgosSMSService)]
         [InlineData(SMSServiceNames.BusinessSMSService)]
         [InlineData(SMSServiceNames.WebAPISMSService)]
+        public void ScheduledSendGivesTheGatewayTheTimeOnThe24HourClock(string name)
+        {
+            Settings.Default.ArgosSMSServiceScheduleAPI = Settings.Default.BusinessSMSServiceScheduleAPI = url + "schedule?to=%Numbers%&text=%Message%&at=%ScheduleTime%";
+            ISMSService sender = Sender(name);
+            if (name == SMSServiceNames.WebAPISMSService)
+                sender.ScheduleAPIWithValues = Settings.Default.ArgosSMSServiceScheduleAPI;
+            Send(() => sender.SendScheduleSMS("9000000001", "Happy birthday", new DateTime(2026, 12, 24, 15, 30, 0)));
+
+            Assert.Equal("2026-12-24 15:30:00", gateway.Requests.Single()["at"]);
+        }
+
+        [Theory]
+        [InlineData(SMSServiceNames.ArgosSMSService)]
+        [InlineData(SMSServiceNames.BusinessSMSService)]
+        [InlineData(SMSServiceNames.WebAPISMSService)]
         public void CheckBalanceReturnsTheGatewaysAnswer(string name)
         {
             gateway.Reply = "150";

@@ -24,6 +24,7 @@ namespace ContactManagerPrism.ViewModel
         private IUnityContainer container;
         private IUnitOfWork uow;
         private User _loggedInUser;
+        private string _smsBalance;
         private ICommand _settingsCommand;
         private ICommand _createBackupCommand;
         private ICommand _restoreBackupCommand;
@@ -36,6 +37,8 @@ namespace ContactManagerPrism.ViewModel
             this.container = container;
             this.uow = uow;
             eventAggregator.GetEvent<LoggedInUserEvent>().Subscribe(user => LoggedInUser = user);
+            // The SMS settings' Save checks the balance of the chosen service and publishes it.
+            eventAggregator.GetEvent<CheckSMSBalanceEvent>().Subscribe(balance => SMSBalance = balance.SMSBalance);
         }
 
         public User LoggedInUser
@@ -47,6 +50,16 @@ namespace ContactManagerPrism.ViewModel
                 RaisePropertyChanged("LoggedInUser");
                 // The commands' permissions changed with the user.
                 CommandManager.InvalidateRequerySuggested();
+            }
+        }
+
+        public string SMSBalance
+        {
+            get { return _smsBalance; }
+            set
+            {
+                _smsBalance = value;
+                RaisePropertyChanged("SMSBalance");
             }
         }
 

@@ -160,7 +160,7 @@ namespace DatabaseConnection.ViewModel
                 if (IsIncludeDate && !IsPrefixDate)
                 {
                     _includeDateString = "";
-                    _includeDateString = DateTime.Now.ToShortDateString();
+                    _includeDateString = DateTime.Now.ToShortDateString().Replace("/", "-");
                     RaisePropertyChanged("IncludeDateString");
                 }
 
@@ -193,7 +193,7 @@ namespace DatabaseConnection.ViewModel
                 if (IsIncludeDate && !IsSuffixDate)
                 {
                     _includeDateString = "";
-                    _includeDateString = DateTime.Now.ToShortDateString();
+                    _includeDateString = DateTime.Now.ToShortDateString().Replace("/", "-");
                     RaisePropertyChanged("IncludeDateString");
                 }
 
@@ -756,8 +756,6 @@ namespace DatabaseConnection.ViewModel
                 int index = SaveAsPath.IndexOf(IncludeTimeString);
                 int timeStringLenth = IncludeTimeString.Length;
                 saveAsString = SaveAsPath.Remove(index, timeStringLenth);
-                // Any date stamp from ToShortDateString is kept as it is, so a culture that uses
-                // '/' in dates produces extra sub-folder separators in the path.
                 path = SelectedPath + "\\" + saveAsString;
             }
             else

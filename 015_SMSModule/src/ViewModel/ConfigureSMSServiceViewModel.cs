@@ -418,6 +418,8 @@ namespace SMSModule.ViewModel
 
         private void Save()
         {
+            // The API edits above change the selected service in the unit of work.
+            _uow.Save();
             // An empty template choice is stored as ID 0, which the constructor reads back as no
             // selection.
             if (SelectedBirthdayTemplate != null)
