@@ -32,6 +32,7 @@ namespace ContactManager.Tests
             Settings.Default.WebAPISMSNumbersLimit = 2;
             Settings.Default.UserName = "me";
             Settings.Default.ArgosSMSServiceSMSAPI = Settings.Default.BusinessSMSServiceSMSAPI = url + "send?user=%Username%&to=%Numbers%&text=%Message%";
+            Settings.Default.ArgosSMSServiceScheduleAPI = Settings.Default.BusinessSMSServiceScheduleAPI = url + "schedule?to=%Numbers%&text=%Message%&at=%ScheduleTime%";
         }
 
         static IUnityContainer Container()
@@ -45,9 +46,12 @@ namespace ContactManager.Tests
         ISMSService Sender(string name)
         {
             ISMSService sender = Container().Resolve<ISMSService>(name);
-            // The web sender takes the configured service's URL from the send screen.
+            // The web sender takes the configured service's URLs from the send screen.
             if (name == SMSServiceNames.WebAPISMSService)
+            {
                 sender.SMSAPIWithValues = url + "send?user=me&to=%Numbers%&text=%Message%";
+                sender.ScheduleAPIWithValues = url + "schedule?to=%Numbers%&text=%Message%&at=%ScheduleTime%";
+            }
             return sender;
         }
 
@@ -89,11 +93,7 @@ namespace ContactManager.Tests
         [InlineData(SMSServiceNames.WebAPISMSService)]
         public void ScheduledSendGivesTheGatewayTheTimeOnThe24HourClock(string name)
         {
-            Settings.Default.ArgosSMSServiceScheduleAPI = Settings.Default.BusinessSMSServiceScheduleAPI = url + "schedule?to=%Numbers%&text=%Message%&at=%ScheduleTime%";
-            ISMSService sender = Sender(name);
-            if (name == SMSServiceNames.WebAPISMSService)
-                sender.ScheduleAPIWithValues = Settings.Default.ArgosSMSServiceScheduleAPI;
-            Send(() => sender.SendScheduleSMS("9000000001", "Happy birthday", new DateTime(2026, 12, 24, 15, 30, 0)));
+            Send(() => Sender(name).SendScheduleSMS("9000000001", "Happy birthday", new DateTime(2026, 12, 24, 15, 30, 0)));
 
             Assert.Equal("2026-12-24 15:30:00", gateway.Requests.Single()["at"]);
         }
