@@ -198,12 +198,13 @@ namespace SMSServiceModule
 
                     if (TotalSMSnumbers > global::SMSServiceModule.Properties.Settings.Default.WebAPISMSNumbersLimit)
                     {
+                        IsSMSSent = null;
                         foreach (string num in lstNumbers)
                         {
                             String API = SMSAPIWithValues.Replace("%Numbers%", num);
-                            // A batch is sent only if no send has happened yet or the previous
-                            // result was true. After one failed batch the remaining batches are
-                            // skipped.
+                            // A batch is sent only if no batch was tried yet in this call or the
+                            // previous result was true. After one failed batch the remaining
+                            // batches are skipped.
                             if (IsSMSSent.HasValue && IsSMSSent.Value)
                             {
                                 // The full number list is passed in, so every batch re-validates
@@ -294,6 +295,7 @@ namespace SMSServiceModule
 
                     if (TotalSMSnumbers > global::SMSServiceModule.Properties.Settings.Default.WebAPISMSNumbersLimit)
                     {
+                        IsSMSSent = null;
                         foreach (string num in lstNumbers)
                         {
                             String API = ScheduleAPIWithValues.Replace("%Numbers%", num);
@@ -372,7 +374,9 @@ namespace SMSServiceModule
                     WebResponse objwsBalance = objrqBalance.GetResponse();
                     Stream objstBalance = objwsBalance.GetResponseStream();
                     StreamReader objsrBalance = new StreamReader(objstBalance);
-                    return "SMS Balance: " + objsrBalance.ReadToEnd();
+                    String strBalance = objsrBalance.ReadToEnd();
+                    objwsBalance.Close();
+                    return "SMS Balance: " + strBalance;
                 }
                 #region Catch
                 catch (Exception)

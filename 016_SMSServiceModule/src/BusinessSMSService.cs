@@ -134,12 +134,12 @@ namespace SMSServiceModule
                     SMSAPIWithValues = SMSAPIWithValues.Replace("%Message%", Message);
                     if (TotalSMSnumbers > Properties.Settings.Default.WebAPISMSNumbersLimit)
                     {
+                        IsSMSSent = null;
                         foreach (var SMSnumbers in multipleNumbersList)
                         {
                             SMSAPIWithValues = SMSAPIWithValues.Replace("%Numbers%", SMSnumbers);
-                            // IsSMSSent is null before the first send and keeps the last result
-                            // after it, so once a batch fails the remaining batches are skipped; a
-                            // value left from an earlier call carries over into this one.
+                            // IsSMSSent is null before the first batch and keeps the last result
+                            // after it, so once a batch fails the remaining batches are skipped.
                             if (IsSMSSent != null && (bool)IsSMSSent)
                                 SendSMS(Numbers, SMSAPIWithValues);
                             else
@@ -224,12 +224,13 @@ namespace SMSServiceModule
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace("%ScheduleTime%", scheduleTime.ToString("yyyy-MM-dd HH:mm:ss"));
                     if (TotalSMSnumbers > Properties.Settings.Default.WebAPISMSNumbersLimit)
                     {
+                        IsSMSSent = null;
                         foreach (var SMSnumbers in multipleNumbersList)
                         {
                             ScheduleAPIWithValues = ScheduleAPIWithValues.Replace("%Numbers%", SMSnumbers);
-                            // Same gate as the immediate path: batches go out while no send has
-                            // happened yet or the last one succeeded, and stop after the first
-                            // failure.
+                            // Same gate as the immediate path: batches go out while no batch has
+                            // been tried yet in this call or the last one succeeded, and stop
+                            // after the first failure.
                             if (IsSMSSent != null && (bool)IsSMSSent)
                                 SendSMS(Numbers, ScheduleAPIWithValues);
                             else
@@ -297,7 +298,9 @@ namespace SMSServiceModule
                     WebResponse objWebresponse = objWebrequest.GetResponse(); //gets a response from the web request.
                     Stream objStream = objWebresponse.GetResponseStream(); //gets the output stream
                     StreamReader objStreamreader = new StreamReader(objStream);
-                    return "SMS Balance: " + objStreamreader.ReadToEnd();
+                    string strBalance = objStreamreader.ReadToEnd();
+                    objWebresponse.Close();
+                    return "SMS Balance: " + strBalance;
                 }
                 catch (Exception)
                 {

@@ -222,7 +222,9 @@ namespace SMSServiceModule
                     WebResponse objWebResponse = objWebRequest.GetResponse();
                     Stream objStream = objWebResponse.GetResponseStream();
                     StreamReader objStreamReader = new StreamReader(objStream);
-                    return "SMS Balance: " + objStreamReader.ReadToEnd();
+                    string strBalance = objStreamReader.ReadToEnd();
+                    objWebResponse.Close();
+                    return "SMS Balance: " + strBalance;
                 }
 
                 catch (Exception)

@@ -82,9 +82,15 @@ namespace ContactManager.Tests
         public void AReplyOtherThanOKIsAFailureAndTheRemainingBatchesAreNotSent(string name)
         {
             gateway.Reply = "ERROR: no credit";
-            Send(() => Sender(name).SendWebAPISMS("9000000001,9000000002,9000000003", "Happy birthday"));
+            ISMSService sender = Sender(name);
+            Send(() => sender.SendWebAPISMS("9000000001,9000000002,9000000003", "Happy birthday"));
 
             Assert.Equal("9000000001,9000000002", gateway.Requests.Single()["to"]);
+
+            // A later batched send on the same sender starts afresh.
+            gateway.Reply = "OK [1]";
+            Send(() => sender.SendWebAPISMS("9000000001,9000000002,9000000003", "Happy birthday"));
+            Assert.Equal(new[] { "9000000001,9000000002", "9000000001,9000000002", "9000000003" }, gateway.Requests.Select(r => r["to"]));
         }
 
         [Theory]
@@ -105,8 +111,14 @@ namespace ContactManager.Tests
         public void CheckBalanceReturnsTheGatewaysAnswer(string name)
         {
             gateway.Reply = "150";
-            Assert.Equal("SMS Balance: 150", Sender(name).CheckBalance(url + "balance?user=me"));
+            ISMSService sender = Sender(name);
+            Assert.Equal("SMS Balance: 150", sender.CheckBalance(url + "balance?user=me"));
             Assert.Equal("me", gateway.Requests.Single()["user"]);
+
+            // The checks give their connections back, so a send after two of them reaches the gateway.
+            sender.CheckBalance(url + "balance?user=me");
+            Send(() => sender.SendWebAPISMS("9000000001", "Happy birthday"));
+            Assert.Equal("9000000001", gateway.Requests.Last()["to"]);
         }
 
         [Fact]
