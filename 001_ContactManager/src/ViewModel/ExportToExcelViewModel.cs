@@ -402,7 +402,7 @@ namespace ContactManager.ViewModel
                     // applied above.
                     workbook.PrintOut();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     // Cleanup on failure closes without saving and clears both references. The
                     // close and quit that follow the catch then skip, so nothing is closed twice.
@@ -413,7 +413,8 @@ namespace ContactManager.ViewModel
                     workbook = null;
                     ExcelApp = null;
                     File.Delete(Path.Combine(Path.GetTempPath(), "Exported File.csv"));
-                    _loggerService.Log(this.ToString() + " :- Printing Complete Excel .csv Contacts successfully.", Category.Info, Priority.High);
+                    _loggerService.Log(this.ToString() + " :- Printing Excel .csv Contacts failed. " + ex.Message, Category.Exception, Priority.High);
+                    System.Windows.Forms.MessageBox.Show("Contacts could not be printed. Please check that Excel is installed and try again.", "Print", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                 }
 
                 // Reached after a successful print and after a handled failure. Excel is shut down
