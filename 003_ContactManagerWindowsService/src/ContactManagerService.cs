@@ -413,9 +413,11 @@ namespace Contact_Manager_Windows_Service
                                         body += System.Environment.NewLine + System.Environment.NewLine + "Contact Manager";
 
                                         //send the message
-                                        SendSMS((myContact.WorkMobile1), body, SMS.SMSAPI, reminder);
-                                        reminder.IsSMSSent = true;
-                                        db.SubmitChanges();
+                                        if (SendSMS((myContact.WorkMobile1), body, SMS.SMSAPI, reminder))
+                                        {
+                                            reminder.IsSMSSent = true;
+                                            db.SubmitChanges();
+                                        }
                                     }
                                 }
                             }
@@ -479,9 +481,11 @@ namespace Contact_Manager_Windows_Service
                                             body += System.Environment.NewLine + System.Environment.NewLine + "Contact Manager";
 
                                             //send the message
-                                            SendBirthdaySMS((myContact.WorkMobile1), body, SMS.SMSAPI, birthday);
-                                            birthday.IsBirthdaySMSSent = true;
-                                            db.SubmitChanges();
+                                            if (SendBirthdaySMS((myContact.WorkMobile1), body, SMS.SMSAPI, birthday))
+                                            {
+                                                birthday.IsBirthdaySMSSent = true;
+                                                db.SubmitChanges();
+                                            }
                                         }
                                     }
                                 }
@@ -533,9 +537,11 @@ namespace Contact_Manager_Windows_Service
                                             body += System.Environment.NewLine + System.Environment.NewLine + "Contact Manager";
 
                                             //send the message
-                                            SendAnniversarySMS((myContact.WorkMobile1), body, SMS.SMSAPI, anniversary);
-                                            anniversary.IsAnniversarySMSSent = true;
-                                            db.SubmitChanges();
+                                            if (SendAnniversarySMS((myContact.WorkMobile1), body, SMS.SMSAPI, anniversary))
+                                            {
+                                                anniversary.IsAnniversarySMSSent = true;
+                                                db.SubmitChanges();
+                                            }
                                         }
                                     }
                                 }
@@ -590,9 +596,9 @@ namespace Contact_Manager_Windows_Service
                     if (!String.IsNullOrWhiteSpace(Numbers))
                     {
                         // Message is substituted before Numbers, so a "%Numbers%" inside the
-                        // message text is replaced by the number as well. Both values are inserted
-                        // exactly as given.
-                        SMSAPI = SMSAPI.Replace("%Message%", Message);
+                        // message text is replaced by the number as well. The message is escaped
+                        // for the URL; the number is inserted exactly as given.
+                        SMSAPI = SMSAPI.Replace("%Message%", Uri.EscapeDataString(Message));
                         SMSAPI = SMSAPI.Replace("%Numbers%", Numbers);
                         //Send SMS Request
                         Uri uri = new Uri(SMSAPI);
@@ -649,7 +655,7 @@ namespace Contact_Manager_Windows_Service
                 {
                     if (!String.IsNullOrWhiteSpace(Numbers))
                     {
-                        SMSAPI = SMSAPI.Replace("%Message%", Message);
+                        SMSAPI = SMSAPI.Replace("%Message%", Uri.EscapeDataString(Message));
                         SMSAPI = SMSAPI.Replace("%Numbers%", Numbers);
                         //Send SMS Request
                         Uri uri = new Uri(SMSAPI);
@@ -702,7 +708,7 @@ namespace Contact_Manager_Windows_Service
                 {
                     if (!String.IsNullOrWhiteSpace(Numbers))
                     {
-                        SMSAPI = SMSAPI.Replace("%Message%", Message);
+                        SMSAPI = SMSAPI.Replace("%Message%", Uri.EscapeDataString(Message));
                         SMSAPI = SMSAPI.Replace("%Numbers%", Numbers);
                         //Send SMS Request
                         Uri uri = new Uri(SMSAPI);

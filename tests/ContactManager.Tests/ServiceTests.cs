@@ -100,13 +100,23 @@ namespace ContactManager.Tests
                     dc.SubmitChanges();
                     settings.SMSServiceID = sms.SMSServiceID;
                     settings.SendReminderSMS = settings.SendBirthdaySMS = settings.SendAnniversarySMS = true;
+                    dc.GetTable<Reminder>().Single().ReminderNotes = "Tea & cake";
+                    dc.SubmitChanges();
                 }, (service, open) =>
                 {
+                    // A refused text is not marked sent, so the next pass sends it again.
+                    gateway.Reply = "ERROR: no credit";
+                    service.Pass();
+                    using (var dc = open())
+                        Assert.NotEqual(true, dc.GetTable<Reminder>().Single().IsSMSSent);
+                    gateway.Reply = "OK";
+                    texts.Clear();
+
                     service.Pass();
                     Assert.All(texts, t => Assert.Equal(OwnerMobile, t["to"]));
                     var sent = texts.Select(t => t["text"]).ToList();
                     Assert.Equal(3, sent.Count);
-                    Assert.Contains(sent, t => t.StartsWith("Reminder: Call Bob"));
+                    Assert.Contains(sent, t => t.StartsWith("Reminder: Call Bob") && t.Contains("Notes: Tea & cake"));
                     Assert.Contains(sent, t => t.StartsWith("Birthday: Bob"));
                     Assert.Contains(sent, t => t.StartsWith("Anniversary: Ann"));
                     using (var dc = open())
