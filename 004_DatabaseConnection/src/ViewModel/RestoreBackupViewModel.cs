@@ -193,11 +193,11 @@ namespace DatabaseConnection.ViewModel
                             string localApplicationDataPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData);
                             string cmDbFilePath = Path.Combine(localApplicationDataPath, "Contact_Manager_Database");
 
-                            // Delete comes before Copy because File.Copy without overwrite fails
-                            // when the target exists. If the copy then fails, the old database is
-                            // already gone.
+                            // The backup is copied to a temporary file first, so a failed copy
+                            // leaves the old database in place.
+                            File.Copy(SelectedPath, cmDbFilePath + "\\ContactManager.sdf.tmp", true);
                             File.Delete(cmDbFilePath + "\\ContactManager.sdf");
-                            File.Copy(SelectedPath, cmDbFilePath + "\\ContactManager.sdf");
+                            File.Move(cmDbFilePath + "\\ContactManager.sdf.tmp", cmDbFilePath + "\\ContactManager.sdf");
                             System.Windows.Forms.MessageBox.Show("BackUp restored successfully", "Done", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                             IsBackpSuccessfully = true;
                         }
