@@ -515,13 +515,13 @@ namespace DocumentModule.ViewModel
                     try
                     {
                         System.Diagnostics.ProcessStartInfo p = new System.Diagnostics.ProcessStartInfo(documentViewModel.DocumentPath);
-                        // With the "Print" verb, the quoted printer name goes to the application
+                        // With the "PrintTo" verb, the quoted printer name goes to the application
                         // registered for the file type.
                         p.Arguments = "\"" + printDialog.PrinterSettings.PrinterName + "\"";
                         p.CreateNoWindow = true;
                         p.WindowStyle = ProcessWindowStyle.Hidden;
                         p.UseShellExecute = true;
-                        p.Verb = "Print";
+                        p.Verb = "PrintTo";
                         System.Diagnostics.Process.Start(p);
                     }
                     catch (System.Exception)
