@@ -256,9 +256,9 @@ namespace EmailModule.ViewModel
                 DialogResult.OK) return;
             var deleteEmailAccount = param as EmailAccount;
             if (deleteEmailAccount == null) return;
-            // If the deleted account has the same name as the one in the form (case ignored), the
-            // form fields are cleared first, because they may point at the entity being removed.
-            if (EmailAccountName != null && EmailAccountName.ToUpper().Equals(deleteEmailAccount.EmailAccountName.ToUpper()))
+            // If the deleted account is the one in the form, the form fields are cleared first,
+            // because they point at the entity being removed.
+            if (ReferenceEquals(_emailAccount, deleteEmailAccount))
             {
                 EmailAccountName = null;
                 SMTPServerHost = null;
@@ -305,8 +305,7 @@ namespace EmailModule.ViewModel
                                               s => !s.EmailAccountID.Equals(EmailAccount.EmailAccountID)
                                                    && s.EmailAccountName.Equals(EmailAccountName)
                                                    && s.User.Equals(LoggedInUser));
-                // Names are compared with Equals, which matches case exactly here, unlike the
-                // match in Delete.
+                // Names are compared with Equals, which matches case exactly here.
                 if (findDuplecateEmailAccounts.Any())
                 {
                     if (MessageBox.Show("This E-Mail Account Name already Exist." + Environment.NewLine + EmailAccountName + Environment.NewLine + "Do you want to continue?", "New E-Mail Account", MessageBoxButtons.YesNo) == DialogResult.Yes)
