@@ -27,13 +27,13 @@ namespace EnvelopeModule.Converter
                     else if (envelopeSize.Unit.Equals("mm"))
                         return (envelopeSize.Height / 25.4) * 96;
                     else
-                        return 0;
+                        return 0.0;
                 }
                 else
-                return 0;
+                return 0.0;
             }
             else
-                return 0;
+                return 0.0;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
