@@ -22,12 +22,12 @@ namespace EnvelopeModule.Converter
                     else if (enclosure.Unit.Equals("mm"))
                         return enclosure.Width/25.4*96;
                     else
-                        return 0;
+                        return 0.0;
 
                 }
 
             }
-            return 0;
+            return 0.0;
         }
         
 
