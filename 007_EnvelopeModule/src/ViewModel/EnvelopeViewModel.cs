@@ -511,9 +511,9 @@ namespace EnvelopeModule.ViewModel
                                 while (p1.Inlines.Any())
                                 {
                                     var inline = p1.Inlines.First();
-                                    // First() throws if the paragraph holds no Run, for example
-                                    // when every line is wrapped in a Span.
-                                    var run = p1.Inlines.OfType<Run>().First();
+                                    // FirstOrDefault() gives null if the paragraph holds no Run, for
+                                    // example when every line is wrapped in a Span.
+                                    var run = p1.Inlines.OfType<Run>().FirstOrDefault();
 
                                     toTextBlock.Inlines.Add(inline);
                                 }
@@ -688,14 +688,14 @@ namespace EnvelopeModule.ViewModel
             System.Reflection.PropertyInfo pDpiX = typeof(SystemParameters).GetProperty("DpiX", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
 
             int Dpi = (int)pDpi.GetValue(null, null);
-            // DpiX is read but unused; only the vertical system DPI from Dpi scales the result, so
-            // the result tracks the monitor DPI rather than the fixed 96 used elsewhere.
+            // Dpi and DpiX are read but unused; the result uses the fixed 96 units per inch of
+            // WPF, as used elsewhere.
             int DpiX = (int)pDpiX.GetValue(null, null);
             double val = -1;
 
             // One inch is 2.54 cm, so at 96 DPI, 21.0 cm gives 21.0 * 96 / 2.54 = 793.7007874016
             // pixels.
-            val = Centimeter * Dpi/ 2.54;
+            val = Centimeter * 96 / 2.54;
 
             return Math.Round(val, 10);
         }
