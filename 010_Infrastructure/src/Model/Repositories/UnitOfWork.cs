@@ -446,8 +446,8 @@ namespace Infrastructure.Model.Repositories
         #region Properties
 
         /// <summary>
-        /// Replacing the context does not rebuild repositories that were already created; they keep
-        /// the old context's tables.
+        /// Replacing the context drops the repositories already created, so each property builds a
+        /// new one on the new context at its next read.
         /// </summary>
         public DataContext Context
         {
@@ -458,6 +458,23 @@ namespace Infrastructure.Model.Repositories
             set
             {
                 _context = value;
+                _cities = null;
+                _contacts = null;
+                _groups = null;
+                _relationships = null;
+                _jobTitles = null;
+                _states = null;
+                _countries = null;
+                _templates = null;
+                _reminders = null;
+                _documents = null;
+                _documentGroups = null;
+                _smsServices = null;
+                _emailAccounts = null;
+                _users = null;
+                _banks = null;
+                _branches = null;
+                _bankAccounts = null;
             }
         }
 
