@@ -36,7 +36,7 @@ namespace LabelSettingModule.ViewModel
             else if (LabelSheetName.Equals("A4ST65")) return new System.Drawing.Font(LabelSettingServiceModule.A4ST65Settings.Default.Line2Font.FontFamily, LabelSettingServiceModule.A4ST65Settings.Default.Line2Font.Size, LabelSettingServiceModule.A4ST65Settings.Default.Line2Font.Style);
             else if (LabelSheetName.Equals("A4ST84")) return new System.Drawing.Font(LabelSettingServiceModule.A4ST84Settings.Default.Line2Font.FontFamily, LabelSettingServiceModule.A4ST84Settings.Default.Line2Font.Size, LabelSettingServiceModule.A4ST84Settings.Default.Line2Font.Style);
             else if (LabelSheetName.Equals("Avery")) return new System.Drawing.Font(LabelSettingServiceModule.AverySettings.Default.Line2Font.FontFamily, LabelSettingServiceModule.AverySettings.Default.Line2Font.Size, LabelSettingServiceModule.AverySettings.Default.Line2Font.Style);
-            else return new System.Drawing.Font("", 0F);
+            else return System.Drawing.SystemFonts.DefaultFont;
         }
 
         /// <summary>
