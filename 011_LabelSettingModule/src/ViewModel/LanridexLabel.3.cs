@@ -68,7 +68,7 @@ namespace LabelSettingModule.ViewModel
                 return new Font(AverySettings.Default.Line3Font.FontFamily, AverySettings.Default.Line3Font.Size, AverySettings.Default.Line3Font.Style);
             
             // Reached only when the name matches none of the layouts above.
-            return new Font("", 0);
+            return SystemFonts.DefaultFont;
         }
         /// <summary>
         /// Reports whether the saved third-line font for the layout is bold, as the text "Bold" or
