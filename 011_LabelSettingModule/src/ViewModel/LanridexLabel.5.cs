@@ -65,7 +65,7 @@ namespace LabelSettingModule.ViewModel
             else if (LabelSheetName.Equals("Avery"))
                 return new System.Drawing.Font(LabelSettingServiceModule.AverySettings.Default.Line5Font.FontFamily, LabelSettingServiceModule.AverySettings.Default.Line5Font.Size, LabelSettingServiceModule.AverySettings.Default.Line5Font.Style);
             else
-                return new System.Drawing.Font("", 0.0F);
+                return System.Drawing.SystemFonts.DefaultFont;
         }
 
         /// <summary>
