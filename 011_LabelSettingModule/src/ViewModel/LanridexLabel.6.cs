@@ -41,7 +41,7 @@ namespace LabelSettingModule.ViewModel
             else if (LabelSheetName.Equals("A4ST84")) return new System.Drawing.Font(A4ST84Settings.Default.Line6Font.FontFamily, A4ST84Settings.Default.Line6Font.Size, A4ST84Settings.Default.Line6Font.Style);
             else if (LabelSheetName.Equals("Avery")) return new System.Drawing.Font(AverySettings.Default.Line6Font.FontFamily, AverySettings.Default.Line6Font.Size, AverySettings.Default.Line6Font.Style);
 
-            else return new System.Drawing.Font("", 0);
+            else return System.Drawing.SystemFonts.DefaultFont;
         }
         /// <summary>
         /// Reports only whether line 6 is bold, as the word "Bold" or "Regular". Any other weight
