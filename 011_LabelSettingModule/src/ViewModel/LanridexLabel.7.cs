@@ -63,7 +63,7 @@ namespace LabelSettingModule.ViewModel
             else if (LabelSheetName.Equals("Avery"))
                 return new Font(LabelSettingServiceModule.AverySettings.Default.Line7Font.FontFamily, (Single)LabelSettingServiceModule.AverySettings.Default.Line7Font.Size, LabelSettingServiceModule.AverySettings.Default.Line7Font.Style);
             else
-                return new Font("", 0);
+                return SystemFonts.DefaultFont;
         }
 
         /// <summary>
