@@ -124,7 +124,7 @@ namespace LabelSettingModule.ViewModel
                                                                                                                                    LabelSettingServiceModule.AverySettings.Default.Line1Font.Size,
                                                                                                                                    LabelSettingServiceModule.AverySettings.Default.Line1Font.Style);
                                                                                         else
-                                                                                            return new Font("", 0);
+                                                                                            return SystemFonts.DefaultFont;
         }
 
         /// <summary>
