@@ -77,6 +77,13 @@ namespace ContactManager.Tests
                 Assert.True(closed);
                 using (var other = db.Open())
                     Assert.Equal(new TimeSpan(11, 0, 0), other.GetTable<Reminder>().Single(r => r.ReminderName == "Call").AlertTime.Value.TimeOfDay);
+
+                // A snooze past midnight moves the alert to the next day.
+                var late = Add(db, admin, "Late call", day, day.AddHours(22), false);
+                db.Uow.Save();
+                new AlertViewModel(null, db.Uow, late).SelectedAlertTime = "4 - hours";
+                using (var other = db.Open())
+                    Assert.Equal(day.AddDays(1), other.GetTable<Reminder>().Single(r => r.ReminderName == "Late call").AlertDate);
             }
         }
 

@@ -237,6 +237,7 @@ namespace ReminderModule.ViewModel
                     {
                         Reminder.AlertTime = DateTime.Now;
                     }
+                    DateTime previousAlertTime = Reminder.AlertTime.Value;
 
                     if (value.Equals("30 - mins"))
                     {
@@ -255,6 +256,13 @@ namespace ReminderModule.ViewModel
                         // "1 - day" moves only the alert date, while the other choices move only
                         // the alert time.
                         Reminder.AlertDate = (Reminder.AlertDate.Value).AddDays(1);
+                    }
+
+                    // When the snooze carries the time past midnight, move the alert date along.
+                    int crossedDays = (Reminder.AlertTime.Value.Date - previousAlertTime.Date).Days;
+                    if (crossedDays != 0 && Reminder.AlertDate.HasValue)
+                    {
+                        Reminder.AlertDate = Reminder.AlertDate.Value.AddDays(crossedDays);
                     }
 
                     //Match Reminder Time with new AlertTime
