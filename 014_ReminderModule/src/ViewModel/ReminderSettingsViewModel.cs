@@ -73,9 +73,9 @@ namespace ReminderModule.ViewModel
 
         private void Save(object param)
         {
-            // Opens the machine-wide Run key for writing. Any entry written here starts the
-            // program under its entry assembly name for every user.
-            RegistryKey rk = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+            // Opens the current user's Run key for writing. Any entry written here starts the
+            // program under its entry assembly name for this user.
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
             Assembly curAssembly = Assembly.GetEntryAssembly();
             // The Run entry is the computer's start: it is written when IsStartWithComputerStart is
             // true and removed otherwise.
