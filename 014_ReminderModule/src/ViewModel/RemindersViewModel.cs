@@ -295,17 +295,17 @@ namespace ReminderModule.ViewModel
             CvsReminders.Filter += CvsReminders_Filter;
 
             CvsTodaysReminders = new CollectionViewSource();
-            // Buckets compare the whole AlertDate value, while the filter compares only its Date
-            // part. With today as 10 Mar: 10 Mar 00:00 goes to Today, 11 Mar to Tomorrow, and
+            // Buckets compare only the Date part of AlertDate, as the filter does. With today as
+            // 10 Mar: any time on 10 Mar goes to Today, 11 Mar to Tomorrow, and
             // everything else, including past dates, to Later.
             TodaysReminders = new ObservableCollection<ReminderViewModel>(AllReminders.Where(w =>
-                w.AlertDate.Value.Equals(DateTime.Today.Date)));
+                w.AlertDate.Value.Date.Equals(DateTime.Today.Date)));
             CvsTodaysReminders.Source = TodaysReminders;
             CvsTodaysReminders.Filter += CvsReminders_Filter;
 
             CvsTomorrowReminders = new CollectionViewSource();
             TomorrowReminders = new ObservableCollection<ReminderViewModel>(AllReminders.Where(w =>
-                w.AlertDate.Value.Equals(DateTime.Today.Date.AddDays(1))));
+                w.AlertDate.Value.Date.Equals(DateTime.Today.Date.AddDays(1))));
             CvsTomorrowReminders.Source = TomorrowReminders;
             CvsTomorrowReminders.Filter += CvsReminders_Filter;
 
@@ -313,7 +313,7 @@ namespace ReminderModule.ViewModel
             // Later is the complement of the two buckets above, so every reminder lands in exactly
             // one bucket.
             LaterReminders = new ObservableCollection<ReminderViewModel>(AllReminders.Where(w =>
-                !w.AlertDate.Value.Equals(DateTime.Today.Date) && !w.AlertDate.Value.Equals(DateTime.Today.Date.AddDays(1))));
+                !w.AlertDate.Value.Date.Equals(DateTime.Today.Date) && !w.AlertDate.Value.Date.Equals(DateTime.Today.Date.AddDays(1))));
             CvsLaterReminders.Source = LaterReminders;
             CvsLaterReminders.Filter += CvsReminders_Filter;
             // Flag stays false after construction, so the first LoggedInUserEvent triggers
@@ -387,19 +387,19 @@ namespace ReminderModule.ViewModel
 
             CvsTodaysReminders = new CollectionViewSource();
             TodaysReminders = new ObservableCollection<ReminderViewModel>(AllReminders.Where(w =>
-                w.AlertDate.Value.Equals(DateTime.Today.Date)));
+                w.AlertDate.Value.Date.Equals(DateTime.Today.Date)));
             CvsTodaysReminders.Source = TodaysReminders;
             CvsTodaysReminders.Filter += CvsReminders_Filter;
 
             CvsTomorrowReminders = new CollectionViewSource();
             TomorrowReminders = new ObservableCollection<ReminderViewModel>(AllReminders.Where(w =>
-                w.AlertDate.Value.Equals(DateTime.Today.Date.AddDays(1))));
+                w.AlertDate.Value.Date.Equals(DateTime.Today.Date.AddDays(1))));
             CvsTomorrowReminders.Source = TomorrowReminders;
             CvsTomorrowReminders.Filter += CvsReminders_Filter;
 
             CvsLaterReminders = new CollectionViewSource();
             LaterReminders = new ObservableCollection<ReminderViewModel>(AllReminders.Where(w =>
-                !w.AlertDate.Value.Equals(DateTime.Today.Date) && !w.AlertDate.Value.Equals(DateTime.Today.Date.AddDays(1))));
+                !w.AlertDate.Value.Date.Equals(DateTime.Today.Date) && !w.AlertDate.Value.Date.Equals(DateTime.Today.Date.AddDays(1))));
             CvsLaterReminders.Source = LaterReminders;
             CvsLaterReminders.Filter += CvsReminders_Filter;
             Flag = true;
@@ -551,19 +551,19 @@ namespace ReminderModule.ViewModel
                 // whose date changed moves to its new bucket.
                 CvsTodaysReminders = new CollectionViewSource();
                 TodaysReminders = new ObservableCollection<ReminderViewModel>(AllReminders.Where(w =>
-                    w.AlertDate.Value.Equals(DateTime.Today.Date)));
+                    w.AlertDate.Value.Date.Equals(DateTime.Today.Date)));
                 CvsTodaysReminders.Source = TodaysReminders;
                 CvsTodaysReminders.Filter += CvsReminders_Filter;
 
                 CvsTomorrowReminders = new CollectionViewSource();
                 TomorrowReminders = new ObservableCollection<ReminderViewModel>(AllReminders.Where(w =>
-                    w.AlertDate.Value.Equals(DateTime.Today.Date.AddDays(1))));
+                    w.AlertDate.Value.Date.Equals(DateTime.Today.Date.AddDays(1))));
                 CvsTomorrowReminders.Source = TomorrowReminders;
                 CvsTomorrowReminders.Filter += CvsReminders_Filter;
 
                 CvsLaterReminders = new CollectionViewSource();
                 LaterReminders = new ObservableCollection<ReminderViewModel>(AllReminders.Where(w =>
-                    !w.AlertDate.Value.Equals(DateTime.Today.Date) && !w.AlertDate.Value.Equals(DateTime.Today.Date.AddDays(1))));
+                    !w.AlertDate.Value.Date.Equals(DateTime.Today.Date) && !w.AlertDate.Value.Date.Equals(DateTime.Today.Date.AddDays(1))));
                 CvsLaterReminders.Source = LaterReminders;
                 CvsLaterReminders.Filter += CvsReminders_Filter;
                 CvsTodaysReminders.View.Refresh();
@@ -600,28 +600,32 @@ namespace ReminderModule.ViewModel
 
         /// <summary>
         /// A reminder may already be present, so each list is checked by Reminder equality before
-        /// adding. Each list receives its own new ReminderViewModel instance for the same Reminder.
+        /// adding. All lists share one ReminderViewModel instance for the same Reminder.
         /// </summary>
         void reminderViewModel_ReminderAdded(object sender, ReminderEventArgs e)
         {
-            if(!AllReminders.Where(w=>w.Reminder.Equals(e.Reminder)).Any())
-                AllReminders.Add(new ReminderViewModel(_container, _uow, e.Reminder, eventAggregator, LoggedInUser));
-            // Unlike the constructor buckets, this compares AlertDate.Date, so a time component
+            var addedReminder = AllReminders.FirstOrDefault(w => w.Reminder.Equals(e.Reminder));
+            if (addedReminder == null)
+            {
+                addedReminder = new ReminderViewModel(_container, _uow, e.Reminder, eventAggregator, LoggedInUser);
+                AllReminders.Add(addedReminder);
+            }
+            // Like the constructor buckets, this compares AlertDate.Date, so a time component
             // does not push a today or tomorrow reminder into Later.
             if (e.Reminder.AlertDate.Value.Date.Equals(DateTime.Today.Date))
             {
                 if (!TodaysReminders.Where(w => w.Reminder.Equals(e.Reminder)).Any())
-                    TodaysReminders.Add(new ReminderViewModel(_container, _uow, e.Reminder, eventAggregator, LoggedInUser));
+                    TodaysReminders.Add(addedReminder);
             }
             else if (e.Reminder.AlertDate.Value.Date.Equals(DateTime.Today.Date.AddDays(1)))
             {
                 if (!TomorrowReminders.Where(w => w.Reminder.Equals(e.Reminder)).Any())
-                    TomorrowReminders.Add(new ReminderViewModel(_container, _uow, e.Reminder, eventAggregator, LoggedInUser));
+                    TomorrowReminders.Add(addedReminder);
             }
             else if (!(e.Reminder.AlertDate.Value.Date.Equals(DateTime.Today.Date)  || e.Reminder.AlertDate.Value.Date.Equals(DateTime.Today.Date.AddDays(1))))
             {
                 if (!LaterReminders.Where(w => w.Reminder.Equals(e.Reminder)).Any())
-                    LaterReminders.Add(new ReminderViewModel(_container, _uow, e.Reminder, eventAggregator, LoggedInUser));
+                    LaterReminders.Add(addedReminder);
             }
             RaisePropertyChanged("SearchedLaterReminders");
             RaisePropertyChanged("SearchedTodaysReminders");
