@@ -149,7 +149,7 @@ namespace SMSModule.ViewModel {
                 if (template != null) {
                     // If the deleted template is the one being edited, the editor fields are
                     // cleared first.
-                    if (TemplateName != null && TemplateName.Equals(template.Name)) {
+                    if (ReferenceEquals(_template, template)) {
                         TemplateName = null;
                         Message = null;
                     }
