@@ -194,7 +194,7 @@ namespace SMSServiceModule
                 try
                 {
                     //Replacing the message & numbers with global message and numbers
-                    SMSAPIWithValues = SMSAPIWithValues.Replace("%Message%", Message);
+                    SMSAPIWithValues = SMSAPIWithValues.Replace("%Message%", HttpUtility.UrlEncode(Message));
 
                     if (TotalSMSnumbers > global::SMSServiceModule.Properties.Settings.Default.WebAPISMSNumbersLimit)
                     {
@@ -234,7 +234,7 @@ namespace SMSServiceModule
                         MessageBox.Show(strHTML);
 
                     //Restoring the placeholders
-                    SMSAPIWithValues = SMSAPIWithValues.Replace(Message, "%Message%");
+                    SMSAPIWithValues = SMSAPIWithValues.Replace(HttpUtility.UrlEncode(Message), "%Message%");
                     // Restoring searches for the substituted text. If the message or numbers also
                     // occur elsewhere in the URL, those places get replaced too.
                     SMSAPIWithValues = SMSAPIWithValues.Replace(Numbers, "%Numbers%");
@@ -249,7 +249,7 @@ namespace SMSServiceModule
                     logger.SaveLogFile(ToString() + " :- SMS API:" + HidePassword(SMSAPIWithValues), Category.Exception, Priority.High);
                     //Restoring the placeholders
                     SMSAPIWithValues = SMSAPIWithValues.Replace(Numbers, "%Numbers%");
-                    SMSAPIWithValues = SMSAPIWithValues.Replace(Message, "%Message%");
+                    SMSAPIWithValues = SMSAPIWithValues.Replace(HttpUtility.UrlEncode(Message), "%Message%");
                     return false;
                 }
                 #endregion Catch
@@ -288,7 +288,7 @@ namespace SMSServiceModule
                 try
                 {
                     //Replacing the message & numbers with global message and numbers
-                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace("%Message%", Message);
+                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace("%Message%", HttpUtility.UrlEncode(Message));
                     // A fixed invariant format with a 24-hour clock. The restore steps below must
                     // use the identical format string to find it again.
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace("%ScheduleTime%", ScheduleTime.ToString("yyyy-MM-dd HH:mm:ss"));
@@ -325,7 +325,7 @@ namespace SMSServiceModule
 
                     //Restoring the placeholders
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Numbers, "%Numbers%");
-                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Message, "%Message%");
+                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(HttpUtility.UrlEncode(Message), "%Message%");
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(ScheduleTime.ToString("yyyy-MM-dd HH:mm:ss"), "%ScheduleTime%");
 
                     return IsSMSSent.Value;
@@ -337,7 +337,7 @@ namespace SMSServiceModule
                     logger.SaveLogFile(ToString() + " :- ScheduleSMS API:" + HidePassword(ScheduleAPIWithValues), Category.Exception, Priority.High);
                     //Restoring the placeholders
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Numbers, "%Numbers%");
-                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Message, "%Message%");
+                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(HttpUtility.UrlEncode(Message), "%Message%");
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(ScheduleTime.ToString("yyyy-MM-dd HH:mm:ss"), "%ScheduleTime%");
                     return false;
                 }
