@@ -131,7 +131,7 @@ namespace SMSServiceModule
             {
                 try
                 {
-                    SMSAPIWithValues = SMSAPIWithValues.Replace("%Message%", Message);
+                    SMSAPIWithValues = SMSAPIWithValues.Replace("%Message%", HttpUtility.UrlEncode(Message));
                     if (TotalSMSnumbers > Properties.Settings.Default.WebAPISMSNumbersLimit)
                     {
                         IsSMSSent = null;
@@ -168,7 +168,7 @@ namespace SMSServiceModule
                     // Turns the values back into placeholders so the shared template can be reused
                     // on the next call; a message or list that also matches other URL text gets
                     // replaced there too.
-                    SMSAPIWithValues = SMSAPIWithValues.Replace(Message, "%Message%");
+                    SMSAPIWithValues = SMSAPIWithValues.Replace(HttpUtility.UrlEncode(Message), "%Message%");
                     SMSAPIWithValues = SMSAPIWithValues.Replace(Numbers, "%Numbers%");
                     return (bool)IsSMSSent;
                 }
@@ -179,7 +179,7 @@ namespace SMSServiceModule
                     // The template is restored on every exit path, including failures, so the next
                     // call still finds its placeholders.
                     SMSAPIWithValues = SMSAPIWithValues.Replace(Numbers, "%Numbers%");
-                    SMSAPIWithValues = SMSAPIWithValues.Replace(Message, "%Message%");
+                    SMSAPIWithValues = SMSAPIWithValues.Replace(HttpUtility.UrlEncode(Message), "%Message%");
                     return false;
                 }
             }
@@ -218,7 +218,7 @@ namespace SMSServiceModule
             {
                 try
                 {
-                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace("%Message%", Message);
+                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace("%Message%", HttpUtility.UrlEncode(Message));
                     // "HH" is the 24-hour clock; the restore below must format the time the same
                     // way to find it again.
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace("%ScheduleTime%", scheduleTime.ToString("yyyy-MM-dd HH:mm:ss"));
@@ -254,7 +254,7 @@ namespace SMSServiceModule
                     else
                         System.Windows.Forms.MessageBox.Show(strHTML);
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Numbers, "%Numbers%");
-                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Message, "%Message%");
+                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(HttpUtility.UrlEncode(Message), "%Message%");
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(scheduleTime.ToString("yyyy-MM-dd HH:mm:ss"), "%ScheduleTime%");
                     return (bool)IsSMSSent;
                 }
@@ -263,7 +263,7 @@ namespace SMSServiceModule
                     System.Windows.Forms.MessageBox.Show("Schedule SMS API Settings are incorrect.");
                     logger.SaveLogFile(this.ToString() + " :- ScheduleSMS API:" + ScheduleAPIWithVariables, Category.Exception, Priority.High);
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Numbers, "%Numbers%");
-                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Message, "%Message%");
+                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(HttpUtility.UrlEncode(Message), "%Message%");
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(scheduleTime.ToString("yyyy-MM-dd HH:mm:ss"), "%ScheduleTime%");
                     return false;
                 }
