@@ -79,7 +79,7 @@ namespace SMSServiceModule
                     // SMSAPIWithValues is a template with %Message% and %Numbers% placeholders. It
                     // is filled in place here and must be turned back into the template before
                     // every return, or the next call finds no placeholders to replace.
-                    SMSAPIWithValues = SMSAPIWithValues.Replace("%Message%", Message);                    
+                    SMSAPIWithValues = SMSAPIWithValues.Replace("%Message%", Uri.EscapeDataString(Message));                    
                     if (TotalSMSnumbers > Settings.Default.WebAPISMSNumbersLimit)
                     {                        
                         // Null means no batch has been tried yet. After a batch fails, IsSMSSent
@@ -109,7 +109,7 @@ namespace SMSServiceModule
                     }
                     else MessageBox.Show(strHTML, "Send SMS", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     // Restores the template. The message is put back first, then the numbers.
-                    SMSAPIWithValues = SMSAPIWithValues.Replace(Message, "%Message%");
+                    SMSAPIWithValues = SMSAPIWithValues.Replace(Uri.EscapeDataString(Message), "%Message%");
                     SMSAPIWithValues = SMSAPIWithValues.Replace(Numbers, "%Numbers%");
                     return IsSMSSent.Value;
                 }
@@ -118,7 +118,7 @@ namespace SMSServiceModule
                     MessageBox.Show("SMS API Settings are incorrect.", "Send SMS", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     _loggerService.Log(ToString() + " :- SMS API:" + SMSAPIWithValues, Category.Exception, Priority.High);
                     SMSAPIWithValues = SMSAPIWithValues.Replace(Numbers, "%Numbers%");
-                    SMSAPIWithValues = SMSAPIWithValues.Replace(Message, "%Message%");
+                    SMSAPIWithValues = SMSAPIWithValues.Replace(Uri.EscapeDataString(Message), "%Message%");
                     return false;
                 }
             }
@@ -154,7 +154,7 @@ namespace SMSServiceModule
             {
                 try
                 {                    
-                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace("%Message%", Message);
+                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace("%Message%", Uri.EscapeDataString(Message));
                     // The same format string is used again to restore the placeholder, so the two
                     // must stay identical.
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace("%ScheduleTime%", ScheduleTime.ToString("yyyy-MM-dd HH:mm:ss"));
@@ -181,7 +181,7 @@ namespace SMSServiceModule
                     }
                     else MessageBox.Show(strHTML, "Send Schedule SMS", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Numbers, "%Numbers%");
-                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Message, "%Message%");
+                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Uri.EscapeDataString(Message), "%Message%");
                     // Restoring depends on the formatted time text matching the text inserted
                     // above.
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(ScheduleTime.ToString("yyyy-MM-dd HH:mm:ss"), "%ScheduleTime%");
@@ -192,7 +192,7 @@ namespace SMSServiceModule
                     MessageBox.Show("Schedule SMS API Settings are incorrect.", "Send Schedule SMS", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     _loggerService.Log(ToString() + " :- ScheduleSMS API:" + ScheduleAPIWithValues, Category.Exception, Priority.High);
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Numbers, "%Numbers%");
-                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Message, "%Message%");
+                    ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Uri.EscapeDataString(Message), "%Message%");
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(ScheduleTime.ToString("yyyy-MM-dd HH:mm:ss"), "%ScheduleTime%");
                     return false;
                 }

@@ -73,6 +73,11 @@ namespace ContactManager.Tests
             Assert.Equal(new[] { "9000000001", "9000000001,9000000002", "9000000003" }, gateway.Requests.Select(r => r["to"]));
             Assert.All(gateway.Requests, r => Assert.Equal("Happy birthday", r["text"]));
             Assert.All(gateway.Requests, r => Assert.Equal("me", r["user"]));
+
+            // The message is escaped in the URL, so an "&" in it stays part of the text.
+            Send(() => Sender(name).SendWebAPISMS("9000000001", "Tea & cake"));
+            Send(() => Sender(name).SendScheduleSMS("9000000001", "Tea & cake", DateTime.Today));
+            Assert.Equal(new[] { "Tea & cake", "Tea & cake" }, gateway.Requests.Skip(3).Select(r => r["text"]));
         }
 
         [Theory]
