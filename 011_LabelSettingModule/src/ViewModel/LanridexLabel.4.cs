@@ -106,7 +106,7 @@ namespace LabelSettingModule.ViewModel
                                                           LabelSettingServiceModule.AverySettings.Default.Line4Font.Size,
                                                           LabelSettingServiceModule.AverySettings.Default.Line4Font.Style);
             else
-                return new System.Drawing.Font("", 0.0F);
+                return System.Drawing.SystemFonts.DefaultFont;
         }
         /// <summary>
         /// Turns the Bold flag of the saved Line4Font into the text "Bold" or "Regular". Other
