@@ -250,10 +250,9 @@ namespace SMSModule.ViewModel
                 SMSService smsService = param as SMSService;
                 if (smsService != null)
                 {
-                    // The deleted service counts as the one in the form when the names match
-                    // ignoring case. The fields are then cleared so the form does not show a
-                    // removed record.
-                    if (SMSServiceName != null && SMSServiceName.ToUpper().Equals(smsService.SMSServiceName.ToUpper()))
+                    // If the deleted service is the one in the form, the fields are cleared so
+                    // the form does not show a removed record.
+                    if (ReferenceEquals(_smsService, smsService))
                     {
                         SMSServiceName = null;
                         SMSAPI = null;
