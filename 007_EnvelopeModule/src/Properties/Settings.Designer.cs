@@ -2,8 +2,8 @@ namespace EnvelopeModule.Properties {
     
     
     /// <summary>
-    /// The envelope settings that 008's part of this class (Settings.Designer.cs there: the return
-    /// address, whether it is saved, its font) does not hold: what each of the seven address lines
+    /// The envelope settings that the other part of this class (Settings.ReturnAddress.Designer.cs: the
+    /// return address, whether it is saved, its font) does not hold: what each of the seven address lines
     /// shows (a DatabaseFieldEnum member name) with its font and colour, the envelope size and unit,
     /// the address positions and margins (cm) and the printer feed position.
     /// </summary>
