@@ -511,9 +511,6 @@ namespace EnvelopeModule.ViewModel
                                 while (p1.Inlines.Any())
                                 {
                                     var inline = p1.Inlines.First();
-                                    // FirstOrDefault() gives null if the paragraph holds no Run, for
-                                    // example when every line is wrapped in a Span.
-                                    var run = p1.Inlines.OfType<Run>().FirstOrDefault();
 
                                     toTextBlock.Inlines.Add(inline);
                                 }
@@ -681,16 +678,6 @@ namespace EnvelopeModule.ViewModel
         }
         double CentimeterToPixel(double Centimeter)
         {
-            // Dpi and DpiX are non-public static members of SystemParameters, so they are read by
-            // reflection; if either lookup returns null, GetValue throws.
-            System.Reflection.PropertyInfo pDpi = typeof(SystemParameters).GetProperty("Dpi", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-
-            System.Reflection.PropertyInfo pDpiX = typeof(SystemParameters).GetProperty("DpiX", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-
-            int Dpi = (int)pDpi.GetValue(null, null);
-            // Dpi and DpiX are read but unused; the result uses the fixed 96 units per inch of
-            // WPF, as used elsewhere.
-            int DpiX = (int)pDpiX.GetValue(null, null);
             double val = -1;
 
             // One inch is 2.54 cm, so at 96 DPI, 21.0 cm gives 21.0 * 96 / 2.54 = 793.7007874016
