@@ -80,10 +80,12 @@ namespace ContactManager.Tests
 
                 // A snooze past midnight moves the alert to the next day.
                 var late = Add(db, admin, "Late call", day, day.AddHours(22), false);
+                late.ReminderTime = late.AlertTime;
                 db.Uow.Save();
                 new AlertViewModel(null, db.Uow, late).SelectedAlertTime = "4 - hours";
                 using (var other = db.Open())
                     Assert.Equal(day.AddDays(1), other.GetTable<Reminder>().Single(r => r.ReminderName == "Late call").AlertDate);
+                Assert.Equal("Late by 4 Hours ", new AlertViewModel(null, db.Uow, late).LateByValue);
             }
         }
 

@@ -738,6 +738,10 @@ namespace DatabaseConnection.ViewModel
 
             RaisePropertyChanged("IsActive");
 
+            if (e.Error != null)
+                System.Windows.Forms.MessageBox.Show("Backup Failed.", "Create backup", System.Windows.Forms.MessageBoxButtons.OK,
+                                                System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+
             OnRequestClose();
         }
 
@@ -770,7 +774,7 @@ namespace DatabaseConnection.ViewModel
 
             // File.Copy without the overwrite flag throws IOException if a backup with the same
             // name already exists. An exception here skips the message box and is passed to
-            // RunWorkerCompleted through e.Error, which is not checked there.
+            // RunWorkerCompleted through e.Error, which shows the failure there.
             System.IO.File.Copy(fullPath + "\\ContactManager.sdf", path + ".sdf");
 
             // The message box is shown from the worker thread, so it is not owned by the dialog

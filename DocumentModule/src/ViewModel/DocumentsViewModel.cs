@@ -373,10 +373,9 @@ namespace DocumentModule.ViewModel
 
                 if (SelectedDocumentGroup != null)
                 {
-                    // The group is also matched by substring, so choosing "Tax" also keeps
-                    // documents in a group named "Tax 2020". Documents with no group are dropped
-                    // whenever a group is chosen.
-                    if (document.Document.DocumentGroup != null && document.Document.DocumentGroup.DocumentGroupName.ToUpper().Contains(SelectedDocumentGroup.DocumentGroupName.ToUpper()))
+                    // Only documents of the chosen group are kept. Documents with no group are
+                    // dropped whenever a group is chosen.
+                    if (document.Document.DocumentGroup != null && document.Document.DocumentGroup.DocumentGroupID == SelectedDocumentGroup.DocumentGroupID)
                         isSelectedDocumentGroup = true;
                     else
                         isSelectedDocumentGroup = false;
@@ -397,9 +396,7 @@ namespace DocumentModule.ViewModel
 
         private bool CanSendEmail(object param)
         {
-            // The Can* checks all test only that the filtered view is not empty, not that the
-            // parameter is a document.
-            return (CvsDocuments.View.Cast<DocumentViewModel>().Count() > 0);
+            return param is DocumentViewModel;
         }
 
         /// <summary>
@@ -461,7 +458,7 @@ namespace DocumentModule.ViewModel
 
         private bool CanDeleteDocument(object param)
         {
-            return (CvsDocuments.View.Cast<DocumentViewModel>().Count() > 0);
+            return param is DocumentViewModel;
         }
 
         private void DeleteDocument(object param)
@@ -483,7 +480,7 @@ namespace DocumentModule.ViewModel
 
         private bool CanEditDocument(object param)
         {
-            return (CvsDocuments.View.Cast<DocumentViewModel>().Count() > 0);
+            return param is DocumentViewModel;
         }
 
         private void EditDocument(object param)
@@ -502,7 +499,7 @@ namespace DocumentModule.ViewModel
 
         private bool CanPrintDocument(object param)
         {
-            return (CvsDocuments.View.Cast<DocumentViewModel>().Count() > 0);
+            return param is DocumentViewModel;
         }
 
         private void PrintDocument(object param)
@@ -535,7 +532,7 @@ namespace DocumentModule.ViewModel
 
         private bool CanOpenDocument(object param)
         {
-            return (CvsDocuments.View.Cast<DocumentViewModel>().Count() > 0);
+            return param is DocumentViewModel;
         }
 
         private void OpenDocument(object param)
@@ -559,7 +556,7 @@ namespace DocumentModule.ViewModel
 
         private bool CanCopyDocument(object param)
         {
-            return (CvsDocuments.View.Cast<DocumentViewModel>().Count() > 0);
+            return param is DocumentViewModel;
         }
 
         private void CopyDocument(object param)

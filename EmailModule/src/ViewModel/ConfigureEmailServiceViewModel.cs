@@ -350,9 +350,9 @@ namespace EmailModule.ViewModel
 
         public void Load(object param)
         {
-            // The editor is filled only when the signature is enabled; otherwise its current
-            // content is left unchanged.
-            if (Settings.Default.IsEmailSignatureInclude)
+            // The editor is filled whenever a signature is stored, included or not, so Save keeps
+            // it; otherwise its current content is left unchanged.
+            if (!String.IsNullOrEmpty(Settings.Default.EmailSignature))
             {
                 var signatureRichTextBox = (RichTextBoxCustom)param;
                 // Existing blocks are cleared before loading so the saved RTF replaces, rather

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using EnvelopeModule.ViewModel;
 using System.Windows.Documents;
 using Infrastructure.EventClass;
@@ -98,7 +99,7 @@ namespace EnvelopeModule.View
         private void CancelButton_Click(object sender, RoutedEventArgs e)
         {
             if(EnvelopeSizePopup.IsOpen)
-                EnvelopeSizePopup.IsOpen = false;
+                EnvelopeSizePopup.SetCurrentValue(Popup.IsOpenProperty, false);
 
             // While IsPopupOpen is true, EnvelopeWidthConverter returns 0 for this size.
             var enclosure = EnvelopeSizeCombobox.SelectedItem as EnvelopeSize;
@@ -109,16 +110,16 @@ namespace EnvelopeModule.View
         private void OkButton_Click(object sender, RoutedEventArgs e)
         {
             envelopeSize = EnvelopeSizeCombobox.SelectedItem as EnvelopeSize;
-            // Attached only so the reselection below can run, and detached again once it has.
-            EnvelopeSizeCombobox.SelectionChanged += EnvelopeSizeCombobox_SelectionChanged;
             envelopeSize = envelopeViewModel.CreateCustomEnvelope(envelopeSize);
             if (envelopeSize != null)
             {
+                // Attached only so the reselection below can run, and detached again once it has.
+                EnvelopeSizeCombobox.SelectionChanged += EnvelopeSizeCombobox_SelectionChanged;
                 // Clearing the selection raises SelectionChanged. The handler attached above then
                 // selects the new envelopeSize again.
                 EnvelopeSizeCombobox.SelectedValue = null;
                 if (EnvelopeSizePopup.IsOpen)
-                    EnvelopeSizePopup.IsOpen = false;
+                    EnvelopeSizePopup.SetCurrentValue(Popup.IsOpenProperty, false);
 
                 var enclosure = EnvelopeSizeCombobox.SelectedItem as EnvelopeSize;
                 enclosure.IsPopupOpen = true;

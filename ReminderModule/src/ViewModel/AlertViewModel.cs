@@ -50,7 +50,8 @@ namespace ReminderModule.ViewModel
                 if (this._reminder != null && !this._reminder.ReminderPeriod.HasValue)
                 {
                     // For a reminder without a period, lateness is the whole days between the
-                    // alert and reminder dates plus the difference of their times of day. Example:
+                    // alert and reminder dates plus the difference of their times of day, taken
+                    // together as one span (22:00 to 02:00 the next day is 4 hours). Example:
                     // dates two days apart, alert at 14:45 and reminder at 13:15 give "Late by 2
                     // Days 1 Hours 30 Minutes ". For a periodic reminder the text from the last
                     // read is returned unchanged, which is null until one has been built.
@@ -59,6 +60,8 @@ namespace ReminderModule.ViewModel
                     // shown. Seconds never appear because only the Hours and Minutes parts are
                     // printed.
                     timespan = (!this._reminder.AlertTime.HasValue || !this._reminder.ReminderTime.HasValue) ? new TimeSpan(0, 0, 0) : this._reminder.AlertTime.Value.TimeOfDay - this._reminder.ReminderTime.Value.TimeOfDay;
+                    timespan += TimeSpan.FromDays(Day);
+                    Day = timespan.Days;
                     // The eight branches cover every mix of zero and non-zero days, hours and
                     // minutes. All zero gives an empty string so no lateness is shown. Every other
                     // text ends with a space.
