@@ -23,11 +23,12 @@ namespace ContactManager.View
         }
 
         /// <summary>
-        /// Publish runs every time the window is activated, including each time the user switches
-        /// back to it.
+        /// Publish runs on the first activation only; the handler then detaches itself, so
+        /// switching back to the window keeps the user's edits.
         /// </summary>
         private void MetroWindow_Activated(object sender, EventArgs e)
         {
+            Activated -= MetroWindow_Activated;
             sendEmailViewModel.Publish();   
         }
     }

@@ -158,17 +158,16 @@ namespace ContactManager.ViewModel
                             // The city line puts two printed lines into one run: the city in upper
                             // case, two spaces and the pincode, then a newline with state and
                             // country. For example, city "Alpha", pincode "123" and state "S",
-                            // country "C" give "ALPHA  123", then "S C". It ends without a
-                            // newline, so the next row's text follows straight after the country.
-                            run.Text = contact.HomeContactCity.CityName.ToUpper() + "  " + contact.HomePincode + System.Environment.NewLine + contact.HomeState + " " + contact.HomeCountry;
+                            // country "C" give "ALPHA  123", then "S C" and a newline.
+                            run.Text = contact.HomeContactCity.CityName.ToUpper() + "  " + contact.HomePincode + System.Environment.NewLine + contact.HomeState + " " + contact.HomeCountry + System.Environment.NewLine;
                         }
                     }
 
                     else if (imageresource.Equals(DatabaseFieldEnum._HomeMobile.ToString()) && !settingFor.Equals("Work Address"))
                     {
-                        // Phone, fax and email rows test only for null, so an empty string still
-                        // prints a blank line with its newline.
-                        if (contact.HomeMobile != null)
+                        // Phone, fax and email rows skip an empty value, so it prints no blank
+                        // line.
+                        if (!string.IsNullOrWhiteSpace(contact.HomeMobile))
                         {
 
                             SetFormatting(rowcount, run);
@@ -178,7 +177,7 @@ namespace ContactManager.ViewModel
 
                     else if (imageresource.Equals(DatabaseFieldEnum._HomeTelephone.ToString()) && !settingFor.Equals("Work Address"))
                     {
-                        if (contact.ContactHomeTelephone != null)
+                        if (!string.IsNullOrWhiteSpace(contact.ContactHomeTelephone))
                         {
 
                             SetFormatting(rowcount, run);
@@ -188,7 +187,7 @@ namespace ContactManager.ViewModel
 
                     else if (imageresource.Equals(DatabaseFieldEnum._HomeFax.ToString()) && !settingFor.Equals("Work Address"))
                     {
-                        if (contact.HomeFax != null)
+                        if (!string.IsNullOrWhiteSpace(contact.HomeFax))
                         {
 
                             SetFormatting(rowcount, run);
@@ -198,7 +197,7 @@ namespace ContactManager.ViewModel
 
                     else if (imageresource.Equals(DatabaseFieldEnum._HomeEmail.ToString()) && !settingFor.Equals("Work Address"))
                     {
-                        if (contact.HomeEmail != null)
+                        if (!string.IsNullOrWhiteSpace(contact.HomeEmail))
                         {
 
                             SetFormatting(rowcount, run);
@@ -248,13 +247,13 @@ namespace ContactManager.ViewModel
                             SetFormatting(rowcount, run);
                             // Same layout as the home city line, built from the work city,
                             // pincode, state and country.
-                            run.Text = contact.WorkContactCity.CityName.ToUpper() + "  " + contact.WorkPincode + System.Environment.NewLine + contact.WorkState + " " + contact.WorkCountry;
+                            run.Text = contact.WorkContactCity.CityName.ToUpper() + "  " + contact.WorkPincode + System.Environment.NewLine + contact.WorkState + " " + contact.WorkCountry + System.Environment.NewLine;
                         }
                     }
 
                     else if (imageresource.Equals(DatabaseFieldEnum._HomeMobile.ToString()) && settingFor.Equals("Work Address"))
                     {
-                        if (contact.WorkMobile1 != null)
+                        if (!string.IsNullOrWhiteSpace(contact.WorkMobile1))
                         {
 
                             SetFormatting(rowcount, run);
@@ -264,7 +263,7 @@ namespace ContactManager.ViewModel
 
                     else if (imageresource.Equals(DatabaseFieldEnum._HomeTelephone.ToString()) && settingFor.Equals("Work Address"))
                     {
-                        if (contact.ContactWorkTelephone != null)
+                        if (!string.IsNullOrWhiteSpace(contact.ContactWorkTelephone))
                         {
 
                             SetFormatting(rowcount, run);
@@ -274,7 +273,7 @@ namespace ContactManager.ViewModel
 
                     else if (imageresource.Equals(DatabaseFieldEnum._HomeFax.ToString()) && settingFor.Equals("Work Address"))
                     {
-                        if (contact.WorkFax != null)
+                        if (!string.IsNullOrWhiteSpace(contact.WorkFax))
                         {
 
                             SetFormatting(rowcount, run);
@@ -284,7 +283,7 @@ namespace ContactManager.ViewModel
 
                     else if (imageresource.Equals(DatabaseFieldEnum._HomeEmail.ToString()) && settingFor.Equals("Work Address"))
                     {
-                        if (contact.WorkEmail != null)
+                        if (!string.IsNullOrWhiteSpace(contact.WorkEmail))
                         {
 
                             SetFormatting(rowcount, run);
@@ -303,7 +302,7 @@ namespace ContactManager.ViewModel
 
                     else if (imageresource.Equals(DatabaseFieldEnum._Website.ToString()))
                     {
-                        if (contact.Website != null)
+                        if (!string.IsNullOrWhiteSpace(contact.Website))
                         {
 
                             SetFormatting(rowcount, run);

@@ -379,13 +379,13 @@ namespace ContactManager.ViewModel
                     range.EntireRow.Font.Size = "10";
                     // Body formatting covers rows 2 to 201 only. Rows past 201 keep Excel's
                     // default font size and are not wrapped.
-                    Microsoft.Office.Interop.Excel.Range range1 = worksheet.Range["A2", "AL201"];
+                    Microsoft.Office.Interop.Excel.Range range1 = worksheet.Range["A2", "AO201"];
                     range1.EntireRow.Font.Size = "10";
-                    // EntireColumn widens columns A through AL, which is 38 columns, as many as a
+                    // EntireColumn widens columns A through AO, which is 41 columns, as many as a
                     // full selection can hold.
-                    Microsoft.Office.Interop.Excel.Range range2 = worksheet.Range["A1:AL201", Type.Missing];
+                    Microsoft.Office.Interop.Excel.Range range2 = worksheet.Range["A1:AO201", Type.Missing];
                     range2.EntireColumn.ColumnWidth = 20;
-                    worksheet.Range["A2", "AL201"].Style.WrapText = true;
+                    worksheet.Range["A2", "AO201"].Style.WrapText = true;
                     // Repeats the header row at the top of every printed page.
                     worksheet.PageSetup.PrintTitleRows = "$1:$1";
                     // No vertical page break means the columns fit one page wide, so portrait is

@@ -152,9 +152,6 @@ namespace ContactManager.ViewModel
                         // the list never loses a group the database still holds.
                         _uow.Save();
                         AllGroups.Remove(group);
-                        // Clearing the name makes the form invalid, so Save stays disabled until
-                        // the user types a new name.
-                        GroupName = null;
                         _loggerService.Log(this.ToString() + " :- Group Delete successfully.", Category.Exception, Priority.High);
                         GroupAddedEventArgs ev = new GroupAddedEventArgs(group);
                         // Deletion raises the same GroupAdded event as an add, with the removed
@@ -164,6 +161,9 @@ namespace ContactManager.ViewModel
                         // The deleted group is swapped for a new blank one, so the form no longer
                         // points at a removed entity.
                         Group = _uow.Groups.CreateNewGroup();
+                        // Clearing the name of the new group makes the form invalid, so Save stays
+                        // disabled until the user types a new name.
+                        GroupName = null;
                         RaisePropertyChanged("Group");
                         RaisePropertyChanged("GroupName");
                     }

@@ -243,12 +243,15 @@ namespace ContactManager.ViewModel
 
                     AllBankAccounts.Remove(account);
 
-                    // These setters still write to the deleted account. The fresh account assigned
-                    // below then empties the form.
-                    PayeeName = null;
-                    AccountNo = null;
-                    AccountType = null;
-                    SelectedBranch = null;
+                    // If the deleted account is the one in the form, its fields are cleared; the
+                    // fresh account assigned below then empties the form.
+                    if (ReferenceEquals(_bankAccount, account))
+                    {
+                        PayeeName = null;
+                        AccountNo = null;
+                        AccountType = null;
+                        SelectedBranch = null;
+                    }
                     _loggerService.Log(this.ToString() + " :- BankAccount Delete successfully.", Category.Exception, Priority.High);
                     // The BankAccount setter raises only "BankAccount", so the read-through fields
                     // are raised separately.

@@ -91,9 +91,9 @@ namespace ContactManager.ViewModel
             // and then we deleting the word document from that folder only
 
            
-            List<FileInfo> toDeleteFiles = new DirectoryInfo(Path.GetTempPath()).GetFiles().Where(arg => arg.Extension == ".docx").ToList();
-            // Every .docx file in the temp folder is removed, not just the ones this view created.
-            // A file that is locked, for example one still open in Word, throws and is skipped.
+            List<FileInfo> toDeleteFiles = new DirectoryInfo(Path.GetTempPath()).GetFiles().Where(arg => arg.Extension == ".docx" && Guid.TryParseExact(Path.GetFileNameWithoutExtension(arg.Name), "D", out _)).ToList();
+            // Only the .docx files this view writes (a GUID name, below) are removed. A file that
+            // is locked, for example one still open in Word, throws and is skipped.
             if (toDeleteFiles.Any())
             {
                 // Call the delete operation on all files

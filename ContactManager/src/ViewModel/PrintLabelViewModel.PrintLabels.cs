@@ -156,7 +156,7 @@ namespace ContactManager.ViewModel
                         }
                     }
                 }
-                else if (dbfield.Equals(LabelSettingModule.Enum.DatabaseFieldEnum.ContactName.ToString()))
+                else if (dbfield.Equals(LabelSettingModule.Enum.DatabaseFieldEnum.GroupNames.ToString()))
                 {
                     foreach (ContactViewModel contact in AllContacts)
                     {
@@ -164,7 +164,7 @@ namespace ContactManager.ViewModel
                         {
                             for (int k = 0; k < NoofLabelsCopy; k++)
                             {
-                                contactManagerDataSet.Tables["LabelReportTable"].Rows[i][j] = contact.ContactName;
+                                contactManagerDataSet.Tables["LabelReportTable"].Rows[i][j] = contact.GroupNames;
                                 i++;
                             }
                         }

@@ -997,11 +997,6 @@ namespace LabelSettingModule.ViewModel
             set
             {
                 LabelSettingServiceModule.Properties.Settings.Default.Line7Text = value;
-                LabelSettingServiceModule.Properties.Settings.Default.Line7Text = value;
-
-                // Line 7's text is saved to disk immediately in its setter. The other lines' texts
-                // are persisted only when Save or ApplyFormating calls Settings.Save.
-                LabelSettingServiceModule.Properties.Settings.Default.Save();
                 RaisePropertyChanged("SelectedLine7Value");
                 RaisePropertyChanged("Line7Value");
             }

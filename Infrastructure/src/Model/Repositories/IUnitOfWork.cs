@@ -11,8 +11,8 @@ namespace Infrastructure.Model.Repositories
     public interface IUnitOfWork:IDisposable
     {
         /// <summary>
-        /// Setting Context does not rebuild repositories already created, which keep their old
-        /// tables.
+        /// Setting Context drops the repositories already created; each is built anew on the new
+        /// context at its next read.
         /// </summary>
         DataContext Context { get; set; }
         Repository<City> Cities { get; }
