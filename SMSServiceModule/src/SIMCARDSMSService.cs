@@ -409,16 +409,17 @@ namespace SMSServiceModule
                         MessageBox.Show("Invalid Mobile Nos.", "Invalid Mobile No.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                         logger.SaveLogFile(this.ToString() + " :- Invalid Mobile No.", Category.Info, Priority.High);
+                        IsSMSSent = false;
                         return false;
                     }
 
                     msgList[i] = new OutboundMessage(numbers[i], Message);
                 }
             
-                // sendMessages returns how many went out; any count above zero is treated as
-                // success for the batch, even if some recipients failed.
+                // sendMessages returns how many went out; the batch counts as sent only when
+                // every message of it went out.
                 int sentCount = srv.sendMessages(msgList);
-                if (sentCount > 0)
+                if (sentCount == msgList.Length)
                 {
                     IsSMSSent = true;
 

@@ -447,10 +447,8 @@ namespace SMSModule.ViewModel
                 Settings.Default.ConfiguredSMSServiceID = 0;
                 Settings.Default.IsConfigured = false;
             }
-            // IsSIMCARDConfigured is only ever set to true here; clearing the port does not reset
-            // it.
-            if (SelectedModemPort != null)
-                Settings.Default.IsSIMCARDConfigured = true;
+            // IsSIMCARDConfigured follows the modem port: clearing the port resets it.
+            Settings.Default.IsSIMCARDConfigured = SelectedModemPort != null;
             // The local settings are persisted before the service's config file is edited, so they
             // are kept even if the XML step below throws.
             SMSServiceModule.Properties.Settings.Default.Save();
