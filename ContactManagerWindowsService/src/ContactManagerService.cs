@@ -22,8 +22,9 @@ namespace Contact_Manager_Windows_Service
         System.Timers.Timer timer;
         /// <summary>
         /// These six lists remember what this process has already sent, as a second guard next to
-        /// the flags stored in the database. Items are only ever added, never removed, so anything
-        /// sent once is skipped for the life of the process.
+        /// the flags stored in the database. Reminders are only ever added, never removed, so a
+        /// reminder sent once is skipped for the life of the process; a contact leaves the birthday
+        /// and anniversary lists once its day has passed.
         /// </summary>
         List<Reminder> EmailReminderList;
         List<Reminder> SMSReminderList;
@@ -50,8 +51,10 @@ namespace Contact_Manager_Windows_Service
             timer.Interval = 60000; // 1 second = 1000 msec so 60 seconds = 60000 msec
             timer.Elapsed += new ElapsedEventHandler(timer_Elapsed);
             // The timer starts in the constructor, so ticks run whether or not the service
-            // controller has called OnStart yet. Elapsed repeats every 60000 ms on a thread-pool
-            // thread and does not wait for a previous pass to finish.
+            // controller has called OnStart yet. Elapsed fires once on a thread-pool thread and
+            // timer_Elapsed starts it again when its pass ends, so the next pass starts a minute
+            // after the last one ends and two passes never overlap.
+            timer.AutoReset = false;
             timer.Start();
         }
 
@@ -71,6 +74,10 @@ namespace Contact_Manager_Windows_Service
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                timer.Start();
             }
         }
 
@@ -123,14 +130,35 @@ namespace Contact_Manager_Windows_Service
             //Get Email Account using the Email Account ID from the setting database.
             EmailAccount EmailAccount = db.EmailAccount.Any(w => w.EmailAccountID.Equals(Properties.Settings.Default.EmailAccountID)) ? (from w in db.EmailAccount where w.EmailAccountID.Equals(Properties.Settings.Default.EmailAccountID) select w).SingleOrDefault() : null;
 
+            // A birthday or anniversary that is not today clears its two sent flags and leaves
+            // the two lists, so next year's notices go out again.
+            foreach (Contact contact in db.Contact.ToList())
+            {
+                if (!contact.Birthday.HasValue || contact.Birthday.Value.Day != DateTime.Today.Day || contact.Birthday.Value.Month != DateTime.Today.Month)
+                {
+                    contact.IsBirthdayEmailSent = null;
+                    contact.IsBirthdaySMSSent = null;
+                    EmailBirthdayList.RemoveAll(w => w.ContactID.Equals(contact.ContactID));
+                    SMSBirthdayList.RemoveAll(w => w.ContactID.Equals(contact.ContactID));
+                }
+                if (!contact.Anniversary.HasValue || contact.Anniversary.Value.Day != DateTime.Today.Day || contact.Anniversary.Value.Month != DateTime.Today.Month)
+                {
+                    contact.IsAnniversaryEmailSent = null;
+                    contact.IsAnniversarySMSSent = null;
+                    EmailAnniversaryList.RemoveAll(w => w.ContactID.Equals(contact.ContactID));
+                    SMSAnniversaryList.RemoveAll(w => w.ContactID.Equals(contact.ContactID));
+                }
+            }
+            db.SubmitChanges();
+
             //If Email Account is not null
             if (EmailAccount != null)
             {
                 //Add a serverand port for sending the messages
                 SmtpClient EmailSMPTPClient = new SmtpClient(EmailAccount.SMTPServer, (EmailAccount.SMTPPort.HasValue ? EmailAccount.SMTPPort.Value : 0));
-                // SSL is always on, and the account's own address and password are the login. A
-                // null SMTPPort is passed as port 0.
-                EmailSMPTPClient.EnableSsl = true;
+                // SSL follows the account's setting, and the account's own address and password
+                // are the login. A null SMTPPort is passed as port 0.
+                EmailSMPTPClient.EnableSsl = EmailAccount.IsSSLEnabled == true;
                 EmailSMPTPClient.UseDefaultCredentials = false;
                 string EmailMessage = "<html><body>";
 
@@ -235,7 +263,8 @@ namespace Contact_Manager_Windows_Service
                             foreach (Contact birthday in TodayBirthdayList)
                             {
                                 // Only a null flag counts as unsent; a stored true or false both
-                                // count as sent. Nothing in this pass clears the flag.
+                                // count as sent. The pass clears the flag once the day has
+                                // passed.
                                 if (!birthday.IsBirthdayEmailSent.HasValue)
                                 {
                                     if (!EmailBirthdayList.Where(w => w.ContactID.Equals(birthday.ContactID)).Any())

@@ -101,6 +101,7 @@ namespace ContactManager.Tests
                     settings.SMSServiceID = sms.SMSServiceID;
                     settings.SendReminderSMS = settings.SendBirthdaySMS = settings.SendAnniversarySMS = true;
                     dc.GetTable<Reminder>().Single().ReminderNotes = "Tea & cake";
+                    dc.GetTable<Contact>().InsertOnSubmit(new Contact { ContactName = "Cy", Birthday = DateTime.Today.AddYears(-30).AddDays(-1), IsBirthdayEmailSent = true, IsBirthdaySMSSent = true });
                     dc.SubmitChanges();
                 }, (service, open) =>
                 {
@@ -108,7 +109,13 @@ namespace ContactManager.Tests
                     gateway.Reply = "ERROR: no credit";
                     service.Pass();
                     using (var dc = open())
+                    {
                         Assert.NotEqual(true, dc.GetTable<Reminder>().Single().IsSMSSent);
+                        // Last year's birthday flags are cleared once the day has passed.
+                        var cy = dc.GetTable<Contact>().Single(c => c.ContactName == "Cy");
+                        Assert.Null(cy.IsBirthdayEmailSent);
+                        Assert.Null(cy.IsBirthdaySMSSent);
+                    }
                     gateway.Reply = "OK";
                     texts.Clear();
 
@@ -146,7 +153,7 @@ namespace ContactManager.Tests
             {
                 Run((dc, settings) =>
                 {
-                    var account = new EmailAccount { EmailAccountName = "Mail", EmailAddress = "service@example.org", EmailPassword = "secret", SMTPServer = "127.0.0.1", SMTPPort = smtp.Port };
+                    var account = new EmailAccount { EmailAccountName = "Mail", EmailAddress = "service@example.org", EmailPassword = "secret", SMTPServer = "127.0.0.1", SMTPPort = smtp.Port, IsSSLEnabled = true };
                     dc.GetTable<EmailAccount>().InsertOnSubmit(account);
                     dc.SubmitChanges();
                     settings.EmailAccountID = account.EmailAccountID;
