@@ -343,10 +343,10 @@ namespace ImportExportService
                     sw.WriteLine("URL;WORK:" + row[12].ToString());
 
                 if (!(row[13] == null || string.IsNullOrEmpty(row[13].ToString())))
-                    sw.WriteLine("BDAY:" + row[13].ToString());
+                    sw.WriteLine("BDAY:" + Convert.ToDateTime(row[13]).ToString("yyyyMMdd"));
 
                 if (!(row[14] == null || string.IsNullOrEmpty(row[14].ToString())))
-                    sw.WriteLine("ANNIVERSARY:" + row[14].ToString());
+                    sw.WriteLine("ANNIVERSARY:" + Convert.ToDateTime(row[14]).ToString("yyyyMMdd"));
 
                 // This form is what ParseLines reads back as a preferred home address; the work
                 // line below follows the same pattern.
@@ -513,9 +513,9 @@ namespace ImportExportService
                 if (!(row[51] == null || string.IsNullOrEmpty(row[51].ToString())))
                     sw.WriteLine("TEL;TYPE=work,PAGER;VALUE=uri:tel:" + row[51].ToString());
 
-                // REV comes last, written as the stored value's default text.
+                // REV comes last, written as the stored value's UTC time in a form Import reads.
                 if (!(row[17] == null || string.IsNullOrEmpty(row[17].ToString())))
-                    sw.WriteLine("REV:" + row[17].ToString());
+                    sw.WriteLine("REV:" + Convert.ToDateTime(row[17]).ToUniversalTime().ToString("yyyyMMdd'T'HHmmss'Z'"));
 
                 sw.WriteLine("END:VCARD");
             }
@@ -591,11 +591,9 @@ namespace ImportExportService
             else
                 Groups = null;
 
-            // This check also matches the end of an empty FN line, because "FN:" followed by a
-            // line break contains "N:" followed by a line break. So an empty FN clears the name
-            // parts as well. Import joins the card's lines with AppendLine, whose line break here
-            // is CRLF.
-            if (!s.Contains("N:\r\n"))
+            // The leading \n keeps an empty FN line from counting as an empty N line. Import
+            // joins the card's lines with AppendLine, whose line break here is CRLF.
+            if (!s.Contains("\nN:\r\n"))
             {
                 if (Version == "4.0")
                 {
@@ -663,10 +661,11 @@ namespace ImportExportService
                     // A ';' left in the given name means the card has more parts, so the line is
                     // read again with the five-part pattern. N:Doe;John;Q;Dr.;Jr. first gives the
                     // given name "John;Q;Dr.;Jr." and then the split values. With three or four
-                    // parts the five-part pattern finds no match, and all parts become null.
+                    // parts the missing last parts read as empty strings: N:Doe;John;Q gives Doe,
+                    // John and Q.
                     if (GivenName != null && GivenName.Contains(";"))
                     {
-                        r = new Regex(@"(\n(?<strElement>(N)))   (:(?<strSurname>([^;]*))) (;(?<strGivenName>([^;]*)))  (;(?<strMidName>([^;]*))) (;(?<strPrefix>([^;]*))) (;(?<strSuffix>[^\n\r]*))", opt);
+                        r = new Regex(@"(\n(?<strElement>(N)))   (:(?<strSurname>([^;]*))) (;(?<strGivenName>([^;\n\r]*)))  (;(?<strMidName>([^;\n\r]*)))? (;(?<strPrefix>([^;\n\r]*)))? (;(?<strSuffix>[^\n\r]*))?", opt);
                         m = r.Match(s);
                         if (m.Success)
                         {
@@ -722,7 +721,7 @@ namespace ImportExportService
 
                     if (GivenName != null && GivenName.Contains(";"))
                     {
-                        r = new Regex(@"(\n(?<strElement>(N)))  (;[^:]*)* (:(?<strSurname>([^;]*))) (;(?<strGivenName>([^;]*)))  (;(?<strMidName>([^;]*))) (;(?<strPrefix>([^;]*))) (;(?<strSuffix>[^\n\r]*))", opt);
+                        r = new Regex(@"(\n(?<strElement>(N)))  (;[^:]*)* (:(?<strSurname>([^;]*))) (;(?<strGivenName>([^;\n\r]*)))  (;(?<strMidName>([^;\n\r]*)))? (;(?<strPrefix>([^;\n\r]*)))? (;(?<strSuffix>[^\n\r]*))?", opt);
                         m = r.Match(s);
                         if (m.Success)
                         {
@@ -1124,8 +1123,8 @@ namespace ImportExportService
                             if (Websites[j].homeWorkType.Equals(HomeWorkType.work))
                                 NewContact[12] = Websites[j].address;
                         }
-                    // Stored as the current culture's long date text, which Export writes out
-                    // unchanged.
+                    // Stored as the current culture's long date text, which Export writes back
+                    // as yyyyMMdd.
                     if (Birthday.HasValue)
                         NewContact[13] = Birthday.Value.Date.ToLongDateString();
                     if (Anniversary.HasValue)
@@ -1150,10 +1149,8 @@ namespace ImportExportService
                             {
                                 if (!string.IsNullOrEmpty(Addresses[j].po))
                                     NewContact[18] = Addresses[j].po;
-                                // += appends, so extended parts from several home addresses are
-                                // joined into one text.
                                 if (!string.IsNullOrEmpty(Addresses[j].ext))
-                                    NewContact[19] += Addresses[j].ext;
+                                    NewContact[19] = Addresses[j].ext;
                                 if (!string.IsNullOrEmpty(Addresses[j].street))
                                     NewContact[20] = Addresses[j].street;
                                 if (!string.IsNullOrEmpty(Addresses[j].locality))
@@ -1169,9 +1166,8 @@ namespace ImportExportService
                             {
                                 if (!string.IsNullOrEmpty(Addresses[j].po))
                                     NewContact[25] = Addresses[j].po;
-                                // Appends in the same way as the home extended part.
                                 if (!string.IsNullOrEmpty(Addresses[j].ext))
-                                    NewContact[26] += Addresses[j].ext;
+                                    NewContact[26] = Addresses[j].ext;
                                 if (!string.IsNullOrEmpty(Addresses[j].street))
                                     NewContact[27] = Addresses[j].street;
                                 if (!string.IsNullOrEmpty(Addresses[j].locality))
