@@ -177,8 +177,9 @@ namespace SMSServiceModule
                     System.Windows.Forms.MessageBox.Show("SMS API Settings are incorrect.");
                     logger.SaveLogFile(this.ToString() + " :- SMS API:" + SMSAPIWithVariables, Category.Exception, Priority.High);
                     // The template is restored on every exit path, including failures, so the next
-                    // call still finds its placeholders.
+                    // call still finds its placeholders; a failed batch's numbers are put back too.
                     SMSAPIWithValues = SMSAPIWithValues.Replace(Numbers, "%Numbers%");
+                    foreach (var SMSnumbers in multipleNumbersList) SMSAPIWithValues = SMSAPIWithValues.Replace(SMSnumbers, "%Numbers%");
                     SMSAPIWithValues = SMSAPIWithValues.Replace(HttpUtility.UrlEncode(Message), "%Message%");
                     return false;
                 }
@@ -263,6 +264,7 @@ namespace SMSServiceModule
                     System.Windows.Forms.MessageBox.Show("Schedule SMS API Settings are incorrect.");
                     logger.SaveLogFile(this.ToString() + " :- ScheduleSMS API:" + ScheduleAPIWithVariables, Category.Exception, Priority.High);
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Numbers, "%Numbers%");
+                    foreach (var SMSnumbers in multipleNumbersList) ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(SMSnumbers, "%Numbers%");
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(HttpUtility.UrlEncode(Message), "%Message%");
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(scheduleTime.ToString("yyyy-MM-dd HH:mm:ss"), "%ScheduleTime%");
                     return false;

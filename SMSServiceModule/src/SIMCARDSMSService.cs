@@ -248,11 +248,12 @@ namespace SMSServiceModule
 
 
 
-                // The service is started lazily on first send when it was never initialised.
-                if (srv == null)
+                // The service is started lazily on first send, and again while its gateway is not
+                // started because the last start failed; a failed start ends the send.
+                if (srv == null || gateway == null || gateway.getStatus() != org.smslib.AGateway.GatewayStatuses.STARTED)
                 {
 
-                    IntializingService();
+                    if (!IntializingService()) return false;
 
                 }
 

@@ -118,6 +118,7 @@ namespace SMSServiceModule
                     MessageBox.Show("SMS API Settings are incorrect.", "Send SMS", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     _loggerService.Log(ToString() + " :- SMS API:" + SMSAPIWithValues, Category.Exception, Priority.High);
                     SMSAPIWithValues = SMSAPIWithValues.Replace(Numbers, "%Numbers%");
+                    foreach (string item in lstSMSNumbers) SMSAPIWithValues = SMSAPIWithValues.Replace(item, "%Numbers%");
                     SMSAPIWithValues = SMSAPIWithValues.Replace(Uri.EscapeDataString(Message), "%Message%");
                     return false;
                 }
@@ -192,6 +193,7 @@ namespace SMSServiceModule
                     MessageBox.Show("Schedule SMS API Settings are incorrect.", "Send Schedule SMS", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     _loggerService.Log(ToString() + " :- ScheduleSMS API:" + ScheduleAPIWithValues, Category.Exception, Priority.High);
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Numbers, "%Numbers%");
+                    foreach (string item in lstSMSNumbers) ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(item, "%Numbers%");
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(Uri.EscapeDataString(Message), "%Message%");
                     ScheduleAPIWithValues = ScheduleAPIWithValues.Replace(ScheduleTime.ToString("yyyy-MM-dd HH:mm:ss"), "%ScheduleTime%");
                     return false;

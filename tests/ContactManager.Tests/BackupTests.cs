@@ -17,6 +17,9 @@ namespace ContactManager.Tests
                 var vm = new CreateBackupViewModel(null) { SaveAsPath = "Contacts" };
                 Assert.Equal("Contacts", vm.SaveAsPath);
                 vm.IsIncludeDate = true;
+                vm.SaveAsPath = "Backup"; // no place chosen for the date yet: the name as typed
+                Assert.Equal("Backup", vm.SaveAsPath);
+                vm.SaveAsPath = "Contacts";
                 vm.IsSuffixDate = true;
                 Assert.Equal("Contacts " + vm.IncludeDateString, vm.SaveAsPath);
                 Assert.DoesNotContain("/", vm.IncludeDateString);
@@ -32,6 +35,14 @@ namespace ContactManager.Tests
                 Assert.Equal(vm.IncludeTimeString + " Contacts", vm.SaveAsPath);
                 vm.IsIncludeTime = false;
                 Assert.Equal("Contacts", vm.SaveAsPath);
+
+                // A name that holds the time but not the date gets both at its end.
+                vm.IsIncludeDate = true;
+                vm.IsSuffixDate = true;
+                vm.IsIncludeTime = true;
+                vm.IsSuffixTime = true;
+                vm.SaveAsPath = "Con " + vm.IncludeTimeString + " tacts";
+                Assert.Equal("Con  tacts " + vm.IncludeDateString + " " + vm.IncludeTimeString, vm.SaveAsPath);
             }
             finally
             {

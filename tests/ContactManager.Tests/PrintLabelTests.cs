@@ -43,6 +43,7 @@ namespace ContactManager.Tests
             service.Line2FontColorSetting(key, new Drawing.Font(Drawing.FontFamily.GenericSerif, 13f, Drawing.FontStyle.Bold), Drawing.Color.FromArgb(10, 20, 30));
             service.ChangeLabelAlignment(key, "BottomRight");
             service.ChangeTextDirection(key, "BottomToTopLeftToRight");
+            service.LeftMargin(key, "0.5");
             var contacts = new[] { "Ann", "Bob", "Cy" }.Select(name => new ContactViewModel(new Contact
             {
                 ContactName = name, CompanyName = name + " Ltd", City = new City { CityName = name + "ton" }, JobTitle = new JobTitle { JobTitleName = name + " boss" },
@@ -72,6 +73,7 @@ namespace ContactManager.Tests
                 Assert.Equal(TableVerticalAlignmentValues.Bottom, cells[3].TableCellProperties.TableCellVerticalAlignment.Val.Value);
                 Assert.Equal(TextDirectionValues.BottomToTopLeftToRight, cells[3].TableCellProperties.TextDirection.Val.Value);
                 Assert.Equal(JustificationValues.Right, cells[3].Elements<Paragraph>().First().ParagraphProperties.Justification.Val.Value);
+                Assert.Equal("200", cells[3].TableCellProperties.TableCellMargin.LeftMargin.Width.Value); // whole dxa
             }
         }
 

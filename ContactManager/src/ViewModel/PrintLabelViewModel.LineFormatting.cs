@@ -118,19 +118,20 @@ namespace ContactManager.ViewModel
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
-                // Each margin setting is parsed as a decimal and multiplied by 400. The result is
-                // a width in dxa, which is twentieths of a point, as declared by the Dxa type set
-                // above. A setting of 1 becomes 400 dxa, which is 20 points. decimal.Parse throws
+                // Each margin setting is parsed as a decimal, multiplied by 400 and rounded to a
+                // whole number. The result is a width in dxa, which is twentieths of a point, as
+                // declared by the Dxa type set above. A setting of 1 becomes 400 dxa, which is 20
+                // points. decimal.Parse throws
                 // ArgumentNullException for a null setting and FormatException for an empty or
                 // non-numeric one. Either exception leaves this method before anything is appended
                 // to the paragraph.
-                leftMargin1.Width = (decimal.Parse(A4ST1Settings.Default.CellLeftMargin) * 400).ToString();
+                leftMargin1.Width = (decimal.Parse(A4ST1Settings.Default.CellLeftMargin) * 400).ToString("0");
                 // The four margins are parsed one after another. A bad right, top or bottom value
                 // still throws after the earlier widths are set, and nothing is appended in either
                 // case.
-                rightMargin1.Width = (decimal.Parse(A4ST1Settings.Default.CellRightMargin) * 400).ToString();
-                topMargin1.Width = (decimal.Parse(A4ST1Settings.Default.CellTopMargin) * 400).ToString();
-                bottomMargin1.Width = (decimal.Parse(A4ST1Settings.Default.CellBottomMargin) * 400).ToString();
+                rightMargin1.Width = (decimal.Parse(A4ST1Settings.Default.CellRightMargin) * 400).ToString("0");
+                topMargin1.Width = (decimal.Parse(A4ST1Settings.Default.CellTopMargin) * 400).ToString("0");
+                bottomMargin1.Width = (decimal.Parse(A4ST1Settings.Default.CellBottomMargin) * 400).ToString("0");
                 //A4ST1 END......................
             }
             else if (LabelSheetName.Equals("A4ST4"))
@@ -197,10 +198,10 @@ namespace ContactManager.ViewModel
 
                 // A setting of 0 gives a width of 0, leaving no space between the cell edge and
                 // the label text on that side.
-                leftMargin1.Width = (decimal.Parse(A4ST4Settings.Default.CellLeftMargin) * 400).ToString();
-                rightMargin1.Width = (decimal.Parse(A4ST4Settings.Default.CellRightMargin) * 400).ToString();
-                topMargin1.Width = (decimal.Parse(A4ST4Settings.Default.CellTopMargin) * 400).ToString();
-                bottomMargin1.Width = (decimal.Parse(A4ST4Settings.Default.CellBottomMargin) * 400).ToString();
+                leftMargin1.Width = (decimal.Parse(A4ST4Settings.Default.CellLeftMargin) * 400).ToString("0");
+                rightMargin1.Width = (decimal.Parse(A4ST4Settings.Default.CellRightMargin) * 400).ToString("0");
+                topMargin1.Width = (decimal.Parse(A4ST4Settings.Default.CellTopMargin) * 400).ToString("0");
+                bottomMargin1.Width = (decimal.Parse(A4ST4Settings.Default.CellBottomMargin) * 400).ToString("0");
                 //A4ST4 END......................
             }
             else if (LabelSheetName.Equals("A4ST6"))
@@ -266,10 +267,10 @@ namespace ContactManager.ViewModel
 
                 // decimal.Parse accepts a leading minus sign, so a stored "-1" is written as -400.
                 // Nothing in this method limits the range of a margin.
-                leftMargin1.Width = (decimal.Parse(A4ST6Settings.Default.CellLeftMargin) * 400).ToString();
-                rightMargin1.Width = (decimal.Parse(A4ST6Settings.Default.CellRightMargin) * 400).ToString();
-                topMargin1.Width = (decimal.Parse(A4ST6Settings.Default.CellTopMargin) * 400).ToString();
-                bottomMargin1.Width = (decimal.Parse(A4ST6Settings.Default.CellBottomMargin) * 400).ToString();
+                leftMargin1.Width = (decimal.Parse(A4ST6Settings.Default.CellLeftMargin) * 400).ToString("0");
+                rightMargin1.Width = (decimal.Parse(A4ST6Settings.Default.CellRightMargin) * 400).ToString("0");
+                topMargin1.Width = (decimal.Parse(A4ST6Settings.Default.CellTopMargin) * 400).ToString("0");
+                bottomMargin1.Width = (decimal.Parse(A4ST6Settings.Default.CellBottomMargin) * 400).ToString("0");
                 //A4ST6 END......................
             }
             else if (LabelSheetName.Equals("A4ST8"))
@@ -336,10 +337,10 @@ namespace ContactManager.ViewModel
                 // decimal.Parse uses the current culture. A value written with a period as decimal
                 // separator throws FormatException under a culture whose separator is a comma, and
                 // the reverse also holds.
-                leftMargin1.Width = (decimal.Parse(A4ST8Settings.Default.CellLeftMargin) * 400).ToString();
-                rightMargin1.Width = (decimal.Parse(A4ST8Settings.Default.CellRightMargin) * 400).ToString();
-                topMargin1.Width = (decimal.Parse(A4ST8Settings.Default.CellTopMargin) * 400).ToString();
-                bottomMargin1.Width = (decimal.Parse(A4ST8Settings.Default.CellBottomMargin) * 400).ToString();
+                leftMargin1.Width = (decimal.Parse(A4ST8Settings.Default.CellLeftMargin) * 400).ToString("0");
+                rightMargin1.Width = (decimal.Parse(A4ST8Settings.Default.CellRightMargin) * 400).ToString("0");
+                topMargin1.Width = (decimal.Parse(A4ST8Settings.Default.CellTopMargin) * 400).ToString("0");
+                bottomMargin1.Width = (decimal.Parse(A4ST8Settings.Default.CellBottomMargin) * 400).ToString("0");
                 //A4ST8 END......................
             }
 
@@ -407,10 +408,10 @@ namespace ContactManager.ViewModel
                 // The single-argument decimal.Parse uses NumberStyles.Number, which allows
                 // surrounding whitespace. A stored " 2 " therefore parses as 2 and gives 800 dxa,
                 // 40 points.
-                leftMargin1.Width = (decimal.Parse(A4ST10Settings.Default.CellLeftMargin) * 400).ToString();
-                rightMargin1.Width = (decimal.Parse(A4ST10Settings.Default.CellRightMargin) * 400).ToString();
-                topMargin1.Width = (decimal.Parse(A4ST10Settings.Default.CellTopMargin) * 400).ToString();
-                bottomMargin1.Width = (decimal.Parse(A4ST10Settings.Default.CellBottomMargin) * 400).ToString();
+                leftMargin1.Width = (decimal.Parse(A4ST10Settings.Default.CellLeftMargin) * 400).ToString("0");
+                rightMargin1.Width = (decimal.Parse(A4ST10Settings.Default.CellRightMargin) * 400).ToString("0");
+                topMargin1.Width = (decimal.Parse(A4ST10Settings.Default.CellTopMargin) * 400).ToString("0");
+                bottomMargin1.Width = (decimal.Parse(A4ST10Settings.Default.CellBottomMargin) * 400).ToString("0");
                 //A4ST10 END......................
             }
             else if (LabelSheetName.Equals("A4ST10FD"))
@@ -475,10 +476,10 @@ namespace ContactManager.ViewModel
 
                 // A4ST10FD keeps margins separate from A4ST10. Because the sheet name is matched
                 // exactly, the earlier A4ST10 branch never catches "A4ST10FD".
-                leftMargin1.Width = (decimal.Parse(A4ST10FDSettings.Default.CellLeftMargin) * 400).ToString();
-                rightMargin1.Width = (decimal.Parse(A4ST10FDSettings.Default.CellRightMargin) * 400).ToString();
-                topMargin1.Width = (decimal.Parse(A4ST10FDSettings.Default.CellTopMargin) * 400).ToString();
-                bottomMargin1.Width = (decimal.Parse(A4ST10FDSettings.Default.CellBottomMargin) * 400).ToString();
+                leftMargin1.Width = (decimal.Parse(A4ST10FDSettings.Default.CellLeftMargin) * 400).ToString("0");
+                rightMargin1.Width = (decimal.Parse(A4ST10FDSettings.Default.CellRightMargin) * 400).ToString("0");
+                topMargin1.Width = (decimal.Parse(A4ST10FDSettings.Default.CellTopMargin) * 400).ToString("0");
+                bottomMargin1.Width = (decimal.Parse(A4ST10FDSettings.Default.CellBottomMargin) * 400).ToString("0");
                 //A4ST10FD END......................
             }
             else if (LabelSheetName.Equals("A4ST12"))
@@ -544,10 +545,10 @@ namespace ContactManager.ViewModel
 
                 // A setting of 3 gives 1200 dxa, which is 60 points, on whichever side it is used
                 // for.
-                leftMargin1.Width = (decimal.Parse(A4ST12Settings.Default.CellLeftMargin) * 400).ToString();
-                rightMargin1.Width = (decimal.Parse(A4ST12Settings.Default.CellRightMargin) * 400).ToString();
-                topMargin1.Width = (decimal.Parse(A4ST12Settings.Default.CellTopMargin) * 400).ToString();
-                bottomMargin1.Width = (decimal.Parse(A4ST12Settings.Default.CellBottomMargin) * 400).ToString();
+                leftMargin1.Width = (decimal.Parse(A4ST12Settings.Default.CellLeftMargin) * 400).ToString("0");
+                rightMargin1.Width = (decimal.Parse(A4ST12Settings.Default.CellRightMargin) * 400).ToString("0");
+                topMargin1.Width = (decimal.Parse(A4ST12Settings.Default.CellTopMargin) * 400).ToString("0");
+                bottomMargin1.Width = (decimal.Parse(A4ST12Settings.Default.CellBottomMargin) * 400).ToString("0");
                 //A4ST12 END......................
             }
             else if (LabelSheetName.Equals("A4ST12A"))
@@ -610,10 +611,10 @@ namespace ContactManager.ViewModel
 
                 // A4ST12A reads A4ST12ASettings and not A4ST12Settings. The exact match on the
                 // sheet name keeps the two sheets from sharing margins.
-                leftMargin1.Width = (decimal.Parse(A4ST12ASettings.Default.CellLeftMargin) * 400).ToString();
-                rightMargin1.Width = (decimal.Parse(A4ST12ASettings.Default.CellRightMargin) * 400).ToString();
-                topMargin1.Width = (decimal.Parse(A4ST12ASettings.Default.CellTopMargin) * 400).ToString();
-                bottomMargin1.Width = (decimal.Parse(A4ST12ASettings.Default.CellBottomMargin) * 400).ToString();
+                leftMargin1.Width = (decimal.Parse(A4ST12ASettings.Default.CellLeftMargin) * 400).ToString("0");
+                rightMargin1.Width = (decimal.Parse(A4ST12ASettings.Default.CellRightMargin) * 400).ToString("0");
+                topMargin1.Width = (decimal.Parse(A4ST12ASettings.Default.CellTopMargin) * 400).ToString("0");
+                bottomMargin1.Width = (decimal.Parse(A4ST12ASettings.Default.CellBottomMargin) * 400).ToString("0");
                 //A4ST12A END......................
             }
             else if (LabelSheetName.Equals("A4ST14"))
@@ -680,10 +681,10 @@ namespace ContactManager.ViewModel
 
                 // Multiplying by 400 throws OverflowException only for values above roughly
                 // 1.98e26, so for any stored margin the parse is the step that can fail.
-                leftMargin1.Width = (decimal.Parse(A4ST14Settings.Default.CellLeftMargin) * 400).ToString();
-                rightMargin1.Width = (decimal.Parse(A4ST14Settings.Default.CellRightMargin) * 400).ToString();
-                topMargin1.Width = (decimal.Parse(A4ST14Settings.Default.CellTopMargin) * 400).ToString();
-                bottomMargin1.Width = (decimal.Parse(A4ST14Settings.Default.CellBottomMargin) * 400).ToString();
+                leftMargin1.Width = (decimal.Parse(A4ST14Settings.Default.CellLeftMargin) * 400).ToString("0");
+                rightMargin1.Width = (decimal.Parse(A4ST14Settings.Default.CellRightMargin) * 400).ToString("0");
+                topMargin1.Width = (decimal.Parse(A4ST14Settings.Default.CellTopMargin) * 400).ToString("0");
+                bottomMargin1.Width = (decimal.Parse(A4ST14Settings.Default.CellBottomMargin) * 400).ToString("0");
                 //A4ST14 END......................
             }
             else if (LabelSheetName.Equals("A4ST16"))
@@ -749,10 +750,10 @@ namespace ContactManager.ViewModel
 
                 // Each of the four margins is parsed on its own, so on this sheet the top margin
                 // can differ from the bottom one and the left from the right.
-                leftMargin1.Width = (decimal.Parse(A4ST16Settings.Default.CellLeftMargin) * 400).ToString();
-                rightMargin1.Width = (decimal.Parse(A4ST16Settings.Default.CellRightMargin) * 400).ToString();
-                topMargin1.Width = (decimal.Parse(A4ST16Settings.Default.CellTopMargin) * 400).ToString();
-                bottomMargin1.Width = (decimal.Parse(A4ST16Settings.Default.CellBottomMargin) * 400).ToString();
+                leftMargin1.Width = (decimal.Parse(A4ST16Settings.Default.CellLeftMargin) * 400).ToString("0");
+                rightMargin1.Width = (decimal.Parse(A4ST16Settings.Default.CellRightMargin) * 400).ToString("0");
+                topMargin1.Width = (decimal.Parse(A4ST16Settings.Default.CellTopMargin) * 400).ToString("0");
+                bottomMargin1.Width = (decimal.Parse(A4ST16Settings.Default.CellBottomMargin) * 400).ToString("0");
                 //A4ST16 END......................
             }
             else if (LabelSheetName.Equals("A4ST18"))
@@ -816,10 +817,10 @@ namespace ContactManager.ViewModel
 
 
                 // A setting of 2 gives 800 dxa, which is 40 points.
-                leftMargin1.Width = (decimal.Parse(A4ST18Settings.Default.CellLeftMargin) * 400).ToString();
-                rightMargin1.Width = (decimal.Parse(A4ST18Settings.Default.CellRightMargin) * 400).ToString();
-                topMargin1.Width = (decimal.Parse(A4ST18Settings.Default.CellTopMargin) * 400).ToString();
-                bottomMargin1.Width = (decimal.Parse(A4ST18Settings.Default.CellBottomMargin) * 400).ToString();
+                leftMargin1.Width = (decimal.Parse(A4ST18Settings.Default.CellLeftMargin) * 400).ToString("0");
+                rightMargin1.Width = (decimal.Parse(A4ST18Settings.Default.CellRightMargin) * 400).ToString("0");
+                topMargin1.Width = (decimal.Parse(A4ST18Settings.Default.CellTopMargin) * 400).ToString("0");
+                bottomMargin1.Width = (decimal.Parse(A4ST18Settings.Default.CellBottomMargin) * 400).ToString("0");
                 //A4ST18 END......................
             }
             else if (LabelSheetName.Equals("A4ST18A"))
@@ -883,10 +884,10 @@ namespace ContactManager.ViewModel
 
                 // A4ST18A margins come from A4ST18ASettings, so changes saved for A4ST18 do not
                 // reach this sheet.
-                leftMargin1.Width = (decimal.Parse(A4ST18ASettings.Default.CellLeftMargin) * 400).ToString();
-                rightMargin1.Width = (decimal.Parse(A4ST18ASettings.Default.CellRightMargin) * 400).ToString();
-                topMargin1.Width = (decimal.Parse(A4ST18ASettings.Default.CellTopMargin) * 400).ToString();
-                bottomMargin1.Width = (decimal.Parse(A4ST18ASettings.Default.CellBottomMargin) * 400).ToString();
+                leftMargin1.Width = (decimal.Parse(A4ST18ASettings.Default.CellLeftMargin) * 400).ToString("0");
+                rightMargin1.Width = (decimal.Parse(A4ST18ASettings.Default.CellRightMargin) * 400).ToString("0");
+                topMargin1.Width = (decimal.Parse(A4ST18ASettings.Default.CellTopMargin) * 400).ToString("0");
+                bottomMargin1.Width = (decimal.Parse(A4ST18ASettings.Default.CellBottomMargin) * 400).ToString("0");
                 //A4ST18A END......................
             }
             else if (LabelSheetName.Equals("A4ST21"))
@@ -950,12 +951,12 @@ namespace ContactManager.ViewModel
                     textDirection1.Val = TextDirectionValues.BottomToTopLeftToRight;
 
 
-                // Width takes a string, so the decimal product is converted with ToString in the
-                // current culture. For whole numbers such as 400 no separator appears.
-                leftMargin1.Width = (decimal.Parse(A4ST21Settings.Default.CellLeftMargin) * 400).ToString();
-                rightMargin1.Width = (decimal.Parse(A4ST21Settings.Default.CellRightMargin) * 400).ToString();
-                topMargin1.Width = (decimal.Parse(A4ST21Settings.Default.CellTopMargin) * 400).ToString();
-                bottomMargin1.Width = (decimal.Parse(A4ST21Settings.Default.CellBottomMargin) * 400).ToString();
+                // Width takes a string, so the decimal product is written as a whole number, with
+                // no separator: a setting of 0.5 gives 200.
+                leftMargin1.Width = (decimal.Parse(A4ST21Settings.Default.CellLeftMargin) * 400).ToString("0");
+                rightMargin1.Width = (decimal.Parse(A4ST21Settings.Default.CellRightMargin) * 400).ToString("0");
+                topMargin1.Width = (decimal.Parse(A4ST21Settings.Default.CellTopMargin) * 400).ToString("0");
+                bottomMargin1.Width = (decimal.Parse(A4ST21Settings.Default.CellBottomMargin) * 400).ToString("0");
                 //A4ST21 END......................
             }
 
@@ -1023,10 +1024,10 @@ namespace ContactManager.ViewModel
 
                 // If a parse here throws, any widths already set on the margin objects are lost
                 // with them, because nothing has been attached to the paragraph yet.
-                leftMargin1.Width = (decimal.Parse(A4ST24Settings.Default.CellLeftMargin) * 400).ToString();
-                rightMargin1.Width = (decimal.Parse(A4ST24Settings.Default.CellRightMargin) * 400).ToString();
-                topMargin1.Width = (decimal.Parse(A4ST24Settings.Default.CellTopMargin) * 400).ToString();
-                bottomMargin1.Width = (decimal.Parse(A4ST24Settings.Default.CellBottomMargin) * 400).ToString();
+                leftMargin1.Width = (decimal.Parse(A4ST24Settings.Default.CellLeftMargin) * 400).ToString("0");
+                rightMargin1.Width = (decimal.Parse(A4ST24Settings.Default.CellRightMargin) * 400).ToString("0");
+                topMargin1.Width = (decimal.Parse(A4ST24Settings.Default.CellTopMargin) * 400).ToString("0");
+                bottomMargin1.Width = (decimal.Parse(A4ST24Settings.Default.CellBottomMargin) * 400).ToString("0");
                 //A4ST24 END......................
             }
             else if (LabelSheetName.Equals("A4ST36"))
@@ -1090,10 +1091,10 @@ namespace ContactManager.ViewModel
 
 
                 // A setting of 4 gives 1600 dxa, which is 80 points.
-                leftMargin1.Width = (decimal.Parse(A4ST36Settings.Default.CellLeftMargin) * 400).ToString();
-                rightMargin1.Width = (decimal.Parse(A4ST36Settings.Default.CellRightMargin) * 400).ToString();
-                topMargin1.Width = (decimal.Parse(A4ST36Settings.Default.CellTopMargin) * 400).ToString();
-                bottomMargin1.Width = (decimal.Parse(A4ST36Settings.Default.CellBottomMargin) * 400).ToString();
+                leftMargin1.Width = (decimal.Parse(A4ST36Settings.Default.CellLeftMargin) * 400).ToString("0");
+                rightMargin1.Width = (decimal.Parse(A4ST36Settings.Default.CellRightMargin) * 400).ToString("0");
+                topMargin1.Width = (decimal.Parse(A4ST36Settings.Default.CellTopMargin) * 400).ToString("0");
+                bottomMargin1.Width = (decimal.Parse(A4ST36Settings.Default.CellBottomMargin) * 400).ToString("0");
                 //A4ST36 END......................
             }
             else if (LabelSheetName.Equals("A4ST40"))
@@ -1158,10 +1159,10 @@ namespace ContactManager.ViewModel
 
 
                 // A4ST40 margins follow the shared rule: the setting times 400, in dxa.
-                leftMargin1.Width = (decimal.Parse(A4ST40Settings.Default.CellLeftMargin) * 400).ToString();
-                rightMargin1.Width = (decimal.Parse(A4ST40Settings.Default.CellRightMargin) * 400).ToString();
-                topMargin1.Width = (decimal.Parse(A4ST40Settings.Default.CellTopMargin) * 400).ToString();
-                bottomMargin1.Width = (decimal.Parse(A4ST40Settings.Default.CellBottomMargin) * 400).ToString();
+                leftMargin1.Width = (decimal.Parse(A4ST40Settings.Default.CellLeftMargin) * 400).ToString("0");
+                rightMargin1.Width = (decimal.Parse(A4ST40Settings.Default.CellRightMargin) * 400).ToString("0");
+                topMargin1.Width = (decimal.Parse(A4ST40Settings.Default.CellTopMargin) * 400).ToString("0");
+                bottomMargin1.Width = (decimal.Parse(A4ST40Settings.Default.CellBottomMargin) * 400).ToString("0");
                 //A4ST40 END......................
             }
             else if (LabelSheetName.Equals("A4ST56"))
@@ -1225,10 +1226,10 @@ namespace ContactManager.ViewModel
 
                 // The multiplier does not depend on the sheet. A setting of 1 gives 400 dxa on
                 // A4ST56 and on every other sheet.
-                leftMargin1.Width = (decimal.Parse(A4ST56Settings.Default.CellLeftMargin) * 400).ToString();
-                rightMargin1.Width = (decimal.Parse(A4ST56Settings.Default.CellRightMargin) * 400).ToString();
-                topMargin1.Width = (decimal.Parse(A4ST56Settings.Default.CellTopMargin) * 400).ToString();
-                bottomMargin1.Width = (decimal.Parse(A4ST56Settings.Default.CellBottomMargin) * 400).ToString();
+                leftMargin1.Width = (decimal.Parse(A4ST56Settings.Default.CellLeftMargin) * 400).ToString("0");
+                rightMargin1.Width = (decimal.Parse(A4ST56Settings.Default.CellRightMargin) * 400).ToString("0");
+                topMargin1.Width = (decimal.Parse(A4ST56Settings.Default.CellTopMargin) * 400).ToString("0");
+                bottomMargin1.Width = (decimal.Parse(A4ST56Settings.Default.CellBottomMargin) * 400).ToString("0");
                 //A4ST56 END....................................
             }
 
@@ -1294,10 +1295,10 @@ namespace ContactManager.ViewModel
 
                 // An empty A4ST65 margin setting throws FormatException. The caller gets the
                 // exception and the paragraph is left as it was.
-                leftMargin1.Width = (decimal.Parse(A4ST65Settings.Default.CellLeftMargin) * 400).ToString();
-                rightMargin1.Width = (decimal.Parse(A4ST65Settings.Default.CellRightMargin) * 400).ToString();
-                topMargin1.Width = (decimal.Parse(A4ST65Settings.Default.CellTopMargin) * 400).ToString();
-                bottomMargin1.Width = (decimal.Parse(A4ST65Settings.Default.CellBottomMargin) * 400).ToString();
+                leftMargin1.Width = (decimal.Parse(A4ST65Settings.Default.CellLeftMargin) * 400).ToString("0");
+                rightMargin1.Width = (decimal.Parse(A4ST65Settings.Default.CellRightMargin) * 400).ToString("0");
+                topMargin1.Width = (decimal.Parse(A4ST65Settings.Default.CellTopMargin) * 400).ToString("0");
+                bottomMargin1.Width = (decimal.Parse(A4ST65Settings.Default.CellBottomMargin) * 400).ToString("0");
                 //A4ST65 END....................................
             }
 
@@ -1362,10 +1363,10 @@ namespace ContactManager.ViewModel
 
                 // Group separators are accepted by NumberStyles.Number. Under a culture that uses
                 // a comma for grouping, a stored "1,000" parses as 1000 and gives 400000 dxa.
-                leftMargin1.Width = (decimal.Parse(A4ST84Settings.Default.CellLeftMargin) * 400).ToString();
-                rightMargin1.Width = (decimal.Parse(A4ST84Settings.Default.CellRightMargin) * 400).ToString();
-                topMargin1.Width = (decimal.Parse(A4ST84Settings.Default.CellTopMargin) * 400).ToString();
-                bottomMargin1.Width = (decimal.Parse(A4ST84Settings.Default.CellBottomMargin) * 400).ToString();
+                leftMargin1.Width = (decimal.Parse(A4ST84Settings.Default.CellLeftMargin) * 400).ToString("0");
+                rightMargin1.Width = (decimal.Parse(A4ST84Settings.Default.CellRightMargin) * 400).ToString("0");
+                topMargin1.Width = (decimal.Parse(A4ST84Settings.Default.CellTopMargin) * 400).ToString("0");
+                bottomMargin1.Width = (decimal.Parse(A4ST84Settings.Default.CellBottomMargin) * 400).ToString("0");
                 //A4ST84 END....................................
             }
             else if (LabelSheetName.Equals("Avery"))
@@ -1430,10 +1431,10 @@ namespace ContactManager.ViewModel
 
                 // Avery margins use the same multiplier of 400 as the A4ST sheets. A setting of 1
                 // gives 400 dxa, which is 20 points.
-                leftMargin1.Width = (decimal.Parse(AverySettings.Default.CellLeftMargin) * 400).ToString();
-                rightMargin1.Width = (decimal.Parse(AverySettings.Default.CellRightMargin) * 400).ToString();
-                topMargin1.Width = (decimal.Parse(AverySettings.Default.CellTopMargin) * 400).ToString();
-                bottomMargin1.Width = (decimal.Parse(AverySettings.Default.CellBottomMargin) * 400).ToString();
+                leftMargin1.Width = (decimal.Parse(AverySettings.Default.CellLeftMargin) * 400).ToString("0");
+                rightMargin1.Width = (decimal.Parse(AverySettings.Default.CellRightMargin) * 400).ToString("0");
+                topMargin1.Width = (decimal.Parse(AverySettings.Default.CellTopMargin) * 400).ToString("0");
+                bottomMargin1.Width = (decimal.Parse(AverySettings.Default.CellBottomMargin) * 400).ToString("0");
                 //Avery END....................................
             }
 

@@ -361,8 +361,8 @@ namespace DatabaseConnection.ViewModel
                     if (String.IsNullOrWhiteSpace(_fileName))
                     {
                         // With no name, the order of the two stamps depends only on which one is a
-                        // prefix. If neither placement has been picked yet, nothing matches and
-                        // the last cached value is returned.
+                        // prefix. Until both placements are picked, nothing matches and the name
+                        // stays blank.
                         if (IsSuffixDate && IsPrefixTime)
                         {
                             return _saveAsPath = IncludeTimeString + " " + IncludeDateString;
@@ -411,10 +411,8 @@ namespace DatabaseConnection.ViewModel
                             if (IsSuffixTime && _fileName.Contains(IncludeTimeString) && !_fileName.EndsWith(IncludeTimeString))
                             {
                                 temp = _fileName.Remove(_fileName.IndexOf(IncludeTimeString), IncludeTimeString.Length);
-                                // The date is assumed to still be present in temp here; if it is
-                                // missing, IndexOf returns -1 and Remove throws
-                                // ArgumentOutOfRangeException.
-                                string temp1 = temp.Remove(temp.IndexOf(IncludeDateString), IncludeDateString.Length);
+                                // The date is cut out of temp only when the name holds it.
+                                string temp1 = temp.Contains(IncludeDateString) ? temp.Remove(temp.IndexOf(IncludeDateString), IncludeDateString.Length) : temp;
 
                                 return _saveAsPath = temp1 + " " + IncludeDateString + " " + IncludeTimeString;
                             }
@@ -422,7 +420,7 @@ namespace DatabaseConnection.ViewModel
                             if (IsPrefixTime && _fileName.Contains(IncludeTimeString) && !_fileName.StartsWith(IncludeTimeString))
                             {
                                 temp = _fileName.Remove(_fileName.IndexOf(IncludeTimeString), IncludeTimeString.Length);
-                                string temp1 = temp.Remove(temp.IndexOf(IncludeDateString), IncludeDateString.Length);
+                                string temp1 = temp.Contains(IncludeDateString) ? temp.Remove(temp.IndexOf(IncludeDateString), IncludeDateString.Length) : temp;
 
                                 return _saveAsPath = IncludeTimeString + " " + temp1 + " " + IncludeDateString;
                             }
@@ -463,7 +461,7 @@ namespace DatabaseConnection.ViewModel
                             if (IsSuffixTime && _fileName.Contains(IncludeTimeString) && !_fileName.EndsWith(IncludeTimeString))
                             {
                                 temp = _fileName.Remove(_fileName.IndexOf(IncludeTimeString), IncludeTimeString.Length);
-                                string temp1 = temp.Remove(temp.IndexOf(IncludeDateString), IncludeDateString.Length);
+                                string temp1 = temp.Contains(IncludeDateString) ? temp.Remove(temp.IndexOf(IncludeDateString), IncludeDateString.Length) : temp;
 
                                 return _saveAsPath = IncludeDateString + " " + temp1 + " " + IncludeTimeString;
                             }
@@ -471,7 +469,7 @@ namespace DatabaseConnection.ViewModel
                             if (IsPrefixTime && _fileName.Contains(IncludeTimeString) && !_fileName.StartsWith(IncludeTimeString))
                             {
                                 temp = _fileName.Remove(_fileName.IndexOf(IncludeTimeString), IncludeTimeString.Length);
-                                string temp1 = temp.Remove(temp.IndexOf(IncludeDateString), IncludeDateString.Length);
+                                string temp1 = temp.Contains(IncludeDateString) ? temp.Remove(temp.IndexOf(IncludeDateString), IncludeDateString.Length) : temp;
 
                                 return _saveAsPath = IncludeDateString + " " + IncludeTimeString + " " + temp1;
                             }
@@ -510,7 +508,7 @@ namespace DatabaseConnection.ViewModel
                             if (IsSuffixDate && _fileName.Contains(IncludeDateString) && !_fileName.EndsWith(IncludeDateString))
                             {
                                 temp = _fileName.Remove(_fileName.IndexOf(IncludeDateString), IncludeDateString.Length);
-                                string temp1 = temp.Remove(temp.IndexOf(IncludeTimeString), IncludeTimeString.Length);
+                                string temp1 = temp.Contains(IncludeTimeString) ? temp.Remove(temp.IndexOf(IncludeTimeString), IncludeTimeString.Length) : temp;
 
                                 return _saveAsPath = temp1 + " " + IncludeTimeString + " " + IncludeDateString;
                             }
@@ -518,7 +516,7 @@ namespace DatabaseConnection.ViewModel
                             if (IsPrefixDate && _fileName.Contains(IncludeDateString) && !_fileName.StartsWith(IncludeDateString))
                             {
                                 temp = _fileName.Remove(_fileName.IndexOf(IncludeDateString), IncludeDateString.Length);
-                                string temp1 = temp.Remove(temp.IndexOf(IncludeTimeString), IncludeTimeString.Length);
+                                string temp1 = temp.Contains(IncludeTimeString) ? temp.Remove(temp.IndexOf(IncludeTimeString), IncludeTimeString.Length) : temp;
 
                                 return _saveAsPath = IncludeDateString + " " + IncludeTimeString + " " + temp1;
                             }
@@ -557,7 +555,7 @@ namespace DatabaseConnection.ViewModel
                             if (IsSuffixDate && _fileName.Contains(IncludeDateString) && !_fileName.EndsWith(IncludeDateString))
                             {
                                 temp = _fileName.Remove(_fileName.IndexOf(IncludeDateString), IncludeDateString.Length);
-                                string temp1 = temp.Remove(temp.IndexOf(IncludeTimeString), IncludeTimeString.Length);
+                                string temp1 = temp.Contains(IncludeTimeString) ? temp.Remove(temp.IndexOf(IncludeTimeString), IncludeTimeString.Length) : temp;
 
                                 return _saveAsPath = IncludeTimeString + " " + temp1 + " " + IncludeDateString;
                             }
@@ -565,7 +563,7 @@ namespace DatabaseConnection.ViewModel
                             if (IsPrefixDate && _fileName.Contains(IncludeDateString) && !_fileName.StartsWith(IncludeDateString))
                             {
                                 temp = _fileName.Remove(_fileName.IndexOf(IncludeDateString), IncludeDateString.Length);
-                                string temp1 = temp.Remove(temp.IndexOf(IncludeTimeString), IncludeTimeString.Length);
+                                string temp1 = temp.Contains(IncludeTimeString) ? temp.Remove(temp.IndexOf(IncludeTimeString), IncludeTimeString.Length) : temp;
 
                                 return _saveAsPath = IncludeTimeString + " " + IncludeDateString + " " + temp1;
                             }
@@ -587,8 +585,8 @@ namespace DatabaseConnection.ViewModel
                 }
                 
             // When no branch matches, for example when the stamp is already in the requested
-            // place, the previously built name is returned unchanged.
-            return _saveAsPath;
+            // place or no place is chosen yet, the name is used as typed.
+            return _saveAsPath = _fileName;
             }
 
             // This stores the raw typed name, not the composed one, and raising "SaveAsPath" makes

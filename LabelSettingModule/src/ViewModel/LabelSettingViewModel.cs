@@ -378,8 +378,7 @@ namespace LabelSettingModule.ViewModel
                     RaisePropertyChanged("Line7Color");
 
 
-                    // These calls only set the matching flag to true and never reset the other
-                    // flags.
+                    // These calls set the new sheet's flags in place of the old sheet's.
                     GetAlignment();
                     GetTextDirection();
                     GetMargins();
@@ -1387,9 +1386,8 @@ namespace LabelSettingModule.ViewModel
             // the sheet name for Lanridex, "Avery" for every other company.
             string SelectedLabelSheet = SelectedCompany.Equals(LabelCompanyEnum.Lanridex.ToString()) ? this.SelectedLabelSheet : "Avery";
 
-            // The checks run in a fixed priority order and the first flag that is true wins.
-            // GetAlignment never clears flags, so more than one can be true. If none is true, no
-            // alignment is written and the stored value stays as it was.
+            // The checks run in a fixed priority order and the first flag that is true wins. If
+            // none is true, no alignment is written and the stored value stays as it was.
             if (IsBottomLeftSelected == true)
                 labelSettingService.ChangeLabelAlignment(SelectedLabelSheet, LabelSettingServiceModule.Enum.LabelAlignmentEnum.BottomLeft.ToString());
             else if (IsBottomRightSelected == true)
@@ -1837,12 +1835,14 @@ namespace LabelSettingModule.ViewModel
         }
 
         /// <summary>
-        /// Maps the stored alignment string onto one flag. An empty or unknown string sets no flag,
-        /// and the existing flags are never reset.
+        /// Maps the stored alignment string onto one flag, after clearing the flags of the sheet
+        /// shown before. An empty or unknown string sets no flag.
         /// </summary>
         private void GetAlignment()
         {
             string _selectedAlignment="";
+            IsTopLeftSelected = IsCenterLeftSelected = IsBottomLeftSelected = IsCenterTopSelected = IsCenterSelected
+                = IsCenterBottomSelected = IsTopRightSelected = IsCenterRightSelected = IsBottomRightSelected = false;
 
             if (SelectedCompany.Equals(LabelCompanyEnum.Lanridex.ToString()))
                 _selectedAlignment = LanridexLabel.GetAlignment(SelectedLabelSheet);
@@ -1870,12 +1870,12 @@ namespace LabelSettingModule.ViewModel
         }
 
         /// <summary>
-        /// Same rule as GetAlignment: the matching direction flag is set and the others are left
-        /// unchanged.
+        /// Same rule as GetAlignment: the direction flags are cleared and the matching one is set.
         /// </summary>
         private void GetTextDirection()
         {
             string _selectedTextDirection="";
+            IsLeftToRightTopToBottomSelected = IsBottomToTopLeftToRightSelected = IsTopToBottomRightToLeftSelected = false;
 
             if (SelectedCompany.Equals(LabelCompanyEnum.Lanridex.ToString()))
                 _selectedTextDirection = LanridexLabel.GetTextDirection(SelectedLabelSheet);

@@ -169,12 +169,10 @@ namespace SMSModule.ViewModel
                             // ports currently present, so an unplugged modem is skipped.
                             if (pn.Equals(queryObj["AttachedTo"].ToString()))
                             {
-                                // ModemPort is overwritten with every present modem's port, not
-                                // only the selected one, so after the loop it holds the matched
-                                // modem's port or, with no match, the last present modem seen.
-                                SMSServiceModule.Properties.Settings.Default.ModemPort = pn;
+                                // Only the selected modem's port is stored as ModemPort.
                                 if (queryObj["Name"].ToString().Equals(SelectedModemPort))
                                 {
+                                    SMSServiceModule.Properties.Settings.Default.ModemPort = pn;
                                     // On a match the stored rate is the modem's
                                     // MaxBaudRateToSerialPort, and the loop exits so later modems
                                     // cannot reset it to 0.
