@@ -5,6 +5,9 @@ using Xunit;
 
 namespace ContactManager.Tests
 {
+    // Under Mono every settings class of the run is saved to one user.config: the tests whose code
+    // saves settings run one after the other, or one reads the file half written by the other.
+    [Collection("Settings saves")]
     public class EnvelopeTests : IDisposable
     {
         // The print lays the envelope out in WPF units (96 per inch) and takes the sheet they need:

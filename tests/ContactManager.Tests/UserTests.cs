@@ -7,6 +7,7 @@ using Xunit;
 
 namespace ContactManager.Tests
 {
+    [Collection("Settings saves")] // see EnvelopeTests
     public class UserTests
     {
         [Fact]
